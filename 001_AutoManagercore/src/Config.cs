@@ -19,6 +19,17 @@ namespace AutoManager_core
         public const string version_patch = "0";
         public const string version_custom = "PL"; //empty or only letter or ...
 
+        /// <summary>
+        /// The build this program is: its platform is the custom version tag.
+        /// </summary>
+        public static class OwnVersion
+        {
+            public static string Platform
+            {
+                get { return version_custom; }
+            }
+        }
+
         public static bool firststart = false;
         public static LanguageManager Language = new LanguageManager();
 

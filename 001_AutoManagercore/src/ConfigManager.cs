@@ -31,11 +31,11 @@ namespace AutoManager_core
         /// <summary>
         /// Contains standard volume unit for each entered amount of fuel.
         /// </summary>
-        public static FillUp.VolumeUnit StandardVolumeUnit = FillUp.VolumeUnit.Litre;
+        public static FillUp.VolumeUnits StandardVolumeUnit = FillUp.VolumeUnits.Litre;
         /// <summary>
         /// Contains standard consumption unit for entering.
         /// </summary>
-        public static Car.ConsumptionType StandardConsumptionType = Car.ConsumptionType.LitersOn100km;
+        public static Car.ConsumptionTypes StandardConsumptionType = Car.ConsumptionTypes.LitersOn100km;
         /// <summary>
         /// This <c>Filter</c> object describes the criteria by which the current search is ruled.
         /// </summary>
@@ -43,9 +43,9 @@ namespace AutoManager_core
         public static Currency StandardCurrency
         {
             // No currency is stored in this class, so both reading and writing go through
-            // DataManager.
-            get { return DataManager.Currency_Get(0); }
-            set { DataManager.Currency_Reset(value); }
+            // Data.
+            get { return Data.GetCurrency(0); }
+            set { Data.ResetCurrency(value); }
         }
         public static void SetStandardCurrency(int id)
         {
@@ -87,8 +87,8 @@ namespace AutoManager_core
                 // the old location, only the path changes.
                 try
                 {
-                    if (File.Exists(pathToDB + DataManager.dbfilename))
-                        File.Move(pathToDB + DataManager.dbfilename, value + DataManager.dbfilename);
+                    if (File.Exists(pathToDB + Data.dbfilename))
+                        File.Move(pathToDB + Data.dbfilename, value + Data.dbfilename);
                     pathToDB = value;
                 }
                 catch (Exception)
@@ -219,6 +219,120 @@ namespace AutoManager_core
             }
         }
 
+        private string filePath;
+        private System.Collections.Generic.List<ConfigItem> items = new System.Collections.Generic.List<ConfigItem>();
+
+        /// <summary>
+        /// A configuration kept in the file at filePath, in the format SaveConfigData writes: the
+        /// header line, then one 'key';'value' row per item.
+        /// </summary>
+        public ConfigManager(string filePath)
+        {
+            this.filePath = filePath;
+        }
+
+        /// <summary>
+        /// The item of that key, or an empty one when the key is not set.
+        /// </summary>
+        public ConfigItem Get(string key)
+        {
+            return Get(key, "");
+        }
+
+        public ConfigItem Get(string key, string defaultValue)
+        {
+            return Find(key) ?? new ConfigItem(key, defaultValue);
+        }
+
+        public ConfigItem Get(string key, int defaultValue)
+        {
+            return Find(key) ?? new ConfigItem(key, defaultValue);
+        }
+
+        public ConfigItem Get(string key, bool defaultValue)
+        {
+            return Find(key) ?? new ConfigItem(key, defaultValue);
+        }
+
+        public ConfigItem Get(string key, DateTime defaultValue)
+        {
+            return Find(key) ?? new ConfigItem(key, defaultValue);
+        }
+
+        private ConfigItem Find(string key)
+        {
+            return items.Find(delegate (ConfigItem item) { return item.Key == key; });
+        }
+
+        /// <summary>
+        /// Sets the item, replacing one of the same key.
+        /// </summary>
+        public void Add(ConfigItem newItem)
+        {
+            items.RemoveAll(delegate (ConfigItem item) { return item.Key == newItem.Key; });
+            items.Add(newItem);
+        }
+
+        /// <summary>
+        /// Reads the file, replacing the items. A missing file or a wrong header throws when
+        /// reportErrors is set; rows that cannot be read are skipped.
+        /// </summary>
+        public void Load(bool reportErrors)
+        {
+            try
+            {
+                using (StreamReader sr = new StreamReader(filePath))
+                {
+                    string l = sr.ReadLine();
+                    if (l == null || l.Split(';')[0].Trim('\'').CompareTo("MASPware AutoManager Configuration") != 0)
+                    {
+                        throw new FormatException("wrong header");
+                    }
+                    items.Clear();
+                    while ((l = sr.ReadLine()) != null)
+                    {
+                        string[] parts = l.Split(';');
+                        if (parts.Length == 2)
+                        {
+                            Add(new ConfigItem(Core.PrepareStringFromLoad(parts[0].Trim('\'')), Core.PrepareStringFromLoad(parts[1].Trim('\''))));
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                if (reportErrors)
+                {
+                    throw;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes every item to the file; a failure throws when reportErrors is set.
+        /// </summary>
+        public void Save(bool reportErrors)
+        {
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(filePath, false))
+                {
+                    sw.WriteLine("'MASPware AutoManager Configuration'");
+                    foreach (ConfigItem item in items)
+                    {
+                        sw.WriteLine("'" + Core.PrepareForSave(item.Key) + "';'" + Core.PrepareForSave(item.ValueAsString) + "'");
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                if (reportErrors)
+                {
+                    throw;
+                }
+            }
+        }
+
         /// <summary>
         /// No parameters in sight.
         /// </summary>
@@ -332,8 +446,8 @@ namespace AutoManager_core
                                 case "ABfn": ConfigManager.AutoBackupFilename = Core.PrepareStringFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;     // AutoBackupFilename
                                 case "Bfn": ConfigManager.BackupFilename = Core.PrepareStringFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;        // BackupFilename
                                 case "LastVID": ConfigManager.LastVehicleID = Core.PrepareIntegerFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;        // LastVehicleID
-                                case "stdVU": ConfigManager.StandardVolumeUnit = (FillUp.VolumeUnit)Core.PrepareIntegerFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;        // StandardVolumeUnit
-                                case "stdCT": ConfigManager.StandardConsumptionType = (Car.ConsumptionType)Core.PrepareIntegerFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;        // StandardConsumptionType
+                                case "stdVU": ConfigManager.StandardVolumeUnit = (FillUp.VolumeUnits)Core.PrepareIntegerFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;        // StandardVolumeUnit
+                                case "stdCT": ConfigManager.StandardConsumptionType = (Car.ConsumptionTypes)Core.PrepareIntegerFromLoad(tmpStr[1].Trim(new char[] { '\'' })); break;        // StandardConsumptionType
                                 // The currency and filter lines are handed over whole, because
                                 // their own parsers read the full line rather than the split
                                 // fields.

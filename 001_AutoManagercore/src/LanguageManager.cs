@@ -13,8 +13,62 @@ namespace AutoManager_core
 		static private ArrayList langES = new ArrayList();
 		static private ArrayList langIT = new ArrayList();
 
+		private string sourceID = "EN";
+		private string targetID = "EN";
+		private System.Collections.Generic.Dictionary<string, string[]> tables = new System.Collections.Generic.Dictionary<string, string[]>();
+
 		public LanguageManager()
 		{
+		}
+
+		/// <summary>
+		/// Translates from the language sourceID into targetID, once their tables are added.
+		/// </summary>
+		public LanguageManager(string sourceID, string targetID)
+		{
+			this.sourceID = sourceID;
+			this.targetID = targetID;
+		}
+
+		/// <summary>
+		/// Adds the table of a language: UTF-8 text, one entry a line, each on the same line
+		/// number as in every other table. A null stream adds nothing.
+		/// </summary>
+		public void AddTranslation(string langID, System.IO.Stream table)
+		{
+			if (table == null)
+			{
+				return;
+			}
+			using (System.IO.StreamReader sr = new System.IO.StreamReader(table, System.Text.Encoding.UTF8))
+			{
+				tables[langID] = sr.ReadToEnd().Replace("\r", "").Split('\n');
+			}
+		}
+
+		public void SetTargetID(string langID)
+		{
+			targetID = langID;
+		}
+
+		/// <summary>
+		/// The target's line on which the source table holds this text; the text itself when it is
+		/// not in the source table, has no target line, or the target is the source.
+		/// </summary>
+		public string Translate(string text)
+		{
+			string[] source;
+			string[] target;
+			if (targetID == sourceID || !tables.TryGetValue(sourceID, out source) || !tables.TryGetValue(targetID, out target))
+			{
+				return text;
+			}
+			int index = Array.IndexOf(source, text);
+			if (index < 0 || index >= target.Length || target[index].Length == 0)
+			{
+				return text;
+			}
+			return target[index];
 		}
 
 		/// <summary>

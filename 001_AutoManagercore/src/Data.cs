@@ -2,11 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections;
+using System.Collections.Generic;
 
 namespace AutoManager_core
 {
 	// Diese Klasse verwaltet die Autos und Kategorien
-	public class DataManager
+	public class Data
 	{
 		private static ArrayList cars;
 		private static ArrayList currencys;
@@ -90,7 +91,7 @@ namespace AutoManager_core
 							string comment = Core.PrepareStringFromLoad(parts[4].Trim("'".ToCharArray()));
 
 							// Imported cars are always petrol cars measured in kilometres.
-							AddCar(new Car(name, comment, number, tank, Car.CarType.Petrol, Car.OdometerUnit.Kilometer));
+							AddCar(new Car(name, comment, number, tank, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer));
 							break;
 						case "REFUELTASK":
 
@@ -107,32 +108,32 @@ namespace AutoManager_core
                             // The volume is taken as-is and labelled with the configured standard
                             // unit, with no conversion. If the standard unit is none of these
                             // three, the fill-up is skipped.
-                            if( ConfigManager.StandardVolumeUnit == FillUp.VolumeUnit.Litre )
+                            if( Config.StandardVolumeUnit == FillUp.VolumeUnits.Litre )
                             {
-                                fillup = new FillUp(dt, odo, liter, FillUp.VolumeUnit.Litre, 
-                                    new Money(priceperunit, ConfigManager.StandardCurrency), FillUp.MoneyMode.PerUnit , comment2, complete);
+                                fillup = new FillUp(dt, liter, odo, FillUp.VolumeUnits.Litre, 
+                                    new Money(priceperunit, Config.StandardCurrency), FillUp.MoneyModes.CostsPerUnit , comment2, complete);
                             }
-                            if (ConfigManager.StandardVolumeUnit == FillUp.VolumeUnit.ImperialGallon)
+                            if (Config.StandardVolumeUnit == FillUp.VolumeUnits.ImperialGallon)
                             {
-                                fillup = new FillUp(dt, odo, liter, FillUp.VolumeUnit.ImperialGallon,
-                                    new Money(priceperunit, ConfigManager.StandardCurrency), FillUp.MoneyMode.PerUnit, comment2, complete);
+                                fillup = new FillUp(dt, liter, odo, FillUp.VolumeUnits.ImperialGallon,
+                                    new Money(priceperunit, Config.StandardCurrency), FillUp.MoneyModes.CostsPerUnit, comment2, complete);
                             }
-                            if (ConfigManager.StandardVolumeUnit == FillUp.VolumeUnit.USGallon)
+                            if (Config.StandardVolumeUnit == FillUp.VolumeUnits.USGallon)
                             {
-                                fillup = new FillUp(dt, odo, liter, FillUp.VolumeUnit.USGallon,
-                                    new Money(priceperunit, ConfigManager.StandardCurrency), FillUp.MoneyMode.PerUnit, comment2, complete);
+                                fillup = new FillUp(dt, liter, odo, FillUp.VolumeUnits.USGallon,
+                                    new Money(priceperunit, Config.StandardCurrency), FillUp.MoneyModes.CostsPerUnit, comment2, complete);
                             }
 							if (fillup != null)
 							{
 								// REFUELTASK rows carry a car name, but the fill-up always goes to
 								// the car added last. EXPENSE and APPOINTMENT rows look their car
 								// up by name instead.
-								GetCar(CarCount - 1).FillUp_Add(fillup);
+								GetCar(CarCount - 1).AddFillup(fillup);
 							}
 							 
 							break;
 						case "EXPENSECAT":
-                            Category_Add(new Category(Core.PrepareStringFromLoad(parts[1].Trim("'".ToCharArray())), Category.CategoryType.Costs, 0, true));
+                            AddCategory(new Category(Core.PrepareStringFromLoad(parts[1].Trim("'".ToCharArray())), Category.CategoryTypes.Costs, 0, true));
 							break;
 
 						case "EXPENSE":
@@ -145,16 +146,16 @@ namespace AutoManager_core
 
 							// The imported amount is stored with its sign flipped, so 50 becomes
 							// -50 in the standard currency.
-							Cost expense = new Cost(new Money(amount * -1, ConfigManager.StandardCurrency), dt1, comment3, "", category);
+							Cost expense = new Cost(new Money(amount * -1, Config.StandardCurrency), dt1, comment3, "", category);
                             // Every expense also registers its category as a global cost category.
-                            // Category_Add ignores it when that name already exists for costs.
-                            Category_Add(new Category(category, Category.CategoryType.Costs, 0, true));
+                            // AddCategory ignores it when that name already exists for costs.
+                            AddCategory(new Category(category, Category.CategoryTypes.Costs, 0, true));
 							Car thecar = GetCar(thecarname);
 
 							// Expenses and appointments whose car name matches no car are dropped.
 							if (thecar != null)
 							{
-								thecar.Cost_Add(expense);
+								thecar.AddCost(expense);
 							}
 
 							break;
@@ -169,7 +170,7 @@ namespace AutoManager_core
 							Car thecar1 = GetCar(thecarname1);
 							if (thecar1 != null)
 							{
-								thecar1.Appointment_Add(appTime);
+								thecar1.AddAppointment(appTime);
 							}
 
 							break;
@@ -186,7 +187,7 @@ namespace AutoManager_core
 
 							if (thecar2 != null)
 							{
-								thecar2.Appointment_Add(appOdo);
+								thecar2.AddAppointment(appOdo);
 							}
 
 
@@ -211,7 +212,7 @@ namespace AutoManager_core
 
 		public static bool LoadDatabase()
 		{
-			return LoadDatabase(ConfigManager.PathToDB, dbfilename);
+			return LoadDatabase(Config.PathToDB, dbfilename);
 		}
 
 		public static bool LoadDatabase(string dbpath, string dbfilename)
@@ -314,7 +315,7 @@ namespace AutoManager_core
                                     Cost_Add(Cost.ParseStringDB(line));
                                     break;
                                 case "CATEGORY":
-                                    Category_Add(Category.ParseStringDB(line));
+                                    AddCategory(Category.ParseStringDB(line));
                                     break;
                                 case "APPOINTMENT":
                                     Appointment_Add(Appointment.ParseStringDB(line));
@@ -353,9 +354,9 @@ namespace AutoManager_core
             }
 
             // default currency:
-            if (ConfigManager.StandardCurrency == null)
+            if (Config.StandardCurrency == null)
             {
-                if (ConfigManager.MyLanguage == ConfigManager.Language.English)
+                if (Config.LangID == "EN")
                 {
                     Currency_Add(new Currency("US Dollar", "USD", "$", 0));
                 }
@@ -380,7 +381,7 @@ namespace AutoManager_core
 		
 		public static bool SaveDatabase()
 		{
-			return SaveDatabase(ConfigManager.PathToDB, dbfilename);
+			return SaveDatabase(Config.PathToDB, dbfilename);
 		}
 
 		public static bool SaveDatabase(string dbpath, string dbfilename)
@@ -395,7 +396,7 @@ namespace AutoManager_core
 
         public static bool SaveDatabase(string filename)
         {
-            if( ConfigManager.IsRegistered )
+            if( Config.IsRegistered )
             {
                 try
                 {
@@ -412,7 +413,7 @@ namespace AutoManager_core
                     }
 
                     // Sauber laden für alle nachfolgenden Instanzen:
-                    sr.WriteLine(ConfigManager.Filter.ToStringDB());
+                    sr.WriteLine(Config.Filter.ToStringDB());
 
                     for (int i = 0; i < categorys.Count; i++)
                     {
@@ -429,43 +430,43 @@ namespace AutoManager_core
                         { sr.WriteLine(ca.Filter.ToStringDB()); }
 
                         // abschalten der Wiederholung beim Laden zur Sicherheit:
-                        Filter.FilterType bisher = ca.Filter.Type;
-                        ca.Filter.Type = Filter.FilterType.None;
+                        Filter.FilterTypes bisher = ca.Filter.Type;
+                        ca.Filter.Type = Filter.FilterTypes.None;
 
                         for (int j = 0; j < ca.Category_Count; j++)
-                        { sr.WriteLine(ca.Category_Get(j).ToStringDB()); }
+                        { sr.WriteLine(ca.GetCategory(j).ToStringDB()); }
 
                         for (int j = 0; j < ca.FillUp_CountUF; j++)
-                        { sr.WriteLine(ca.FillUp_GetUF(j).ToStringDB()); }
+                        { sr.WriteLine(ca.GetFillupUnfiltered(j).ToStringDB()); }
 
                         // kosten
-                        for (int j = 0; j < ca.Cost_CountUF; j++)
+                        for (int j = 0; j < ca.Cost_Count; j++)
                         {
                             // Only entries whose MasterID is -1 are written, each followed by its
                             // own repetition and skipper rows. Entries with another MasterID are
                             // not stored in the file.
-                            if (ca.Cost_Get(j, true).MasterID == -1)
+                            if (ca.GetCost(j).MasterID == -1)
                             {
-                                sr.WriteLine(ca.Cost_Get(j, true).ToStringDB());
+                                sr.WriteLine(ca.GetCost(j).ToStringDB());
 
-                                if (ca.Cost_Get(j, true).Repetition.Mode != Repetition.RepetitionMode.Once)
+                                if (ca.GetCost(j).Repetition.Mode != Repetition.RepetitionModes.Once)
                                 {
-                                    sr.WriteLine(ca.Cost_Get(j, true).Repetition.ToStringDB());
+                                    sr.WriteLine(ca.GetCost(j).Repetition.ToStringDB());
                                 }
 
-                                if (ca.Cost_Get(j, true).SkippersDT.Count > 0)
+                                if (ca.GetCost(j).SkippersDT.Count > 0)
                                 {
-                                    for (int k = 0; k < ca.Cost_Get(j, true).SkippersDT.Count; k++)
+                                    for (int k = 0; k < ca.GetCost(j).SkippersDT.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave((DateTime)ca.Cost_Get(j, true).SkippersDT[k]) + "'");
+                                        sr.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave((DateTime)ca.GetCost(j).SkippersDT[k]) + "'");
                                     }
                                 }
 
-                                if (ca.Cost_Get(j, true).SkippersOD.Count > 0)
+                                if (ca.GetCost(j).SkippersOD.Count > 0)
                                 {
-                                    for (int k = 0; k < ca.Cost_Get(j, true).SkippersOD.Count; k++)
+                                    for (int k = 0; k < ca.GetCost(j).SkippersOD.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave((double)ca.Cost_Get(j, true).SkippersOD[k]) + "'");
+                                        sr.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave((double)ca.GetCost(j).SkippersOD[k]) + "'");
                                     }
                                 }
                             }
@@ -475,28 +476,28 @@ namespace AutoManager_core
                         // appointment
                         for (int j = 0; j < ca.Appointment_CountUF; j++)
                         {
-                            if (ca.Appointment_Get(j, true).MasterID == -1)
+                            if (ca.GetAppointment(j, true).MasterID == -1)
                             {
-                                sr.WriteLine(ca.Appointment_Get(j, true).ToStringDB());
+                                sr.WriteLine(ca.GetAppointment(j, true).ToStringDB());
 
-                                if (ca.Appointment_Get(j, true).Repetition.Mode != Repetition.RepetitionMode.Once)
+                                if (ca.GetAppointment(j, true).Repetition.Mode != Repetition.RepetitionModes.Once)
                                 {
-                                    sr.WriteLine(ca.Appointment_Get(j, true).Repetition.ToStringDB());
+                                    sr.WriteLine(ca.GetAppointment(j, true).Repetition.ToStringDB());
                                 }
 
-                                if (ca.Appointment_Get(j, true).SkippersDT.Count > 0)
+                                if (ca.GetAppointment(j, true).SkippersDT.Count > 0)
                                 {
-                                    for (int k = 0; k < ca.Appointment_Get(j, true).SkippersDT.Count; k++)
+                                    for (int k = 0; k < ca.GetAppointment(j, true).SkippersDT.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave((DateTime)ca.Appointment_Get(j, true).SkippersDT[k]) + "'");
+                                        sr.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave((DateTime)ca.GetAppointment(j, true).SkippersDT[k]) + "'");
                                     }
                                 }
 
-                                if (ca.Appointment_Get(j, true).SkippersOD.Count > 0)
+                                if (ca.GetAppointment(j, true).SkippersOD.Count > 0)
                                 {
-                                    for (int k = 0; k < ca.Appointment_Get(j, true).SkippersOD.Count; k++)
+                                    for (int k = 0; k < ca.GetAppointment(j, true).SkippersOD.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave((double)ca.Appointment_Get(j, true).SkippersOD[k]) + "'");
+                                        sr.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave((double)ca.GetAppointment(j, true).SkippersOD[k]) + "'");
                                     }
                                 }
                             }
@@ -511,7 +512,7 @@ namespace AutoManager_core
                         // CheckList
                         for( int j=0; j<ca.CheckListItem_Count; j++ )
                         {
-                            sr.WriteLine(ca.CheckListItem_Get(j).ToStringDB());
+                            sr.WriteLine(ca.GetCheckListItem(j).ToStringDB());
                         }
 
 
@@ -628,7 +629,7 @@ namespace AutoManager_core
 		//
 		// Currency-methods:
 		//
-		public static int Currency_Count
+		public static int CurrencyCount
 		{
 			get
 			{
@@ -640,7 +641,7 @@ namespace AutoManager_core
 			}
 		}
 
-		public static Currency Currency_Get(int id)
+		public static Currency GetCurrency(int id)
 		{
 			if (currencys.Count > 0 && id >= 0 && id < currencys.Count)
 			{
@@ -649,7 +650,7 @@ namespace AutoManager_core
 			return null;
 		}
 
-		public static Currency Currency_Get(string name)
+		public static Currency GetCurrency(string name)
 		{
             Currency ci = null;
             for (int i = 0; i < currencys.Count; i++)
@@ -698,7 +699,7 @@ namespace AutoManager_core
 		/// <summary>
 		/// After this reset the given currency is the only one in the list.
 		/// </summary>
-		public static void Currency_Reset(Currency newStandardCurrency) 
+		public static void ResetCurrency(Currency newStandardCurrency) 
 		{
 			currencys.Clear();
 			currencys.Add(newStandardCurrency);
@@ -707,7 +708,7 @@ namespace AutoManager_core
 		//
 		// Category Methods:
 		//
-		public static int Category_Count
+		public static int CategoryCount
 		{
 			get
 			{
@@ -719,7 +720,7 @@ namespace AutoManager_core
 			}
 		}
 
-		public static Category Category_Get(int id)
+		public static Category GetCategory(int id)
 		{
 			if (categorys.Count > 0 && id >= 0 && id < categorys.Count)
 			{
@@ -728,7 +729,7 @@ namespace AutoManager_core
 			return null;
 		}
 
-		public static  void Category_Add(Category newcat)
+		public static void AddCategory(Category newcat)
 		{
 			// This trims the name on the caller's object itself. Empty names are ignored.
 			newcat.Name = newcat.Name.Trim();
@@ -741,21 +742,21 @@ namespace AutoManager_core
 				// Global categories go into the shared list, keeping one per name and type
 				// regardless of case. Non-global ones go to the last vehicle, which is how car
 				// category rows following a VEHICLE row load.
-				if (newcat.Global == true)
+				if (newcat.IsGlobal == true)
 				{
-					if (!Category_Exists(newcat.Name , newcat.Type ))
+					if (!ExistsCategory(newcat.Name , newcat.Type ))
 					{
 						categorys.Add(newcat);
 					}
 				}
 				else if (cars.Count > 0)
 				{
-					((Car)cars[cars.Count-1]).Category_Add(newcat);
+					((Car)cars[cars.Count-1]).AddCategory(newcat);
 				}
 			}
 		}
 
-		public static void Category_Replace(int id, Category newcat)
+		public static void ReplaceCategory(int id, Category newcat)
 		{
 			if (
 				(categorys.Count > 0) &&
@@ -764,7 +765,7 @@ namespace AutoManager_core
 				(newcat.Name.Trim().Length > 0)
 				)
 			{
-				Category oldcat = Category_Get(id);
+				Category oldcat = GetCategory(id);
 				// When the type matches, every car's entries using the old name are renamed before
 				// the category is swapped in at the same index. When the type differs, the new
 				// category is added and the old one stays.
@@ -776,17 +777,17 @@ namespace AutoManager_core
 						Car ca = (Car)cars[i];
 						switch (newcat.Type)
 						{
-							case Category.CategoryType.Costs:
-								ca.Cost_ReplaceCategory(oldcat.Name, newcat.Name);
+							case Category.CategoryTypes.Costs:
+								ca.ReplaceCost(oldcat.Name, newcat.Name);
 								break;
-							case Category.CategoryType.Logbook:
+							case Category.CategoryTypes.Logbook:
 								ca.LogBook.ReplaceCategory(oldcat.Name, newcat.Name);
 								break;
-							case Category.CategoryType.Appointments:
-								ca.Appointment_ReplaceCategory(oldcat.Name, newcat.Name);
+							case Category.CategoryTypes.Appointments:
+								ca.ReplaceAppointmentCategory(oldcat.Name, newcat.Name);
 								break;
-							case Category.CategoryType.CheckList:
-								ca.CheckListItem_ReplaceCategory(oldcat.Name, newcat.Name);
+							case Category.CategoryTypes.CheckList:
+								ca.ReplaceCheckListItemCategory(oldcat.Name, newcat.Name);
 								break;
 						}
 					}
@@ -797,7 +798,7 @@ namespace AutoManager_core
 				else
 				{
 					// Als neue Kategorie anlegen
-					Category_Add(newcat);
+					AddCategory(newcat);
 				}
 			}
 			
@@ -805,7 +806,7 @@ namespace AutoManager_core
 
 		}
 
-		public static void Category_Delete(int id)
+		public static void DeleteCategory(int id)
 		{
 			if (categorys.Count > 0 && id >= 0 && id < categorys.Count)
 			{
@@ -814,7 +815,7 @@ namespace AutoManager_core
 
 		}
 
-		public static bool  Category_Exists(string name , Category.CategoryType type)
+		public static bool ExistsCategory(string name , Category.CategoryTypes type)
 		{
 
 			for (int i = 0; i < categorys.Count; i++)
@@ -830,9 +831,9 @@ namespace AutoManager_core
 			return false;
 		}
 
-		public  static ArrayList Category_FilteredList(Category.CategoryType filter)
+		public static List<Category> GetCategoryFilteredList(Category.CategoryTypes filter)
 		{
-			ArrayList arlist = new ArrayList();
+			List<Category> arlist = new List<Category>();
 			for (int i = 0; i < categorys.Count; i++)
 			{
 				Category curcat = (Category)categorys[i];
@@ -854,7 +855,7 @@ namespace AutoManager_core
 		{
 			if (cars.Count > 0)
 			{
-				((Car)cars[cars.Count - 1]).FillUp_Add(myfillup);
+				((Car)cars[cars.Count - 1]).AddFillup(myfillup);
 			}
 		}
 
@@ -862,10 +863,10 @@ namespace AutoManager_core
 		{
 			if (cars.Count > 0)
 			{
-                // Cost_Add returns an id that is remembered for the REPETITION and SKIPPER rows
+                // AddCost returns an id that is remembered for the REPETITION and SKIPPER rows
                 // that follow. lastloaded then routes those rows to the cost instead of an
                 // appointment.
-                lastaddedcostid = ((Car)cars[cars.Count - 1]).Cost_Add(cost);
+                lastaddedcostid = ((Car)cars[cars.Count - 1]).AddCost(cost);
 			}
 			lastloaded = LatestLoadedModule.Cost;
 		}
@@ -874,7 +875,7 @@ namespace AutoManager_core
 		{
 			if (cars.Count > 0)
 			{
-				lastaddedappointmentid = ((Car)cars[cars.Count - 1]).Appointment_Add(app);
+				lastaddedappointmentid = ((Car)cars[cars.Count - 1]).AddAppointment(app);
 			}
 			lastloaded = LatestLoadedModule.Appointment;
 		}
@@ -892,7 +893,7 @@ namespace AutoManager_core
 			}
 			else
 			{
-				ConfigManager.Filter = fi;
+				Config.Filter = fi;
 			}
 		}
 
@@ -905,12 +906,12 @@ namespace AutoManager_core
 		{
 			if (lastloaded == LatestLoadedModule.Appointment && cars.Count > 0 && lastaddedappointmentid != -1)
 			{
-				((Car)cars[cars.Count-1]).Appointment_Get(lastaddedappointmentid, true).SetRepetition(rep);
+				((Car)cars[cars.Count-1]).GetAppointment(lastaddedappointmentid, true).SetRepetition(rep);
 			}
 
 			if (lastloaded == LatestLoadedModule.Cost && cars.Count > 0 && lastaddedcostid != -1)
 			{
-				((Car)cars[cars.Count-1]).Cost_Get(lastaddedcostid, true).SetRepetition(rep);
+				((Car)cars[cars.Count-1]).GetCost(lastaddedcostid).SetRepetition(rep);
 			}
 		}
 
@@ -922,12 +923,12 @@ namespace AutoManager_core
 		{
 			if (lastloaded == LatestLoadedModule.Appointment && cars.Count > 0 && lastaddedappointmentid != -1)
 			{
-				((Car)cars[cars.Count - 1]).Appointment_Get(lastaddedappointmentid, true).AddRepetitionSkipper(dt);
+				((Car)cars[cars.Count - 1]).GetAppointment(lastaddedappointmentid, true).AddRepetitionSkipper(dt);
 			}
 
 			if (lastloaded == LatestLoadedModule.Cost && cars.Count > 0 && lastaddedcostid != -1)
 			{
-				((Car)cars[cars.Count - 1]).Cost_Get(lastaddedcostid, true).AddRepetitionSkipper(dt);
+				((Car)cars[cars.Count - 1]).GetCost(lastaddedcostid).AddRepetitionSkipper(dt);
 			}
 		}
 
@@ -935,12 +936,12 @@ namespace AutoManager_core
 		{
 			if (lastloaded == LatestLoadedModule.Appointment && cars.Count > 0 && lastaddedappointmentid != -1)
 			{
-				((Car)cars[cars.Count - 1]).Appointment_Get(lastaddedappointmentid, true).AddRepetitionSkipper(odo);
+				((Car)cars[cars.Count - 1]).GetAppointment(lastaddedappointmentid, true).AddRepetitionSkipper(odo);
 			}
 
 			if (lastloaded == LatestLoadedModule.Cost && cars.Count > 0 && lastaddedcostid != -1)
 			{
-				((Car)cars[cars.Count - 1]).Cost_Get(lastaddedcostid, true).AddRepetitionSkipper(odo);
+				((Car)cars[cars.Count - 1]).GetCost(lastaddedcostid).AddRepetitionSkipper(odo);
 			}
 		}
 
@@ -956,7 +957,7 @@ namespace AutoManager_core
 		{
 			if (cars.Count > 0)
 			{
-				((Car)cars[cars.Count - 1]).CheckListItem_Add(cli);
+				((Car)cars[cars.Count - 1]).AddCheckListItem(cli);
 			}
 		}
 	}

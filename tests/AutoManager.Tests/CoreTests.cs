@@ -1,0 +1,252 @@
+using System;
+using System.IO;
+using System.Linq;
+using AutoManager_core;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AutoManager.Tests
+{
+    public class CoreTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "amtest_" + Guid.NewGuid().ToString("N"));
+
+        public CoreTests()
+        {
+            Directory.CreateDirectory(dir);
+            Config.Load();
+            Config.LangID = "EN";
+            Config.Filter = new Filter();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private string Write(string name, params string[] lines)
+        {
+            string file = Path.Combine(dir, name);
+            File.WriteAllLines(file, lines);
+            return file;
+        }
+
+        private static string D(DateTime dt)
+        {
+            return Core.PrepareForSave(dt);
+        }
+
+        private string SampleDatabase()
+        {
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-3);
+            return Write("sample.db",
+                "'DorsaVia AutoManager Database'",
+                "'CURRENCY';'Euro';'EUR';'€';'0'",
+                "'FILTER';'0';'" + D(DateTime.Today) + "';'" + D(DateTime.Today) + "'",
+                "'CATEGORY';'Service';'0';'0';'1'",
+                "'VEHICLE';'Golf';'AB-123';'Blue%3B family car';'10000';'1';'0';'0'",
+                "'FILTER';'2';'2020-06-01 00:00:00';'2020-06-01 00:00:00'",
+                "'CATEGORY';'Tolls';'0';'0';'0'",
+                "'FILLUP';'2020-06-01 00:00:00';'40';'10000';'0';'60';'Euro';'0';'first%0Aline';'1'",
+                "'FILLUP';'2020-06-15 00:00:00';'40';'10500';'0';'1.5';'Euro';'1';'';'1'",
+                "'FILLUP';'2021-01-10 00:00:00';'30';'11000';'0';'45';'Euro';'0';'';'1'",
+                "'COST';'-30';'Euro';'1';'" + D(first) + "';'0';'Parking';'';'Service'",
+                "'REPETITION';'2';'0';'0';'0';'0';'" + D(DateTime.Today) + "'",
+                "'SKIPPERDT';'" + D(first.AddMonths(1)) + "'",
+                "'APPOINTMENT';'0';'" + D(DateTime.Today) + "';'20000';'Oil change';'';''",
+                "'LOGBOOKENTRY';'Visit';'';'';'2020-06-01 08:00:00';'2020-06-01 10:00:00';'10000';'10100';'Home';'Office';'';'';'';'';'Ann';'1';'1'",
+                "'CHECKLISTITEM';'Tyres';'check';'';'1'");
+        }
+
+        [Fact]
+        public void LoadDatabase_ReadsEveryRowBackThroughCar()
+        {
+            Assert.True(Data.LoadDatabase(SampleDatabase(), false));
+
+            Assert.Equal(1, Data.CarCount);
+            Car car = Data.GetCar(0);
+            Assert.Equal("Golf", car.Name);
+            Assert.Equal("AB-123", car.Sign);
+            Assert.Equal("Blue; family car", car.Description);
+            Assert.Equal(Car.CarTypes.Diesel, car.Type);
+            Assert.False(car.UseGlobalFilter);
+            Assert.Equal(Filter.FilterTypes.Year, car.Filter.Type);
+            Assert.Equal("EUR", Config.StandardCurrency.ShortName);
+            Assert.Equal("Service", Data.GetCategoryFilteredList(Category.CategoryTypes.Costs)[0].Name);
+            Assert.Equal("Tolls", car.GetCategory(0).Name);
+
+            Assert.Equal(3, car.FillUp_CountUF);
+            Assert.Equal("first\nline", car.GetFillupUnfiltered(0).Notes);
+            Assert.Equal(60, car.GetFillupUnfiltered(1).OverallCosts.Value, 6);
+            Assert.Equal(500, car.GetFillupUnfiltered(1).Length);
+
+            // Master, the month after it skipped, and the occurrences up to the first one past today.
+            Cost[] costs = car.Cost_Gets();
+            Assert.Equal(4, costs.Length);
+            Assert.All(costs, c => Assert.Equal(-30, c.Money.Value));
+            Assert.Equal(Repetition.RepetitionModes.Monthly, costs[0].Repetition.Mode);
+
+            Assert.Equal(20000, car.GetOdometerAppointments()[0].Odometer);
+            LogBookEntry travel = car.LogBook.GetClosedEntries().Single();
+            Assert.Equal(LogBookEntry.Type.Business, travel.mytype);
+            Assert.Equal("Office", travel.end_name);
+            Assert.True(car.GetCheckListItem(0).Checked);
+        }
+
+        [Fact]
+        public void LoadDatabase_RejectsWrongHeaderAndSkipsBadRows()
+        {
+            Assert.False(Data.LoadDatabase(Write("wrong.db", "'Something else'", "'VEHICLE';'A';'';'';'0';'0';'0';'1'"), false));
+            Assert.Equal(0, Data.CarCount);
+
+            Assert.True(Data.LoadDatabase(Write("bad.db",
+                "'DorsaVia AutoManager Database'",
+                "'VEHICLE';'A';'';'';'0';'0';'0';'1'",
+                "'FILLUP';'not a date';'40';'10000';'0';'60';'';'0';'';'1'",
+                "'FILLUP';'2020-06-01 00:00:00';'40';'10000';'0';'60';'';'0';'';'1'"), false));
+            Assert.Equal(1, Data.GetCar(0).FillUp_CountUF);
+            // No currency in the file: the English default is added.
+            Assert.Equal("USD", Config.StandardCurrency.ShortName);
+        }
+
+        [Fact]
+        public void ImportDatabase_AppendsTheFilesVehicles()
+        {
+            Data.LoadDatabase(SampleDatabase(), false);
+            Assert.True(Data.ImportDatabase(Write("second.amb",
+                "'DorsaVia AutoManager Database'",
+                "'VEHICLE';'Polo';'';'';'500';'0';'1';'1'",
+                "'FILLUP';'2020-06-01 00:00:00';'10';'600';'2';'20';'';'0';'';'1'")));
+
+            Assert.Equal(2, Data.CarCount);
+            Assert.Equal("Golf", Data.GetCar(0).Name);
+            Assert.Equal(Car.OdometerUnits.Miles, Data.GetCar(1).Unit);
+            Assert.Equal(1, Data.GetCar(1).FillUp_CountUF);
+            Assert.Equal(3, Data.GetCar(0).FillUp_CountUF);
+        }
+
+        private static Car CarWithFillups()
+        {
+            Data.LoadDatabase(Path.Combine(Path.GetTempPath(), "none_" + Guid.NewGuid()), false);
+            Car car = new Car("Test", "", "", 10000, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer);
+            Data.AddCar(car);
+            Currency eur = Config.StandardCurrency;
+            car.AddFillup(new FillUp(new DateTime(2020, 1, 1), 40, 10000, FillUp.VolumeUnits.Litre, new Money(60, eur), FillUp.MoneyModes.OverallCosts, "", true));
+            car.AddFillup(new FillUp(new DateTime(2020, 3, 1), 20, 10250, FillUp.VolumeUnits.Litre, new Money(1.5, eur), FillUp.MoneyModes.CostsPerUnit, "", false));
+            car.AddFillup(new FillUp(new DateTime(2020, 2, 1), 20, 10200, FillUp.VolumeUnits.Litre, new Money(30, eur), FillUp.MoneyModes.OverallCosts, "", false));
+            car.AddFillup(new FillUp(new DateTime(2021, 1, 1), 8.0 / FillUp.GALUS2LITER(1), 10500, FillUp.VolumeUnits.USGallon, new Money(12, eur), FillUp.MoneyModes.OverallCosts, "", true));
+            return car;
+        }
+
+        [Fact]
+        public void Consumption_SumsPartialFillupsUpToTheNextFullTank()
+        {
+            Car car = CarWithFillups();
+
+            // 20 + 20 + 8 litres (the last in US gallons) over 500 km.
+            Assert.Equal(9.6, car.GetCurrentConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
+            Assert.Equal(9.6, car.OverallAverageConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
+            Assert.Equal(500.0 / 48, car.GetCurrentConsumption(Car.ConsumptionTypes.KilometersPerLiter), 6);
+            Assert.Equal(-1, car.GetFillupConsumption(0, true));
+            // Fuel costs of every fill-up over 500 km.
+            Assert.Equal(132.0 / 500, car.CostPerRouteFillUpOnly, 6);
+            Assert.Equal(30, car.GetFillupUnfiltered(2).OverallCosts.Value, 6);
+        }
+
+        [Fact]
+        public void Filter_NarrowsTheFillupsToItsRange()
+        {
+            Car car = CarWithFillups();
+            car.UseGlobalFilter = false;
+            car.Filter = new Filter { Type = Filter.FilterTypes.Year, StartFilter = new DateTime(2020, 5, 5) };
+            Assert.Equal(3, car.FillUp_Count);
+
+            car.Filter = new Filter { Type = Filter.FilterTypes.Blockfiltered, StartFilter = new DateTime(2020, 2, 1), EndFilter = new DateTime(2021, 1, 1) };
+            Assert.Equal(3, car.FillUp_Count);
+            Assert.Equal(10200, car.GetFillup(0).Odometer);
+
+            car.UseGlobalFilter = true;
+            Config.Filter = new Filter { Type = Filter.FilterTypes.Startfiltered, StartFilter = new DateTime(2020, 12, 1) };
+            Assert.Equal(1, car.FillUp_Count);
+            Assert.Equal(Filter.FilterTypes.Startfiltered, Config.Filter.Type);
+        }
+
+        [Fact]
+        public void RepeatingCost_GeneratesOccurrencesAndASkipperDropsOne()
+        {
+            Car car = CarWithFillups();
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-3);
+            Cost rent = new Cost(new Money(-100, Config.StandardCurrency), first, "Garage", "", "");
+            rent.SetRepetition(new Repetition(Repetition.RepetitionModes.Monthly, 0, false, 0, false, DateTime.Today));
+            car.AddCost(rent);
+
+            Cost[] costs = car.GetDateCosts();
+            Assert.Equal(5, costs.Length);
+            Assert.Equal(first.AddMonths(4), costs[4].DateTime);
+            Assert.Equal(-400, car.Cost_Expenses.Value, 6);
+
+            car.DeleteCost(costs[1].ID, false);
+            costs = car.GetDateCosts();
+            Assert.Equal(4, costs.Length);
+            Assert.DoesNotContain(costs, c => c.DateTime == first.AddMonths(1));
+
+            // An odometer repetition ending at a maximum stops there.
+            Appointment service = new Appointment(9000.0, "Service", "", "");
+            service.SetRepetition(new Repetition(Repetition.RepetitionModes.Odometerly, 1000, true, 11000, false, DateTime.Today));
+            car.AddAppointment(service);
+            Assert.Equal(new double[] { 9000, 10000, 11000 }, car.GetOdometerAppointments().Select(a => a.Odometer));
+        }
+
+        [Fact]
+        public void Config_SavesAndLoadsItsSettings()
+        {
+            Config.LastTabID = 3;
+            Config.StandardVolumeUnit = FillUp.VolumeUnits.USGallon;
+            Config.Filter = new Filter { Type = Filter.FilterTypes.YearMonth, StartFilter = new DateTime(2020, 4, 1) };
+            Config.Save();
+            Config.LastTabID = 1;
+            Config.Filter = new Filter();
+
+            Config.Load();
+            Assert.False(Config.firststart);
+            Assert.Equal(3, Config.LastTabID);
+            Assert.Equal(FillUp.VolumeUnits.USGallon, Config.StandardVolumeUnit);
+            Assert.Equal(Filter.FilterTypes.YearMonth, Config.Filter.Type);
+            Assert.Equal(new DateTime(2020, 4, 1), Config.Filter.StartFilter);
+            Assert.Equal("", new ConfigManager(Path.Combine(dir, "x.cfg")).Get("absent").ValueAsString);
+            Assert.Throws<FileNotFoundException>(() => new ConfigManager(Path.Combine(dir, "x.cfg")).Load(true));
+        }
+
+        [Fact]
+        public void SaveDatabase_WritesNothingWhileUnregistered()
+        {
+            Data.LoadDatabase(SampleDatabase(), false);
+            string file = Path.Combine(dir, "backup.amb");
+            Assert.False(Config.IsRegistered);
+            Assert.True(Data.SaveDatabase(file));
+            Assert.False(File.Exists(file));
+        }
+
+        [Fact]
+        public void Translate_UsesTheTargetTableAndFallsBackToTheText()
+        {
+            Config.LangID = "DE";
+            Assert.Equal("Januar", Config.MonthToString(1));
+            Assert.Equal("No such text", Config.Language.Translate("No such text"));
+            Config.LangID = "EN";
+            Assert.Equal("January", Config.MonthToString(1));
+        }
+
+        [Fact]
+        public void Core_RoundTripsTextWithSeparatorsQuotesAndLineBreaks()
+        {
+            string text = "'a;b'\r\n50% ";
+            Assert.DoesNotContain(";", Core.PrepareForSave(text));
+            Assert.Equal(text, Core.PrepareStringFromLoad(Core.PrepareForSave(text).Trim('\'')));
+            DateTime dt = new DateTime(2020, 2, 29, 13, 14, 15);
+            Assert.Equal(dt, Core.PrepareDateTimeFromLoad(Core.PrepareForSave(dt)));
+            Assert.Equal(0.1, Core.PrepareDoubleFromLoad(Core.PrepareForSave(0.1)));
+        }
+    }
+}
