@@ -4,7 +4,7 @@ using Microsoft.WindowsCE.Forms;
 using OpenNETCF.Windows.Forms;
 using AutoManager_WM.Controls;
 using AutoManager_core;
-using AutoManager_core.Config;
+using static AutoManager_core.Config;
 using MASPware.Windows.Forms;
 using System.ComponentModel;
 
@@ -24,7 +24,7 @@ namespace AutoManager_WM
             carindex = -1;
             // A blank car with petrol and kilometers as defaults, matching the first item of each
             // combo.
-            mycar = new Car("", "", "", 0.0, Car.CarTypes.petrol, Car.OdometerUnits.kilometers);
+            mycar = new Car("", "", "", 0.0, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer);
             this.DH.Text = Language.Translate("Add vehicle");           
             InitDataset();
             CB_cartype.SelectedIndex = 0;
@@ -47,13 +47,13 @@ namespace AutoManager_WM
             TB_odometer.DecimalValue = (decimal)mycar.Odometer;
             // Selection is by translated text, so these strings must equal the ones added in
             // InitDataset or no item gets selected.
-            if (mycar.Unit == Car.OdometerUnits.kilometers) CB_odotype.SelectedItem = Language.Translate("Kilometers"); else CB_odotype.SelectedItem = Language.Translate("Miles");
+            if (mycar.Unit == Car.OdometerUnits.Kilometer) CB_odotype.SelectedItem = Language.Translate("Kilometers"); else CB_odotype.SelectedItem = Language.Translate("Miles");
             // A type not listed below leaves the fuel combo without a selection, and save would
             // then cast index -1 to the enum.
-            if (mycar.Type == Car.CarTypes.petrol) CB_cartype.SelectedItem = Language.Translate("Petrol");
-            if (mycar.Type == Car.CarTypes.diesel) CB_cartype.SelectedItem = Language.Translate("Diesel");
-            if (mycar.Type == Car.CarTypes.lpg) CB_cartype.SelectedItem = Language.Translate("LPG");
-            if (mycar.Type == Car.CarTypes.cng) CB_cartype.SelectedItem = Language.Translate("CNG");
+            if (mycar.Type == Car.CarTypes.Petrol) CB_cartype.SelectedItem = Language.Translate("Petrol");
+            if (mycar.Type == Car.CarTypes.Diesel) CB_cartype.SelectedItem = Language.Translate("Diesel");
+            if (mycar.Type == Car.CarTypes.LPG) CB_cartype.SelectedItem = Language.Translate("LPG");
+            if (mycar.Type == Car.CarTypes.CNG) CB_cartype.SelectedItem = Language.Translate("CNG");
         }
 
         void InitDataset()

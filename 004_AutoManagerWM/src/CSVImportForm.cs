@@ -171,7 +171,7 @@ namespace AutoManager_WM
                             // field all mean a partial fill.
                             if (parts[4].Trim().Equals("1")) full = true;
                             else full = false;
-                            FillUp fo = new FillUp(refilledAt, amount, distance, Config.StandardVolumeUnit, new Money(sum, Config.StandardCurrency), FillUp.MoneyModes.Total, "", full);
+                            FillUp fo = new FillUp(refilledAt, amount, distance, Config.StandardVolumeUnit, new Money(sum, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", full);
                             Config.ActiveCar.AddFillup(fo);
                             ok++;
                         }

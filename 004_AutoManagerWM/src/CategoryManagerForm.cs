@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using AutoManager_core;
-using Language = AutoManager_core.Config.Language;
+using static AutoManager_core.Config;
 using AutoManager_WM.Tabs.Checklist;
 
 namespace AutoManager_WM {
@@ -354,10 +354,10 @@ namespace AutoManager_WM {
         /// </summary>
         private void Reformat() {
             switch (mytype) {
-                case Category.CategoryTypes.Appointment:
+                case Category.CategoryTypes.Appointments:
                     TBC.Header = Language.Translate("Appointment categories");
                     break;
-                case Category.CategoryTypes.Expense:
+                case Category.CategoryTypes.Costs:
                     TBC.Header = Language.Translate("Cost categories");
                     break;
                 case Category.CategoryTypes.Logbook:
@@ -572,12 +572,12 @@ namespace AutoManager_WM {
         }
 
         private void mi_type_apps_Click(object sender, EventArgs e) {
-            this.mytype = Category.CategoryTypes.Appointment;
+            this.mytype = Category.CategoryTypes.Appointments;
             Reformat();
         }
 
         private void mi_type_expenses_Click(object sender, EventArgs e) {
-            this.mytype = Category.CategoryTypes.Expense;
+            this.mytype = Category.CategoryTypes.Costs;
             Reformat();
         }
 

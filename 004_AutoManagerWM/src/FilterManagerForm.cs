@@ -141,7 +141,7 @@ namespace AutoManager_WM
 						}
 						catch(Exception){}
 						break;
-					case Filter.FilterTypes.OwnFromYear:
+					case Filter.FilterTypes.YearMonth:
 						CB_monthfilter.Checked=true;
 						COB_month.SelectedIndex=filter.StartFilter.Month-1;
 						CB_yearfilter.Checked=true;
@@ -152,15 +152,15 @@ namespace AutoManager_WM
 						catch(Exception){}
 						break;
 
-					case Filter.FilterTypes.OwnFrom:
+					case Filter.FilterTypes.Startfiltered:
 						CB_start.Checked=true;
 						DTP_start.Value=filter.StartFilter;
 						break;
-					case Filter.FilterTypes.OwnTo:
+					case Filter.FilterTypes.Endfiltered:
 						CB_end.Checked=true;
 						DTP_end.Value=filter.EndFilter;
 						break;
-					case Filter.FilterTypes.OwnFromTo:
+					case Filter.FilterTypes.Blockfiltered:
 						CB_start.Checked=true;
 						DTP_start.Value=filter.StartFilter;
 						CB_end.Checked=true;
@@ -231,17 +231,17 @@ namespace AutoManager_WM
 					case Filter.FilterTypes.Year:
 						CB_yearfilter.Checked=true;
 						break;
-					case Filter.FilterTypes.OwnFromYear:
+					case Filter.FilterTypes.YearMonth:
 						CB_yearfilter.Checked=true;
 						CB_monthfilter.Checked=true;
 						break;
-					case Filter.FilterTypes.OwnFrom:
+					case Filter.FilterTypes.Startfiltered:
 						CB_start.Checked=true;
 						break;
-					case Filter.FilterTypes.OwnTo:
+					case Filter.FilterTypes.Endfiltered:
 						CB_end.Checked=true;
 						break;
-					case Filter.FilterTypes.OwnFromTo:
+					case Filter.FilterTypes.Blockfiltered:
 						CB_start.Checked=true;
 						CB_end.Checked=true;
 						break;
@@ -293,7 +293,7 @@ namespace AutoManager_WM
 				if(CB_yearfilter.Checked)
 				{
 					if(CB_monthfilter.Checked)
-						filter.Type=Filter.FilterTypes.OwnFromYear;
+						filter.Type=Filter.FilterTypes.YearMonth;
 					else 
 						filter.Type=Filter.FilterTypes.Year;
 				}
@@ -315,7 +315,7 @@ namespace AutoManager_WM
 				if(CB_monthfilter.Checked)
 				{
 					if(CB_yearfilter.Checked)
-						filter.Type=Filter.FilterTypes.OwnFromYear;
+						filter.Type=Filter.FilterTypes.YearMonth;
 					else 
 						filter.Type=Filter.FilterTypes.Month;
 				}
@@ -356,14 +356,14 @@ namespace AutoManager_WM
 				if(CB_start.Checked)
 				{
 					if(CB_end.Checked)
-						filter.Type=Filter.FilterTypes.OwnFromTo;
+						filter.Type=Filter.FilterTypes.Blockfiltered;
 					else 
-						filter.Type=Filter.FilterTypes.OwnFrom;
+						filter.Type=Filter.FilterTypes.Startfiltered;
 				}
 				else
 				{
 					if(CB_end.Checked)
-						filter.Type=Filter.FilterTypes.OwnTo;
+						filter.Type=Filter.FilterTypes.Endfiltered;
 					else
 						filter.Type=Filter.FilterTypes.None;
 				}
@@ -378,14 +378,14 @@ namespace AutoManager_WM
 				if(CB_end.Checked)
 				{
 					if(CB_start.Checked)
-						filter.Type=Filter.FilterTypes.OwnFromTo;
+						filter.Type=Filter.FilterTypes.Blockfiltered;
 					else 
-						filter.Type=Filter.FilterTypes.OwnTo;
+						filter.Type=Filter.FilterTypes.Endfiltered;
 				}
 				else
 				{
 					if(CB_start.Checked)
-						filter.Type=Filter.FilterTypes.OwnFrom;
+						filter.Type=Filter.FilterTypes.Startfiltered;
 					else
 						filter.Type=Filter.FilterTypes.None;
 				}
@@ -446,7 +446,7 @@ namespace AutoManager_WM
 						// April chosen, the day becomes 30.
 						filter.StartFilter=new DateTime(year,
 							month,Math.Min(DateTime.Today.Day,DateTime.DaysInMonth(year,month)));
-						filter.Type=Filter.FilterTypes.OwnFromYear;
+						filter.Type=Filter.FilterTypes.YearMonth;
 					}
 					else
 					{
@@ -486,20 +486,20 @@ namespace AutoManager_WM
 					{
 						filter.StartFilter=DTP_start.Value;
 						filter.EndFilter=DTP_end.Value;
-						filter.Type=Filter.FilterTypes.OwnFromTo;
+						filter.Type=Filter.FilterTypes.Blockfiltered;
 					}
 					else
 					{
 						if(CB_start.Checked)
 						{
 							filter.StartFilter=DTP_start.Value;
-							filter.Type=Filter.FilterTypes.OwnFrom;
+							filter.Type=Filter.FilterTypes.Startfiltered;
 						}
 							
 						if(CB_end.Checked)
 						{
 							filter.EndFilter=DTP_end.Value;
-							filter.Type=Filter.FilterTypes.OwnTo;
+							filter.Type=Filter.FilterTypes.Endfiltered;
 						}
 					}
 				}

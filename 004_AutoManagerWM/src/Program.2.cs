@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using AutoManager_core;
-using AutoManager_WM.Kataster;
 using AutoManager_WM.Tankassistent;
-using AM = AutoManager_core.AutoManager;
 using AutoManager_WM.Controls;
-using AutoManager_WM.Settings;
 using AutoManager_WM;
 
 namespace AutoManager_WM

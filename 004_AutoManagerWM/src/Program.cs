@@ -90,12 +90,12 @@ namespace AutoManager_WM
                     bool ok = false;
                     try
                     {
-                        // If the key or value is absent, the start date stored in Config.sDT is
+                        // If the key or value is absent, the start date stored in Config.StartDateTime is
                         // written once as the trial start.
                         RegistryKey s = Registry.LocalMachine.OpenSubKey(
                             "Software\\MASPware\\AutoManager");
                         string s6 = (string)s.GetValue("sdt6");
-                        if (s6 != null) AutoManager_core.Config.sDT = 
+                        if (s6 != null) AutoManager_core.Config.StartDateTime = 
                             AutoManager_core.Core.PrepareDateTimeFromLoad(s6);
                         else ok = true;
                     }
@@ -106,13 +106,13 @@ namespace AutoManager_WM
                             "Software\\MASPware\\AutoManager");
                         s.SetValue("sdt6", 
                             AutoManager_core.Core.PrepareForSave(
-                            AutoManager_core.Config.sDT));
+                            AutoManager_core.Config.StartDateTime));
                         s.Flush();
                     }
 
                     //Hat der Benutzer ShareWare-Version und mehr als 10
                     //Tage Gültigkeit verstreichen lassen?
-                    if ((DateTime.Now - AutoManager_core.Config.sDT).Days >= 10)
+                    if ((DateTime.Now - AutoManager_core.Config.StartDateTime).Days >= 10)
                         IsTrial = false;
                     else IsTrial = true;
                 }

@@ -37,7 +37,7 @@ namespace AutoManager_WM
         private Label LBL_shortname;
         private TextBox TB_name;
         private Label LBL_name;
-        private DorsaVia.Windows.Forms.DialogHeader DH;
+        private MASPware.Windows.Forms.DialogHeader DH;
         private Button button1;
         private TabPage TP_autobackup;
         private Label LBL_autobackup_info;
@@ -75,7 +75,7 @@ namespace AutoManager_WM
                 case FillUp.VolumeUnits.ImperialGallon:
                     RAB_impgal.Checked = true;
                     break;
-                case FillUp.VolumeUnits.Liter:
+                case FillUp.VolumeUnits.Litre:
                     RAB_liter.Checked = true;
                     break;
                 case FillUp.VolumeUnits.USGallon:
@@ -159,7 +159,7 @@ namespace AutoManager_WM
             if (RAB_impgal.Checked)
                 Config.StandardVolumeUnit = FillUp.VolumeUnits.ImperialGallon;
             if (RAB_liter.Checked)
-                Config.StandardVolumeUnit = FillUp.VolumeUnits.Liter;
+                Config.StandardVolumeUnit = FillUp.VolumeUnits.Litre;
             if (RAB_usgal.Checked)
                 Config.StandardVolumeUnit = FillUp.VolumeUnits.USGallon;
 
@@ -197,19 +197,19 @@ namespace AutoManager_WM
         private void RAB_liter_CheckedChanged(object sender, EventArgs e)
         {
             if (RAB_liter.Checked)
-                Config.StandardConsumptionType = Car.ConsumptionTypes.L_100km;
+                Config.StandardConsumptionType = Car.ConsumptionTypes.LitersOn100km;
         }
 
         private void RAB_usgal_CheckedChanged(object sender, EventArgs e)
         {
             if (RAB_usgal.Checked)
-                Config.StandardConsumptionType = Car.ConsumptionTypes.miles_USgallon;
+                Config.StandardConsumptionType = Car.ConsumptionTypes.MilesPerGallonUS;
         }
 
         private void RAB_impgal_CheckedChanged(object sender, EventArgs e)
         {
             if (RAB_impgal.Checked)
-                Config.StandardConsumptionType = Car.ConsumptionTypes.miles_imperialgallon;            
+                Config.StandardConsumptionType = Car.ConsumptionTypes.MilesPerGallonUK;            
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace AutoManager_WM
             this.saveFileDialog1 = new SaveFileDialog();
             this.openFileDialog1 = new OpenFileDialog();
             this.inputPanel1 = new Microsoft.WindowsCE.Forms.InputPanel();
-            this.DH = new DorsaVia.Windows.Forms.DialogHeader();
+            this.DH = new MASPware.Windows.Forms.DialogHeader();
             this.TCTRL.SuspendLayout();
             this.TP_general.SuspendLayout();
             this.panel5.SuspendLayout();

@@ -42,7 +42,7 @@ namespace AutoManager_WM.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.BTN_catmanager = new AutoManager_WM.MyButton();
+            this.BTN_catmanager = new AutoManager_WM.Controls.MyButton();
             this.PNL_buffer_bottom = new System.Windows.Forms.Panel();
             this.PNL_buffer_right = new System.Windows.Forms.Panel();
             this.PNL_buffer_left = new System.Windows.Forms.Panel();

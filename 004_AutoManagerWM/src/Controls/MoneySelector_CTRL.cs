@@ -37,7 +37,7 @@ namespace AutoManager_WM.Controls
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.NTB_value = new MASPware.Windows.Forms.NumericTextBox();
+			this.NTB_value = new NumericTextBox();
 			this.LBL_subheader = new System.Windows.Forms.Label();
 			this.LBL_header = new System.Windows.Forms.Label();
 			this.panel1 = new System.Windows.Forms.Panel();

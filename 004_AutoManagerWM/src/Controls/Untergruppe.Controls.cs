@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AM = AutoManager_core.AutoManager;
 
 namespace AutoManager_WM.Controls
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AutoManager_WM.Controls;
-using AutoManager_core.Config;
+using static AutoManager_core.Config;
 
 namespace AutoManager_WM.Tankassistent
 {

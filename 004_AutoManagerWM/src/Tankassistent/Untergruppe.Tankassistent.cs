@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AutoManager_core;
 using AutoManager_WM.Controls;
-using AM = AutoManager_core.AutoManager;
 
 namespace AutoManager_WM.Tankassistent
 {

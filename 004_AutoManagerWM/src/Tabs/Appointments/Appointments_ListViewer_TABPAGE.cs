@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AutoManager_core;
-using AutoManager_core.Exceptions;
 
 namespace AutoManager_WM.Tabs.Appointments
 {
@@ -276,7 +275,7 @@ namespace AutoManager_WM.Tabs.Appointments
             {
                 // A single confirmation is shown when the entry never repeats or has no master.
                 // Otherwise the user chooses between this occurrence and the whole series.
-                if (SelectedAppointment.Repetition.Mode == AutoManager_core.Repetition.RepetitionModes.Never
+                if (SelectedAppointment.Repetition.Mode == AutoManager_core.Repetition.RepetitionModes.Once
                     || SelectedAppointment.MasterID == -1)
                 {
                     DialogResult result = MessageBox.Show(

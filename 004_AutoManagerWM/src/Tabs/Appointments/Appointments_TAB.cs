@@ -12,7 +12,7 @@ namespace AutoManager_WM.Tabs.Appointments
 	/// <summary>
 	/// Summary description for Appointments_TAB.
 	/// </summary>
-	public class Appointments_TAB : System.Windows.Forms.UserControl
+	public class Appointments_TAB : System.Windows.Forms.UserControl, ITab
 	{
         private MenuItem miMenu = new MenuItem();
         private MenuItem miSEPA = new MenuItem();

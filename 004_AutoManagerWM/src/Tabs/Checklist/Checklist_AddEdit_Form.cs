@@ -1,7 +1,6 @@
 using System;
 using AutoManager_core;
 using AutoManager_WM.Controls;
-using DorsaVia.GUI;
 using System.Windows.Forms;
 
 namespace AutoManager_WM.Tabs.Checklist

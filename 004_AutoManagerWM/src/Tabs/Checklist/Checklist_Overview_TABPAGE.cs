@@ -216,7 +216,7 @@ namespace AutoManager_WM.Tabs.Checklist
 			if(Config.ActiveCar != null)
 			{
 				// Shared checklist categories come first, then the car's own checklist categories.
-				List<Category> cats = AutoManager_core.Data.GetCategoryFilteredList(Category.CategoryTypes.CHECKLIST);
+				List<Category> cats = AutoManager_core.Data.GetCategoryFilteredList(Category.CategoryTypes.CheckList);
 				for(int i = 0; i < cats.Count; i++)
 				{
 					COB_cat.Items.Add(cats[i]);
@@ -224,7 +224,7 @@ namespace AutoManager_WM.Tabs.Checklist
 
 				for(int i = 0; i < Config.ActiveCar.Category_Count; i++)
 				{
-					if(Config.ActiveCar.GetCategory(i).Type == Category.CategoryTypes.CHECKLIST)
+					if(Config.ActiveCar.GetCategory(i).Type == Category.CategoryTypes.CheckList)
 					{
 						COB_cat.Items.Add(Config.ActiveCar.GetCategory(i));
 					}

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using AutoManager_core;
-using Language = AutoManager_core.Config.Language;
+using static AutoManager_core.Config;
 
 namespace AutoManager_WM.Tabs.Checklist {
-    public partial class Checklist_TAB : UserControl {
+    public partial class Checklist_TAB : UserControl, ITab {
         private System.ComponentModel.IContainer components = null;
 
         private Checklist_Overview_TABPAGE tp_Overview = new Checklist_Overview_TABPAGE();

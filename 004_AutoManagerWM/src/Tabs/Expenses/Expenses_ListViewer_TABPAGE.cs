@@ -219,7 +219,7 @@ namespace AutoManager_WM.Tabs.Expenses {
                 // Entries that don't repeat, or that are the parent themselves, are deleted with
                 // true after a simple confirmation. Only repeated children offer the choice
                 // between deleting just this entry (false) and deleting the whole series (true).
-                if (SelectedCost.Repetition.Mode == Repetition.RepetitionModes.none || SelectedCost.MasterID == -1) {
+                if (SelectedCost.Repetition.Mode == Repetition.RepetitionModes.Once || SelectedCost.MasterID == -1) {
                     DialogResult result = MessageBox.Show(Config.Language.Translate("Do you really want to delete this entry?"), Config.Language.Translate("Delete?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                     if (result == DialogResult.Yes) {
                         Config.ActiveCar.DeleteCost(SelectedCostID, true);
@@ -268,11 +268,11 @@ namespace AutoManager_WM.Tabs.Expenses {
             this.COB_cat.Items.Add("[" + Config.Language.Translate("No category filter") + "]");
             
             if (Config.ActiveCar != null) {
-                List<Category> allGlobal = Data.GetCategoryFilteredList(Category.CategoryTypes.Expense);
+                List<Category> allGlobal = Data.GetCategoryFilteredList(Category.CategoryTypes.Costs);
                 for (int i = 0; i < allGlobal.Count; i++) this.COB_cat.Items.Add(allGlobal[i]);
 
                 for (int i = 0; i < Config.ActiveCar.Category_Count; i++)
-                    if (Config.ActiveCar.GetCategory(i).Type == Category.CategoryTypes.Expense) {
+                    if (Config.ActiveCar.GetCategory(i).Type == Category.CategoryTypes.Costs) {
                         this.COB_cat.Items.Add(Config.ActiveCar.GetCategory(i));
                     }
             }

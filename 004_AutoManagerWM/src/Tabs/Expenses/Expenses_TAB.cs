@@ -12,7 +12,7 @@ namespace AutoManager_WM.Tabs.Expenses
     /// Expenses tab. It owns the expenses menu returned by GetTabMenu and swaps between an overview
     /// page and a list page that fill the whole control.
     /// </summary>
-    public class Expenses_TAB : System.Windows.Forms.UserControl
+    public class Expenses_TAB : System.Windows.Forms.UserControl, ITab
     {
         /// <summary>
         /// Created only when a list view is first chosen from the menu. Until then it stays null.

@@ -129,17 +129,17 @@ namespace AutoManager_WM.Tabs.Fillups
         }
 
         /// <summary>
-        /// Cycles the standard consumption type LperKm → MPG → KMperL → LPer100Km → LperKm and
+        /// Cycles the standard consumption type mpg (UK) → mpg (US) → km/l → l/100km → mpg (UK) and
         /// redraws. Any other value is left unchanged.
         /// </summary>
         public void SwitchConsumptionType()
         {
             switch (AutoManager_core.Config.StandardConsumptionType)
             {
-                case AutoManager_core.Car.ConsumptionTypes.LperKm: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.MPG; break;
-                case AutoManager_core.Car.ConsumptionTypes.MPG: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.KMperL; break;
-                case AutoManager_core.Car.ConsumptionTypes.KMperL: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.LPer100Km; break;
-                case AutoManager_core.Car.ConsumptionTypes.LPer100Km: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.LperKm; break;
+                case AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUK: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUS; break;
+                case AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUS: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.KilometersPerLiter; break;
+                case AutoManager_core.Car.ConsumptionTypes.KilometersPerLiter: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.LitersOn100km; break;
+                case AutoManager_core.Car.ConsumptionTypes.LitersOn100km: AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUK; break;
             }
             this.Refresh();
         }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using AutoManager_core;
-using AutoManager_WM.Helpers;
 
 namespace AutoManager_WM.Tabs.Logbook
 {

@@ -4,14 +4,12 @@ using System.Drawing;
 using System.ComponentModel;
 using Microsoft.WindowsCE.Forms;
 using AutoManager_core;
-using AutoManager_WM.Tabs.FillUpList;
 using AutoManager_WM.Tabs.Appointments;
 using AutoManager_WM.Tabs.Checklist;
 using AutoManager_WM.Tabs.Logbook;
 using AutoManager_WM.Tabs.Expenses;
 using AutoManager_WM.Tankassistent;
 using MASPware.Updater;
-using MASPware.Language;
 
 namespace AutoManager_WM.Tabs.Summary
 {

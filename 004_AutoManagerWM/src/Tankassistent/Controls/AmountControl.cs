@@ -197,11 +197,11 @@ namespace AutoManager_WM.Tankassistent.Controls
             this.BTN_unit.Text = AutoManager_core.FillUp.ToShortVolumeUnit(this.myunit);
             // Units step CubicMeter, Liter, Gallon: Down is enabled only for Liter or Gallon, Up
             // only for CubicMeter or Liter; any other unit disables both.
-            if (this.myunit != AutoManager_core.FillUp.VolumeUnits.Liter && this.myunit != AutoManager_core.FillUp.VolumeUnits.Gallon)
+            if (this.myunit != AutoManager_core.FillUp.VolumeUnits.Litre && this.myunit != AutoManager_core.FillUp.VolumeUnits.USGallon)
                 this.BTN_currency_down.Enabled = false;
             else
                 this.BTN_currency_down.Enabled = true;
-            if (this.myunit != AutoManager_core.FillUp.VolumeUnits.CubicMeter && this.myunit != AutoManager_core.FillUp.VolumeUnits.Liter)
+            if (this.myunit != AutoManager_core.FillUp.VolumeUnits.CubicMeter && this.myunit != AutoManager_core.FillUp.VolumeUnits.Litre)
                 this.BTN_currency_up.Enabled = false;
             else
                 this.BTN_currency_up.Enabled = true;
@@ -407,18 +407,18 @@ namespace AutoManager_WM.Tankassistent.Controls
 		private void BTN_currency_up_Click(object sender, EventArgs e)
 		{
 			if (myunit == AutoManager_core.FillUp.VolumeUnits.CubicMeter)
-				myunit = AutoManager_core.FillUp.VolumeUnits.Liter;
-			else if (myunit == AutoManager_core.FillUp.VolumeUnits.Liter)
-				myunit = AutoManager_core.FillUp.VolumeUnits.Gallon;
+				myunit = AutoManager_core.FillUp.VolumeUnits.Litre;
+			else if (myunit == AutoManager_core.FillUp.VolumeUnits.Litre)
+				myunit = AutoManager_core.FillUp.VolumeUnits.USGallon;
 			this.Refresh();
 		}
 
 
 		private void BTN_currency_down_Click(object sender, EventArgs e)
 		{
-			if (myunit == AutoManager_core.FillUp.VolumeUnits.Gallon)
-				myunit = AutoManager_core.FillUp.VolumeUnits.Liter;
-			else if (myunit == AutoManager_core.FillUp.VolumeUnits.Liter)
+			if (myunit == AutoManager_core.FillUp.VolumeUnits.USGallon)
+				myunit = AutoManager_core.FillUp.VolumeUnits.Litre;
+			else if (myunit == AutoManager_core.FillUp.VolumeUnits.Litre)
 				myunit = AutoManager_core.FillUp.VolumeUnits.CubicMeter;
 			this.Refresh();
 		}

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using AutoManager_WM.Controls;
 using AutoManager_core;
-using AutoManager_core.Config;
-using AutoManager_core.FillUp;
+using static AutoManager_core.Config;
+using static AutoManager_core.FillUp;
 
 namespace AutoManager_WM.Tankassistent.Controls
 {
@@ -35,7 +35,7 @@ namespace AutoManager_WM.Tankassistent.Controls
 		private MyButton BTN_cancel;
 		private MyButton BTN_save;
 
-		private MoneyModes mymode = MoneyModes.ppuMode;
+		private MoneyModes mymode = MoneyModes.CostsPerUnit;
 		private int currency_id = 0;
 		private string myvalue = "";
 		private string header = "";
@@ -263,7 +263,7 @@ namespace AutoManager_WM.Tankassistent.Controls
 				// ppuMode keeps 2 decimals and any other mode 3, e.g. 1.23456 becomes "1.23" or
 				// "1.235". ToString uses the current culture, so the separator must match what
 				// Core.parseDoubleValue expects.
-				if (mymode == MoneyModes.ppuMode)
+				if (mymode == MoneyModes.CostsPerUnit)
 					myvalue = System.Math.Round((double)(value), 2).ToString();
 				else
 					myvalue = System.Math.Round((double)(value), 3).ToString();

@@ -14,7 +14,7 @@ namespace AutoManager_WM.Tankassistent.Controls
         /// myvalue is -1 while nothing has been entered. Every setter keeps it either at -1 or at 0
         /// or above.
         /// </summary>
-        private AutoManager_core.Car.OdometerUnits myunit = Car.OdometerUnits.Kilometers;
+        private AutoManager_core.Car.OdometerUnits myunit = Car.OdometerUnits.Kilometer;
         private double myvalue = -1.0;
         private string header = "";
         private bool newval = false;
