@@ -143,7 +143,7 @@ namespace MASPware.Windows.Forms
 
     /// <summary>
     /// Stand-in: a bottom bar of items; a click highlights an item and raises ActiveItemSelected,
-    /// then ActiveItemChanged. Items share the width when ItemWidth would not fit.
+    /// then ActiveItemChanged. The items share the bar's width.
     /// </summary>
     public class HorizontalTouchIconBar : Control
     {
@@ -190,7 +190,7 @@ namespace MASPware.Windows.Forms
 
         private int CurrentItemWidth
         {
-            get { return items.Count == 0 ? itemWidth : Math.Max(itemWidth, Width / items.Count); }
+            get { return items.Count == 0 || Width == 0 ? itemWidth : Width / items.Count; }
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -1,0 +1,141 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AutoManager_core;
+using AutoManager_WM.Controls;
+using AutoManager_WM.Tabs.Appointments;
+using AutoManager_WM.Tabs.Expenses;
+using AutoManager_WM.Tabs.Logbook;
+using AutoManager_WM.Tankassistent;
+using AutoManager_WM.Tankassistent.Controls;
+using Xunit;
+
+namespace AutoManager.Tests
+{
+    public class MainProgramTests
+    {
+        private static T Step<T>(Form form) where T : Control
+        {
+            return form.Controls.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void RefuellingAssistant_AddsTheFillupAndCancelAddsNone()
+        {
+            Car car = UI.FreshCar();
+            car.AddFillup(new FillUp(DateTime.Today.AddDays(-7), 30, 10000, FillUp.VolumeUnits.Litre, new Money(45, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", true));
+
+            StartForm form = new StartForm();
+            Step<DateControl>(form).AddKey(Keys.Enter);
+            Step<OdometerControl>(form).Value = 10500;
+            Step<OdometerControl>(form).AddKey(Keys.Enter);
+            Step<AmountControl>(form).AddValue("40");
+            Step<AmountControl>(form).AddKey(Keys.Enter);
+            Step<MoneyControl>(form).Value = 1.5;
+            Step<MoneyControl>(form).AddKey(Keys.Enter);
+
+            Assert.Equal(2, car.FillUp_CountUF);
+            FillUp added = car.GetFillupUnfiltered(1);
+            Assert.Equal(60, added.OverallCosts.Value, 6);
+            Assert.True(added.FullRefill);
+            Assert.Equal(8.0, car.GetCurrentConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
+
+            form = new StartForm();
+            Step<DateControl>(form).AddKey(Keys.Enter);
+            Step<OdometerControl>(form).AddKey(Keys.Escape);
+            Assert.Equal(2, car.FillUp_CountUF);
+        }
+
+        [Fact]
+        public void ExpenseForm_AddsEditsAndDuplicatesAMonthlySeries()
+        {
+            Car car = UI.FreshCar();
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
+            Expenses_AddEdit_Form form = new Expenses_AddEdit_Form();
+            UI.Field<TextBox>(form, "TB_title").Text = "Garage";
+            UI.Field<MoneySelector_CTRL>(form, "MS").Value = 80;
+            Schedule_CTRL schedule = UI.Field<Schedule_CTRL>(form, "SC");
+            schedule.SetDue(true, first, 0);
+            schedule.Repetition = new Repetition(Repetition.RepetitionModes.Monthly, 0, false, 0, false, DateTime.Today);
+            UI.Click(form, 0);
+
+            Cost[] costs = car.GetDateCosts();
+            Assert.Equal(4, costs.Length);
+            Assert.All(costs, c => Assert.Equal(-80, c.Money.Value));
+
+            form = new Expenses_AddEdit_Form(costs[0].ID, false);
+            UI.Field<TextBox>(form, "TB_title").Text = "Rent";
+            UI.Click(form, 0);
+            costs = car.GetDateCosts();
+            Assert.Equal(4, costs.Length);
+            Assert.All(costs, c => Assert.Equal("Rent", c.Title));
+
+            // The copy is a series of its own; as an income it counts up to today.
+            form = new Expenses_AddEdit_Form(costs[0].ID, true);
+            UI.Field<RadioButton>(form, "RAB_income").Checked = true;
+            UI.Click(form, 0);
+            Assert.Equal(8, car.Cost_Count);
+            Assert.Equal(240, car.Cost_Income.Value, 6);
+            Assert.Equal(-240, car.Cost_Expenses.Value, 6);
+        }
+
+        [Fact]
+        public void AppointmentForm_RepeatsByDistanceAndEditsOneEntryAlone()
+        {
+            Car car = UI.FreshCar();
+            Appointments_AddEdit_Form form = new Appointments_AddEdit_Form();
+            UI.Field<TextBox>(form, "TB_title").Text = "Service";
+            Schedule_CTRL schedule = UI.Field<Schedule_CTRL>(form, "SC");
+            schedule.SetDue(false, DateTime.Today, 5000);
+            schedule.Repetition = new Repetition(Repetition.RepetitionModes.Odometerly, 15000, false, 0, false, DateTime.Today);
+            UI.Click(form, 0);
+
+            Appointment[] apps = car.GetOdometerAppointments();
+            Assert.Equal(new double[] { 5000, 20000 }, apps.Select(a => a.Odometer));
+
+            form = new Appointments_AddEdit_Form(apps[1].ID);
+            UI.Field<TextBox>(form, "TB_title").Text = "Big service";
+            UI.Click(form, 0);
+            apps = car.GetOdometerAppointments();
+            Assert.Equal(2, apps.Length);
+            Assert.Equal("Service", apps.Single(a => a.Odometer == 5000).Title);
+            Assert.Equal("Big service", apps.Single(a => a.Odometer == 20000).Title);
+        }
+
+        [Fact]
+        public void LogbookForm_StartsAndClosesATravel()
+        {
+            Car car = UI.FreshCar();
+            Logbook_AddEdit_Form form = new Logbook_AddEdit_Form();
+            UI.Field<TextBox>(form, "TB_purpose").Text = "Customer";
+            UI.Field<TextBox>(form, "TB_start_name").Text = "Home";
+            UI.Click(form, 0);
+            Assert.Equal(10000, car.LogBook.GetActiveEntries().Single().start_odometer);
+
+            form = new Logbook_AddEdit_Form(0);
+            UI.Field<NumericTextBox>(form, "TB_end_odometer").DecimalValue = 10120;
+            UI.Field<TextBox>(form, "TB_end_name").Text = "Office";
+            UI.Click(form, 0);
+            LogBookEntry travel = car.LogBook.GetClosedEntries().Single();
+            Assert.Equal(120, travel.end_odometer - travel.start_odometer);
+            Assert.Equal("Office", travel.end_name);
+        }
+
+        [Fact]
+        public void CsvImport_AddsTheFileLinesAsFillups()
+        {
+            Car car = UI.FreshCar();
+            string file = Path.Combine(Path.GetTempPath(), "import_" + Guid.NewGuid() + ".csv");
+            File.WriteAllLines(file, new[] { "2020-01-01;10000;40;60;1", "2020-02-01;10500;40;60;1", "broken;line" });
+            AutoManager_WM.CSVImportForm form = new AutoManager_WM.CSVImportForm();
+            form.SetFilename(file);
+            form.Show();
+            UI.Click(form, 0);
+            File.Delete(file);
+
+            Assert.Equal(2, car.FillUp_CountUF);
+            Assert.Equal(8.0, car.GetCurrentConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AutoManager_core;
+
+namespace AutoManager.Tests
+{
+    /// <summary>
+    /// Drives the programs' forms as a user would: a fresh database with one car, fields set, menu
+    /// items clicked, and every modal dialog closed with its default answer as soon as it opens.
+    /// </summary>
+    static class UI
+    {
+        static UI()
+        {
+            Application.Idle += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+        }
+
+        public static Car FreshCar()
+        {
+            Config.Load();
+            Config.LangID = "EN";
+            Config.Filter = new Filter();
+            Data.LoadDatabase(Path.Combine(Path.GetTempPath(), "none_" + Guid.NewGuid()), false);
+            Data.AddCar(new Car("Golf", "", "AB-1", 10000, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer));
+            Config.ActiveCarID = 0;
+            return Config.ActiveCar;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Click(Form form, int menuIndex)
+        {
+            form.Menu.MenuItems[menuIndex].PerformClick();
+        }
+    }
+}
