@@ -26,6 +26,8 @@ namespace AutoManager_W
             // Setting the index raises COB_viewmodule_SelectedIndexChanged, so the summary page
             // starts in front.
             this.COB_viewmodule.SelectedIndex = 0;
+            // Shows the database that Program.Main loaded before the form was created.
+            this.Refresh();
         }
 
         
@@ -96,7 +98,7 @@ namespace AutoManager_W
             if (Config.ActiveCar != null)
             {
                 AutoManager_core.Filter f = new AutoManager_core.Filter();
-                f.Type = AutoManager_core.Filter.FilterTypes.Off;
+                f.Type = AutoManager_core.Filter.FilterTypes.None;
                 Config.ActiveCar.Filter = f;
             }
             

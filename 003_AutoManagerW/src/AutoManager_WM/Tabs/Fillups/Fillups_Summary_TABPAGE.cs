@@ -438,24 +438,24 @@ namespace AutoManager_WM.Tabs.Fillups
         /// </summary>
         public void SwitchConsumptionType()
         {
-            // Cycles PerMileOverallAmount, PerMile, Per100Miles, Per100Kilometers, then back to
+            // Cycles mpg (UK), mpg (US), km/l, l/100km, then back to
             // the start. Any other value is left unchanged.
             switch (AutoManager_core.Config.StandardConsumptionType)
             {
-                case AutoManager_core.Car.ConsumptionTypes.PerMileOverallAmount:
-                    AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.PerMile;
+                case AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUK:
+                    AutoManager_core.Config.StandardConsumptionType = AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUS;
                     break;
-                case AutoManager_core.Car.ConsumptionTypes.PerMile:
+                case AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUS:
                     AutoManager_core.Config.StandardConsumptionType =
-                        AutoManager_core.Car.ConsumptionTypes.Per100Miles;
+                        AutoManager_core.Car.ConsumptionTypes.KilometersPerLiter;
                     break;
-                case AutoManager_core.Car.ConsumptionTypes.Per100Miles:
+                case AutoManager_core.Car.ConsumptionTypes.KilometersPerLiter:
                     AutoManager_core.Config.StandardConsumptionType =
-                        AutoManager_core.Car.ConsumptionTypes.Per100Kilometers;
+                        AutoManager_core.Car.ConsumptionTypes.LitersOn100km;
                     break;
-                case AutoManager_core.Car.ConsumptionTypes.Per100Kilometers:
+                case AutoManager_core.Car.ConsumptionTypes.LitersOn100km:
                     AutoManager_core.Config.StandardConsumptionType =
-                        AutoManager_core.Car.ConsumptionTypes.PerMileOverallAmount;
+                        AutoManager_core.Car.ConsumptionTypes.MilesPerGallonUK;
                     break;
             }
             // Refresh rereads the consumption strings so the new unit appears at once.
