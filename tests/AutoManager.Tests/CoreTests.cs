@@ -15,9 +15,7 @@ namespace AutoManager.Tests
         public CoreTests()
         {
             Directory.CreateDirectory(dir);
-            Config.Load();
-            Config.LangID = "EN";
-            Config.Filter = new Filter();
+            UI.ResetConfig();
         }
 
         public void Dispose()

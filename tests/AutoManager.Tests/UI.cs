@@ -22,11 +22,20 @@ namespace AutoManager.Tests
             };
         }
 
-        public static Car FreshCar()
+        /// <summary>
+        /// The settings a test starts from, whatever an earlier test saved.
+        /// </summary>
+        public static void ResetConfig()
         {
             Config.Load();
             Config.LangID = "EN";
             Config.Filter = new Filter();
+            Config.StandardVolumeUnit = FillUp.VolumeUnits.Litre;
+        }
+
+        public static Car FreshCar()
+        {
+            ResetConfig();
             Data.LoadDatabase(Path.Combine(Path.GetTempPath(), "none_" + Guid.NewGuid()), false);
             Data.AddCar(new Car("Golf", "", "AB-1", 10000, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer));
             Config.ActiveCarID = 0;

@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AutoManager_core;
+using Xunit;
+
+namespace AutoManager.Tests
+{
+    public class ViewerTests
+    {
+        [Fact]
+        public void Viewer_ShowsTheLoadedVehiclesAndTheActiveCarsFigures()
+        {
+            UI.FreshCar();
+            string file = Path.Combine(Path.GetTempPath(), "viewer_" + Guid.NewGuid() + ".amb");
+            File.WriteAllLines(file, new[] {
+                "'DorsaVia AutoManager Database'",
+                "'VEHICLE';'Golf';'';'';'0';'0';'0';'1'",
+                "'FILLUP';'2020-06-01 00:00:00';'40';'10000';'0';'60';'';'0';'';'1'",
+                "'FILLUP';'2020-06-15 00:00:00';'40';'10500';'0';'60';'';'0';'';'1'",
+                "'VEHICLE';'Polo';'';'';'0';'0';'0';'1'" });
+            Assert.True(Data.LoadDatabase(file, false));
+            File.Delete(file);
+            Config.ActiveCarID = 0;
+
+            AutoManager_W.AutoManagerForm form = new AutoManager_W.AutoManagerForm();
+            ComboBox vehicles = UI.Field<ComboBox>(form, "COB_vehicle");
+            Assert.Equal(new object[] { Data.GetCar(0), Data.GetCar(1) }, vehicles.Items.Cast<object>());
+            object overview = UI.Field<object>(form, "fillups_Summary_TABPAGE1");
+            Assert.Equal("8 l/100km", UI.Field<Label>(overview, "LBL_consumption").Text);
+        }
+    }
+}
