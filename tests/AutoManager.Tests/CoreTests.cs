@@ -231,7 +231,10 @@ namespace AutoManager.Tests
         {
             Config.LangID = "DE";
             Assert.Equal("Januar", Config.MonthToString(1));
+            Assert.Equal("Alle <X>", Config.Language.Translate("Every <X>"));
             Assert.Equal("No such text", Config.Language.Translate("No such text"));
+            Config.LangID = "IT";
+            Assert.Equal("Domenica", Config.DayToString(0));
             Config.LangID = "EN";
             Assert.Equal("January", Config.MonthToString(1));
         }
