@@ -120,6 +120,26 @@ namespace AutoManager.Tests
             LogBookEntry travel = car.LogBook.GetClosedEntries().Single();
             Assert.Equal(120, travel.end_odometer - travel.start_odometer);
             Assert.Equal("Office", travel.end_name);
+
+            // The list's return trip opens the form pre-filled; the user saves it.
+            Form host = new Form();
+            Logbook_Overview_TABPAGE overview = new Logbook_Overview_TABPAGE();
+            host.Controls.Add(overview);
+            host.Show();
+            UI.Answer = f => UI.Click(f, 0);
+            try
+            {
+                UI.Field<MenuItem>(overview, "CMI_returntrip").PerformClick();
+            }
+            finally
+            {
+                UI.Answer = f => f.Close();
+                host.Close();
+            }
+            LogBookEntry back = car.LogBook.GetActiveEntries().Single();
+            Assert.Equal("Office", back.start_name);
+            Assert.Equal("Home", back.end_name);
+            Assert.Equal(10120, back.start_odometer);
         }
 
         [Fact]

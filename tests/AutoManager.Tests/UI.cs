@@ -13,12 +13,17 @@ namespace AutoManager.Tests
     /// </summary>
     static class UI
     {
+        /// <summary>
+        /// What the user does with a dialog that opens: by default, closes it.
+        /// </summary>
+        public static Action<Form> Answer = f => f.Close();
+
         static UI()
         {
             Application.Idle += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.Close();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    Answer(f);
             };
         }
 

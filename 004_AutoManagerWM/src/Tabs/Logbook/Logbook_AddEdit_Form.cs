@@ -62,7 +62,8 @@ namespace AutoManager_WM.Tabs.Logbook
             TBC.CarString = Config.ActiveCar.ToString();
             TBC.Header = Config.Language.Translate("Add travel");
             Fill(template);
-            TP_end.Enabled = false;
+            // The destination may be given now; the travel's end comes when it is closed.
+            DTP_end.Enabled = TB_end_odometer.Enabled = false;
         }
 
         /// <summary>
@@ -267,6 +268,9 @@ namespace AutoManager_WM.Tabs.Logbook
                 entry.start_name = TB_start_name.Text.Trim();
                 entry.start_strasse = TB_start_street.Text.Trim();
                 entry.start_ort = TB_start_city.Text.Trim();
+                entry.end_name = TB_end_name.Text.Trim();
+                entry.end_strasse = TB_end_street.Text.Trim();
+                entry.end_ort = TB_end_city.Text.Trim();
                 Config.ActiveCar.LogBook.Add(entry);
             }
             else
