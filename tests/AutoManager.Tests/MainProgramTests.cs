@@ -157,5 +157,23 @@ namespace AutoManager.Tests
             Assert.Equal(2, car.FillUp_CountUF);
             Assert.Equal(8.0, car.GetCurrentConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
         }
+
+        [Fact]
+        public void Checklist_ListsTheItemsAddedThroughItsForm()
+        {
+            UI.FreshCar();
+            AutoManager_WM.Tabs.Checklist.Checklist_TAB tab = new AutoManager_WM.Tabs.Checklist.Checklist_TAB();
+            AutoManager_WM.Tabs.Checklist.Checklist_AddEdit_Form form = new AutoManager_WM.Tabs.Checklist.Checklist_AddEdit_Form();
+            UI.Field<TextBox>(form, "TB_title").Text = "Tyres";
+            UI.Click(form, 0);
+            Config.ActiveCar.AddCategory(new Category("Winter", Category.CategoryTypes.CheckList, 0, false));
+            tab.Refresh();
+            object overview = UI.Field<object>(tab, "tp_Overview");
+            ComboBox categories = UI.Field<ComboBox>(overview, "COB_cat");
+            categories.SelectedIndex = 1;
+            Assert.Empty(UI.Field<ListView>(overview, "LV").Items);
+            categories.SelectedIndex = 0;
+            Assert.Equal("Tyres", UI.Field<ListView>(overview, "LV").Items.Cast<ListViewItem>().Single().Text);
+        }
     }
 }

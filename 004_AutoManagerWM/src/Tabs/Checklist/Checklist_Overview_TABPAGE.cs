@@ -82,6 +82,8 @@ namespace AutoManager_WM.Tabs.Checklist
 
 				LV.BeginUpdate();
 				LV.Clear();
+				// Clear also drops the columns, and a details view shows no items without one.
+				LV.Columns.Add("", -2);
 
 				for(int i = 0; i < all.Length; i++)
 				{
@@ -248,7 +250,7 @@ namespace AutoManager_WM.Tabs.Checklist
                 // Every entry past index 0 is a Category, so the cast holds only while
                 // RefreshCategories adds nothing else.
                 if (COB_cat.SelectedIndex == 0)
-                    this.myCategory = null;
+                    this.myCategory = "";
                 else
                     this.myCategory = ((Category)COB_cat.SelectedItem).Name;
 
