@@ -234,7 +234,7 @@ namespace AutoManager_WM
                 string old = Config.PathToDB;
                 // Keeps only the folder part of the chosen file name, without the trailing
                 // backslash; the file name itself is fixed by the filter.
-                string selected = saveFileDialog1.FileName.Substring(0, saveFileDialog1.FileName.LastIndexOf("\\"));
+                string selected = System.IO.Path.GetDirectoryName(saveFileDialog1.FileName);
 
                 // Both the comparison and the length must match before the choice counts as
                 // unchanged; choosing the same folder again does nothing.

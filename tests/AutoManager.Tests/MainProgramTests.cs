@@ -175,5 +175,41 @@ namespace AutoManager.Tests
             categories.SelectedIndex = 0;
             Assert.Equal("Tyres", UI.Field<ListView>(overview, "LV").Items.Cast<ListViewItem>().Single().Text);
         }
+
+        [Fact]
+        public void VehicleForm_AddsTheVehicleAndRefusesOneWithoutOdometer()
+        {
+            UI.FreshCar();
+            AutoManager_WM.AddEditVehicleForm form = new AutoManager_WM.AddEditVehicleForm();
+            UI.Field<TextBox>(form, "TB_name").Text = "Polo";
+            UI.Click(form, 0);
+            Assert.Equal(1, Data.CarCount);
+
+            UI.Field<AutoManager_WM.Controls.NumericTextBox>(form, "TB_odometer").Text = "1234";
+            UI.Field<ComboBox>(form, "CB_cartype").SelectedIndex = 1;
+            UI.Field<ComboBox>(form, "CB_odotype").SelectedIndex = 1;
+            UI.Click(form, 0);
+            Car polo = Data.GetCar(1);
+            Assert.Equal("Polo", polo.Name);
+            Assert.Equal(1234, polo.Odometer);
+            Assert.Equal(Car.CarTypes.Diesel, polo.Type);
+            Assert.Equal(Car.OdometerUnits.Miles, polo.Unit);
+        }
+
+        [Fact]
+        public void SettingsForm_StoresCurrencyAndVolumeUnit()
+        {
+            UI.FreshCar();
+            AutoManager_WM.SettingsForm form = new AutoManager_WM.SettingsForm();
+            UI.Field<TextBox>(form, "TB_name").Text = "Swiss franc";
+            UI.Field<TextBox>(form, "TB_shortname").Text = "CHF";
+            UI.Field<TextBox>(form, "TB_sign").Text = "Fr";
+            UI.Field<RadioButton>(form, "RAB_impgal").Checked = true;
+            UI.Click(form, 0);
+            Assert.Equal("CHF", Config.StandardCurrency.ShortName);
+            Assert.Equal(1, Data.CurrencyCount);
+            Assert.Equal(FillUp.VolumeUnits.ImperialGallon, Config.StandardVolumeUnit);
+            Assert.Equal(Car.ConsumptionTypes.MilesPerGallonUK, Config.StandardConsumptionType);
+        }
     }
 }

@@ -36,6 +36,7 @@ namespace AutoManager.Tests
             Config.LangID = "EN";
             Config.Filter = new Filter();
             Config.StandardVolumeUnit = FillUp.VolumeUnits.Litre;
+            Config.StandardConsumptionType = Car.ConsumptionTypes.LitersOn100km;
         }
 
         public static Car FreshCar()
