@@ -9,25 +9,11 @@ namespace AutoManager_WM.Tabs.Expenses
     /// <summary>
     /// Form that lets a user add, edit or duplicate an expense or income of the active car
     /// </summary>
-    public class Expenses_AddEdit_Form : Form
+    public class Expenses_AddEdit_Form : ScheduledEntry_Form
     {
-        private System.ComponentModel.IContainer components = null;
-        private MainMenu mainMenu1;
-        private MenuItem MI_save;
-        private MenuItem MI_cancel;
-        private TopBar_CTRL TBC;
-        private TabControl TCTRL;
-        private TabPage TP_main;
-        private Label LBL_title;
-        private TextBox TB_title;
         private MoneySelector_CTRL MS;
         private RadioButton RAB_expense;
         private RadioButton RAB_income;
-        private Schedule_CTRL SC;
-        private TabPage TP_notes;
-        private Notes_CTRL notes_CTRL1;
-        private TabPage TP_cat;
-        private CategorySelector_CTRL CSB;
 
         /// <summary>
         /// Stays -1 when adding or duplicating; saving treats -1 as a new entry.
@@ -40,8 +26,6 @@ namespace AutoManager_WM.Tabs.Expenses
         public Expenses_AddEdit_Form()
         {
             InitializeComponent();
-            Localize();
-            TBC.CarString = Config.ActiveCar.ToString();
             TBC.Header = Config.Language.Translate("Add expense");
             CSB.SetCategoryType(Category.CategoryTypes.Costs);
             SC.SetDue(true, DateTime.Today, Config.ActiveCar.CurrentOdometer);
@@ -55,86 +39,24 @@ namespace AutoManager_WM.Tabs.Expenses
         public Expenses_AddEdit_Form(int costid, bool duplicate)
         {
             InitializeComponent();
-            Localize();
             Cost cost = Config.ActiveCar.GetCost(costid);
             if (!duplicate) myCostID = costid;
-
-            TBC.CarString = Config.ActiveCar.ToString();
             TBC.Header = Config.Language.Translate(duplicate ? "Add expense" : "Edit expense");
             CSB.SetCategoryType(Category.CategoryTypes.Costs);
-            CSB.SetCategory(cost.Category);
-            TB_title.Text = cost.Title;
-            notes_CTRL1.Text = cost.Notes;
+            Fill(cost, cost.IsDateCost, duplicate || cost.MasterID == -1);
             MS.Money = cost.Money;
             RAB_income.Checked = cost.Money.Value > 0;
             RAB_expense.Checked = cost.Money.Value <= 0;
-            SC.SetDue(cost.IsDateCost, cost.DateTime, cost.Odometer);
-            SC.Repetition = cost.Repetition;
-            SC.RepetitionEnabled = duplicate || cost.MasterID == -1;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
+        /// <summary>
+        /// The amount and whether it is spent or earned go above the schedule.
+        /// </summary>
         private void InitializeComponent()
         {
-            this.mainMenu1 = new MainMenu();
-            this.MI_save = new MenuItem();
-            this.MI_cancel = new MenuItem();
-            this.TBC = new TopBar_CTRL();
-            this.TCTRL = new TabControl();
-            this.TP_main = new TabPage();
-            this.LBL_title = new Label();
-            this.TB_title = new TextBox();
             this.MS = new MoneySelector_CTRL();
             this.RAB_expense = new RadioButton();
             this.RAB_income = new RadioButton();
-            this.SC = new Schedule_CTRL();
-            this.TP_notes = new TabPage();
-            this.notes_CTRL1 = new Notes_CTRL();
-            this.TP_cat = new TabPage();
-            this.CSB = new CategorySelector_CTRL();
-            this.TCTRL.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // mainMenu1
-            // 
-            this.mainMenu1.MenuItems.Add(this.MI_save);
-            this.mainMenu1.MenuItems.Add(this.MI_cancel);
-            this.MI_save.Click += new EventHandler(this.MI_save_Click);
-            this.MI_cancel.Click += new EventHandler(this.MI_cancel_Click);
-            // 
-            // TBC
-            // 
-            this.TBC.Dock = DockStyle.Top;
-            this.TBC.Name = "TBC";
-            this.TBC.Size = new Size(240, 40);
-            // 
-            // TCTRL
-            // 
-            this.TCTRL.Controls.Add(this.TP_main);
-            this.TCTRL.Controls.Add(this.TP_notes);
-            this.TCTRL.Controls.Add(this.TP_cat);
-            this.TCTRL.Dock = DockStyle.Fill;
-            this.TCTRL.Name = "TCTRL";
-            // 
-            // TP_main
-            // 
-            this.TP_main.AutoScroll = true;
-            this.TP_main.BackColor = Color.White;
-            this.TP_main.Controls.AddRange(new Control[] { LBL_title, TB_title, MS, RAB_expense, RAB_income, SC });
-            this.LBL_title.Font = new Font("Tahoma", 9F, FontStyle.Bold);
-            this.LBL_title.Location = new Point(7, 4);
-            this.LBL_title.Size = new Size(226, 20);
-            this.TB_title.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.TB_title.Location = new Point(7, 25);
-            this.TB_title.Size = new Size(226, 21);
             this.MS.Location = new Point(7, 52);
             this.MS.Size = new Size(140, 65);
             this.RAB_expense.Location = new Point(153, 60);
@@ -142,90 +64,33 @@ namespace AutoManager_WM.Tabs.Expenses
             this.RAB_income.Location = new Point(153, 86);
             this.RAB_income.Size = new Size(85, 20);
             this.SC.Location = new Point(4, 122);
-            // 
-            // TP_notes
-            // 
-            this.TP_notes.BackColor = Color.FromArgb(222, 222, 222);
-            this.TP_notes.Controls.Add(this.notes_CTRL1);
-            this.notes_CTRL1.Dock = DockStyle.Fill;
-            // 
-            // TP_cat
-            // 
-            this.TP_cat.BackColor = Color.FromArgb(222, 222, 222);
-            this.TP_cat.Controls.Add(this.CSB);
-            this.CSB.Dock = DockStyle.Fill;
-            // 
-            // Expenses_AddEdit_Form
-            // 
-            this.AutoScaleDimensions = new SizeF(96F, 96F);
-            this.AutoScaleMode = AutoScaleMode.Dpi;
-            this.BackColor = Color.FromArgb(222, 222, 222);
-            this.ClientSize = new Size(240, 320);
-            this.ControlBox = false;
-            this.Controls.Add(this.TCTRL);
-            this.Controls.Add(this.TBC);
-            this.Menu = this.mainMenu1;
-            this.Name = "Expenses_AddEdit_Form";
-            this.Text = "AutoManager";
-            this.TCTRL.ResumeLayout(false);
-            this.ResumeLayout(false);
+            this.TP_main.Controls.AddRange(new Control[] { MS, RAB_expense, RAB_income });
+            this.MS.Header = Config.Language.Translate("Value");
+            this.RAB_expense.Text = Config.Language.Translate("Expense");
+            this.RAB_income.Text = Config.Language.Translate("Income");
         }
 
         /// <summary>
-        /// Localize all GUI elements
+        /// An expense is stored with a negative amount, an income with a positive one; a new entry
+        /// is added, an edited one replaced.
         /// </summary>
-        public void Localize()
+        protected override void Save(string title, string notes, string category)
         {
-            MI_cancel.Text = Config.Language.Translate("Cancel");
-            MI_save.Text = Config.Language.Translate("Save");
-            LBL_title.Text = Config.Language.Translate("Title");
-            MS.Header = Config.Language.Translate("Value");
-            RAB_expense.Text = Config.Language.Translate("Expense");
-            RAB_income.Text = Config.Language.Translate("Income");
-            TP_main.Text = Config.Language.Translate("Main");
-            TP_notes.Text = Config.Language.Translate("Notes");
-            TP_cat.Text = Config.Language.Translate("Category");
-        }
-
-        private void MI_cancel_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        /// <summary>
-        /// User clicks "Save": an expense is stored with a negative amount, an income with a
-        /// positive one; a new entry is added, an edited one replaced.
-        /// </summary>
-        private void MI_save_Click(object sender, EventArgs e)
-        {
-            if (TB_title.Text.Trim().Length == 0)
-            {
-                MessageBox.Show(Config.Language.Translate("Please enter at least a title!"), Config.Language.Translate("Missing field!"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                return;
-            }
-            string cat = CSB.SelectedCategory;
-            if (cat == null) cat = "";
             Money money = new Money(RAB_income.Checked ? MS.Money.Value : -MS.Money.Value, MS.Currency);
-
             Cost cost;
             if (SC.IsDate)
-                cost = new Cost(money, SC.Date, TB_title.Text.Trim(), notes_CTRL1.Text.Trim(), cat);
+                cost = new Cost(money, SC.Date, title, notes, category);
             else
-                cost = new Cost(money, SC.Odometer, TB_title.Text.Trim(), notes_CTRL1.Text.Trim(), cat);
+                cost = new Cost(money, SC.Odometer, title, notes, category);
             cost.SetRepetition(SC.Repetition);
 
-            if (myCostID != -1)
-            {
-                // The occurrences deleted from a series stay deleted.
-                Cost old = Config.ActiveCar.GetCost(myCostID);
-                old.SkippersDT.ForEach(cost.AddRepetitionSkipper);
-                old.SkippersOD.ForEach(cost.AddRepetitionSkipper);
-            }
             if (myCostID == -1)
                 Config.ActiveCar.AddCost(cost);
             else
+            {
+                KeepSkippers(Config.ActiveCar.GetCost(myCostID), cost);
                 Config.ActiveCar.ReplaceCost(cost, myCostID);
-            this.Close();
+            }
         }
     }
 }
