@@ -93,6 +93,32 @@ namespace AutoManager.Tests
         }
 
         [Fact]
+        public void EveryRowSaveDatabaseWritesReadsBackTheSame()
+        {
+            Data.LoadDatabase(SampleDatabase(), false);
+            var rows = new System.Collections.Generic.Dictionary<string, Func<string, string>>
+            {
+                { "CURRENCY", l => Currency.ParseStringDB(l).ToStringDB() },
+                { "FILTER", l => Filter.ParseStringDB(l).ToStringDB() },
+                { "CATEGORY", l => Category.ParseStringDB(l).ToStringDB() },
+                { "VEHICLE", l => Car.ParseStringDB(l).ToStringDB() },
+                { "FILLUP", l => FillUp.ParseStringDB(l).ToStringDB() },
+                { "COST", l => Cost.ParseStringDB(l).ToStringDB() },
+                { "REPETITION", l => Repetition.ParseStringDB(l).ToStringDB() },
+                { "APPOINTMENT", l => Appointment.ParseStringDB(l).ToStringDB() },
+                { "LOGBOOKENTRY", l => LogBookEntry.ParseStringDB(l).ToStringDB() },
+                { "CHECKLISTITEM", l => CheckListItem.ParseStringDB(l).ToStringDB() },
+            };
+            foreach (string line in File.ReadAllLines(SampleDatabase()))
+            {
+                string tag = line.Split(';')[0].Trim('\'');
+                if (rows.ContainsKey(tag))
+                    Assert.Equal(line, rows[tag](line));
+            }
+            Assert.Throws<FormatException>(() => Cost.ParseStringDB("'APPOINTMENT';'1'"));
+        }
+
+        [Fact]
         public void LoadDatabase_RejectsWrongHeaderAndSkipsBadRows()
         {
             Assert.False(Data.LoadDatabase(Write("wrong.db", "'Something else'", "'VEHICLE';'A';'';'';'0';'0';'0';'1'"), false));
