@@ -2,7 +2,7 @@
 // box, module announcer, touch icon bar, dialog header). Plain Windows Forms controls that draw
 // their text where the device images would be; only the members the project calls.
 using System;
-using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -132,13 +132,28 @@ namespace MASPware.Windows.Forms
         }
     }
 
-    /// <summary>Stand-in: one entry of the touch icon bar.</summary>
+    /// <summary>Stand-in: one entry of the touch icon bar; a new title redraws the bar.</summary>
     public class TouchIconBarItem
     {
+        private string title;
+        internal Control Bar;
+
         public Image ActiveImage { get; set; }
         public Image Image { get; set; }
-        public string Title { get; set; }
         public string Subtitle { get; set; }
+
+        public string Title
+        {
+            get { return title; }
+            set
+            {
+                title = value;
+                if (Bar != null)
+                {
+                    Bar.Invalidate();
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -152,12 +167,13 @@ namespace MASPware.Windows.Forms
         public event d_ActiveItemChanged ActiveItemChanged;
         public event d_ActiveItemSelected ActiveItemSelected;
 
-        private List<TouchIconBarItem> items = new List<TouchIconBarItem>();
+        private ItemCollection items;
         private int itemWidth = 65;
         private int activeID = 0;
 
         public HorizontalTouchIconBar()
         {
+            items = new ItemCollection(this);
             BackColor = Color.LightGray;
             DoubleBuffered = true;
         }
@@ -166,9 +182,27 @@ namespace MASPware.Windows.Forms
         public bool VibrateOnTouch { get; set; }
         public Image BGImage { get; set; }
 
-        public List<TouchIconBarItem> Items
+        public ItemCollection Items
         {
             get { return items; }
+        }
+
+        /// <summary>The bar's items; an added item redraws the bar when its title changes.</summary>
+        public class ItemCollection : Collection<TouchIconBarItem>
+        {
+            private Control bar;
+
+            internal ItemCollection(Control bar)
+            {
+                this.bar = bar;
+            }
+
+            protected override void InsertItem(int index, TouchIconBarItem item)
+            {
+                item.Bar = bar;
+                base.InsertItem(index, item);
+                bar.Invalidate();
+            }
         }
 
         public int ItemWidth
