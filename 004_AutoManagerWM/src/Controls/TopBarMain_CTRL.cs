@@ -36,6 +36,10 @@ namespace AutoManager_WM.Controls
             InitializeComponent();
 
             PB.Image = Media.GetImage("sepabar_top");
+            // A tap on the bar's labels is a tap on the bar: desktop labels keep the mouse to
+            // themselves.
+            foreach (Control c in Controls)
+                c.MouseDown += delegate (object sender, MouseEventArgs e) { OnMouseDown(e); };
         }
 
         /// <summary>
