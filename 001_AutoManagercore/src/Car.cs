@@ -47,6 +47,7 @@ namespace AutoManager_core
         private int fillup_last_costs_counter_abs = -1;
         private double fillup_last_amount = -1;
         private double fillup_last_amount_count = -1;
+        private ConsumptionTypes fillup_last_amount_type;
         // cost properties
         private int cost_last_income = -1;
         private int cost_last_expenses = -1;
@@ -711,6 +712,8 @@ namespace AutoManager_core
             if (fillups.Count > 0 && id >= 0 && id < fillups.Count)
             {
                 fillups.RemoveAt(id);
+                fillup_last_costs_counter = fillup_last_costs_counter_abs = -1;
+                fillup_last_amount_count = -1;
                 AddFillup(newfup);
             }
         }
@@ -792,7 +795,7 @@ namespace AutoManager_core
                 int cnt = FillUp_Count;
                 if (cnt > 1)
                 {
-                    if (fillup_last_amount_count != cnt)
+                    if (fillup_last_amount_count != cnt || fillup_last_amount_type != MyConsumptionType)
                     {
                         double temp = 0;
                         // skip first fillup
@@ -822,6 +825,7 @@ namespace AutoManager_core
                             }
                         }
                         fillup_last_amount_count = cnt;
+                        fillup_last_amount_type = MyConsumptionType;
                         fillup_last_amount = temp;
                     }
                     return fillup_last_amount;
@@ -1344,6 +1348,7 @@ namespace AutoManager_core
         {
             if (costs.Count > 0 && id >= 0 && id < costs.Count)
             {
+                curIncome = curExpenses = null;
                 Cost cos = GetCost(id);
                 if (cos.MasterID < 0)
                 {
@@ -1397,7 +1402,7 @@ namespace AutoManager_core
 
         /// <summary>
         /// Sum of positive costs that pass the filter and are dated no later than today, in the
-        /// standard currency. The cache is keyed on the total cost count only.
+        /// standard currency. The cache is keyed on the total cost count and dropped by ReplaceCost.
         /// </summary>
         public Money Cost_Income
         {

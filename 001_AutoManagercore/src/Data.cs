@@ -248,7 +248,8 @@ namespace AutoManager_core
 				categorys = new ArrayList();
 			}
 			// A normal load replaces all collections. An import keeps them and appends the file's
-			// vehicles after the existing ones.
+			// vehicles after the existing ones; a file that is no database puts the kept ones back.
+			ArrayList[] kept = { cars, currencys, categorys };
 			if (!import)
 			{
 				cars = new ArrayList();
@@ -274,11 +275,11 @@ namespace AutoManager_core
                     if (line != null)
                     {
                         parts = line.Split(charray);
-                        // By this point a normal load has already emptied the collections. A wrong
-                        // header returns false without adding the default currency or
-                        // recalculating.
+                        // A wrong header returns false with the collections as they were, without
+                        // adding the default currency or recalculating.
                         if (parts[0].Trim("'".ToCharArray()).CompareTo("DorsaVia AutoManager Database") != 0)
                         {
+                            cars = kept[0]; currencys = kept[1]; categorys = kept[2];
                             sr.Close();
                             loading = false;
                             return false;
@@ -286,6 +287,7 @@ namespace AutoManager_core
                     }
                     else
                     {
+                        cars = kept[0]; currencys = kept[1]; categorys = kept[2];
                         sr.Close();
                         loading = false;
                         return false; // kein Header drin

@@ -121,8 +121,10 @@ namespace AutoManager.Tests
         [Fact]
         public void LoadDatabase_RejectsWrongHeaderAndSkipsBadRows()
         {
+            Data.LoadDatabase(SampleDatabase(), false);
             Assert.False(Data.LoadDatabase(Write("wrong.db", "'Something else'", "'VEHICLE';'A';'';'';'0';'0';'0';'1'"), false));
-            Assert.Equal(0, Data.CarCount);
+            Assert.Equal("Golf", Data.GetCar(0).Name);
+            Assert.Equal("EUR", Config.StandardCurrency.ShortName);
 
             Assert.True(Data.LoadDatabase(Write("bad.db",
                 "'DorsaVia AutoManager Database'",
@@ -176,6 +178,13 @@ namespace AutoManager.Tests
             // Fuel costs of every fill-up over 500 km.
             Assert.Equal(132.0 / 500, car.CostPerRouteFillUpOnly, 6);
             Assert.Equal(30, car.GetFillupUnfiltered(2).OverallCosts.Value, 6);
+
+            // An edit keeps the count; the totals follow it, and a change of unit too.
+            car.ReplaceFillup(1, new FillUp(new DateTime(2020, 2, 1), 30, 10200, FillUp.VolumeUnits.Litre, new Money(30, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", false));
+            Assert.Equal(58, car.FillUp_Amount, 6);
+            Assert.Equal(11.6, car.OverallAverageConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
+            Config.StandardConsumptionType = Car.ConsumptionTypes.MilesPerGallonUS;
+            Assert.Equal(58 / FillUp.GALUS2LITER(1), car.FillUp_Amount, 6);
         }
 
         [Fact]
