@@ -48,6 +48,58 @@ namespace AutoManager.Tests
         }
 
         [Fact]
+        public void FillupsList_ChangesTheRowChosenAndListsEveryFillup()
+        {
+            Car car = UI.FreshCar();
+            for (int i = 0; i < 3; i++)
+                car.AddFillup(new FillUp(new DateTime(2020, 1 + i, 1), 40, 10000 + 500 * i, FillUp.VolumeUnits.Litre, new Money(60, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", true));
+            AutoManager_WM.AutoManagerForm main = UI.MainForm(1);
+            try
+            {
+                main.Menu.MenuItems[0].MenuItems.Cast<MenuItem>().Single(m => m.Text == "List view").PerformClick();
+                object list = UI.Field<object>(UI.Field<object>(main, "fillups_TAB"), "tp_ListViewer");
+                DataGrid grid = UI.Field<DataGrid>(list, "DG");
+                Func<string[]> odometers = () => ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[1]).ToArray();
+                UI.WaitFor(() => grid.DataSource != null && odometers().Length == 3);
+
+                // The list is rebuilt while the question is open, as the main window refreshes.
+                bool answered = false;
+                object before = null;
+                UI.Answer = f =>
+                {
+                    if (answered) return;
+                    answered = true;
+                    UI.WaitFor(() => UI.Field<object>(list, "dt") != before && !UI.Field<bool>(list, "refilling"));
+                    if (f is AutoManager_WM.Tabs.Fillups.Fillups_AddEdit_Form)
+                    {
+                        UI.Field<NumericTextBox>(f, "TB_FillUp_Amount").DecimalValue = 22;
+                        UI.Click(f, 0);
+                    }
+                    else
+                        f.DialogResult = DialogResult.Yes;
+                };
+                grid.CurrentRowIndex = 1;
+                before = UI.Field<object>(list, "dt");
+                UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
+                Assert.Equal(new double[] { 10000, 11000 }, Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer));
+
+                UI.WaitFor(() => odometers().Length == 2);
+                answered = false;
+                grid.CurrentRowIndex = 1;
+                before = UI.Field<object>(list, "dt");
+                UI.Field<MenuItem>(list, "CMI_edit").PerformClick();
+                Assert.Equal(22, car.GetFillupUnfiltered(0).Value);
+                UI.WaitFor(() => odometers().Length == 2 && !UI.Field<bool>(list, "refilling"));
+                Assert.Equal(new[] { "11000 km", "10000 km" }, odometers());
+            }
+            finally
+            {
+                UI.Answer = f => f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void ExpenseForm_AddsEditsAndDuplicatesAMonthlySeries()
         {
             Car car = UI.FreshCar();

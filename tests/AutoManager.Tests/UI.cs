@@ -48,6 +48,30 @@ namespace AutoManager.Tests
             return Config.ActiveCar;
         }
 
+        /// <summary>
+        /// The main program's window, shown on the given tab, without the start sound's pause.
+        /// </summary>
+        public static AutoManager_WM.AutoManagerForm MainForm(int tab)
+        {
+            Config.LastTabID = tab;
+            Config.EffectSoundsEnabled = false;
+            AutoManager_WM.AutoManagerForm main = new AutoManager_WM.AutoManagerForm();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>
+        /// Lets queued and background work run until done holds, for five seconds at most.
+        /// </summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -638,6 +638,8 @@ namespace AutoManager_WM.Tabs.Fillups
 
         private void UpdateRunner(Object stateInfo)
         {
+            // A page without a window yet is drawn when it gets one (OnHandleCreated).
+            if (!this.IsHandleCreated) return;
             // Calls from a pool thread must go through BeginInvoke, because the control and its
             // Graphics belong to the UI thread.
             if (this.InvokeRequired)
@@ -647,6 +649,11 @@ namespace AutoManager_WM.Tabs.Fillups
             }
             else
                 RepaintImage();
+        }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Refresh();
         }
 
     }

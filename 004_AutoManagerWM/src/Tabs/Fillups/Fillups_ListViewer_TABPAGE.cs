@@ -34,7 +34,7 @@ namespace AutoManager_WM.Tabs.Fillups
 
         /// <summary>
         /// Refresh in the constructor starts the first fill on a pool thread. That thread only
-        /// marshals the work back to the UI thread.
+        /// marshals the work back to the UI thread, once the page has its window.
         /// </summary>
         public Fillups_ListViewer_TABPAGE()
         {
@@ -65,6 +65,8 @@ namespace AutoManager_WM.Tabs.Fillups
         /// </summary>
         void UpdateRunner(Object stateInfo)
         {
+            // A page without a window yet is filled when it gets one (OnHandleCreated).
+            if (!this.IsHandleCreated) return;
             if (this.InvokeRequired)
             {
                 Refiller_delegate d = new Refiller_delegate(this.RefillList);
@@ -74,6 +76,11 @@ namespace AutoManager_WM.Tabs.Fillups
                 RefillList();
         }
         delegate void Refiller_delegate();
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Refresh();
+        }
         /// <summary>
         /// This rebuilds the grid from the active car's fill-ups, newest first. It makes up to 10
         /// attempts, and any exception is followed by a 2-second sleep before the next one. A
@@ -96,18 +103,15 @@ namespace AutoManager_WM.Tabs.Fillups
                         this.LBL_status.Text = AutoManager_core.Config.Language.Translate("Updating list, please wait ...");
                         this.DG.SuspendLayout();
                         this.DG.Enabled = false;
-                        // Detaching the old source first keeps the grid from rendering a table
-                        // that is being replaced.
-                        this.DG.DataSource = null;
-                        // With no active car the grid is left empty and the status label stays in
-                        // front.
+                        // The old table stays bound until the new one is full: a grid bound to
+                        // nothing fails when it loses the focus meanwhile.
+                        dt = new DataTable();
+                        // With no active car the status label stays in front of the grid.
                         if (AutoManager_core.Config.ActiveCar != null)
                         {
                             // The current row is captured before the table is rebuilt so the same
                             // position can be selected again afterwards.
                             int sel = this.DG.CurrentRowIndex;
-                            dt = new DataTable();
-                            this.DG.DataSource = dt;
 
                             // Column names are the translated captions. Every row assignment below
                             // looks columns up by the same translated string, so the captions must
@@ -162,6 +166,9 @@ namespace AutoManager_WM.Tabs.Fillups
                                 dr.EndEdit();
                                 dt.Rows.Add(dr);
                             }
+                            // The table is bound once it is full: Mono's DataGrid fails on rows
+                            // added to the table it shows.
+                            this.DG.DataSource = dt;
                             // The old index is restored only if it is still within the new row
                             // count. After a delete at the last row, it is dropped.
                             if (sel >= 0 && sel < c)
@@ -183,13 +190,15 @@ namespace AutoManager_WM.Tabs.Fillups
 
         /// <summary>
         /// Opens the edit form for the selected row, converting the grid row to the storage index
-        /// in reverse order. The list is then refreshed.
+        /// in reverse order, taken before a dialog opens, since the list may be rebuilt meanwhile.
+        /// The list is then refreshed.
         /// </summary>
         public void EditSelectedEntry()
         {
-            if (DG.CurrentRowIndex >= 0)
+            int row = DG.CurrentRowIndex;
+            if (row >= 0)
             {
-                new Fillups_AddEdit_Form(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - DG.CurrentRowIndex).ShowDialog();
+                new Fillups_AddEdit_Form(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - row).ShowDialog();
                 this.Refresh();
             }
             else
@@ -203,7 +212,8 @@ namespace AutoManager_WM.Tabs.Fillups
         /// </summary>
         public void DeleteSelectedEntry()
         {
-            if (DG.CurrentRowIndex >= 0)
+            int row = DG.CurrentRowIndex;
+            if (row >= 0)
             {
                 DialogResult result = MessageBox.Show(
                     AutoManager_core.Config.Language.Translate("Do you really want to delete this entry?"), 
@@ -213,7 +223,7 @@ namespace AutoManager_WM.Tabs.Fillups
                     MessageBoxDefaultButton.Button2);
                 if (result == DialogResult.Yes)
                 {
-                    AutoManager_core.Config.ActiveCar.DeleteFillup(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - DG.CurrentRowIndex);
+                    AutoManager_core.Config.ActiveCar.DeleteFillup(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - row);
                     this.Refresh();
                 }
             }

@@ -120,12 +120,19 @@ namespace AutoManager_WM.Tabs.Fillups
         /// </summary>
         private void UpdateRunner(object stateInfo)
         {
+            // A page without a window yet is updated when it gets one (OnHandleCreated).
+            if (!this.IsHandleCreated) return;
             if (this.InvokeRequired) 
             {
                 Refiller_delegate TMP = new Refiller_delegate(UpdateMe);
                 this.BeginInvoke(TMP);
             }
             else UpdateMe();
+        }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Refresh();
         }
 
         /// <summary>
