@@ -258,6 +258,7 @@ namespace AutoManager_WM
         {
             MASPware.Windows.Forms.AboutForm af = new MASPware.Windows.Forms.AboutForm("AutoManager", Config.VersionLong, Media.GetImage("icon"), "", "21743", Config.LangID);
             af.ShowDialog();
+            af.Dispose();
 
         }
 
@@ -296,6 +297,8 @@ namespace AutoManager_WM
             // is restored afterwards.
             SetMaximized(false);
             sf.ShowDialog();
+            sf.Dispose();
+            sf = null;
             
             // The sound and vibration options are read again after the settings dialog, since it
             // may have changed them.
@@ -310,11 +313,13 @@ namespace AutoManager_WM
         {
             if (dialog_FilterManager == null) dialog_FilterManager = new FilterManagerForm();
             SetMaximized(false);
-            // One FilterManagerForm instance is shared between global and per-vehicle use.
-            // IsGlobal has to be set before every ShowDialog, or the dialog keeps the mode from
-            // its last use.
+            // One FilterManagerForm field serves global and per-vehicle use, so IsGlobal is set
+            // before every ShowDialog. The dialog is disposed once it has closed, so the next one
+            // is built in the current language.
             dialog_FilterManager.IsGlobal = true;
             dialog_FilterManager.ShowDialog();
+            dialog_FilterManager.Dispose();
+            dialog_FilterManager = null;
             SetMaximized(Config.StartMaximized);
             Refresh();
         }
@@ -323,10 +328,11 @@ namespace AutoManager_WM
         {
             if (dialog_CategoryManager == null) dialog_CategoryManager = new CategoryManagerForm();
             SetMaximized(false);
-            // The same rule applies to the shared CategoryManagerForm. IsGlobal is set on every
-            // open.
+            // The same holds for the CategoryManagerForm field. IsGlobal is set on every open.
             dialog_CategoryManager.IsGlobal = true;
             dialog_CategoryManager.ShowDialog();
+            dialog_CategoryManager.Dispose();
+            dialog_CategoryManager = null;
             SetMaximized(Config.StartMaximized);
             Refresh();
         }
@@ -353,6 +359,7 @@ namespace AutoManager_WM
 
             AddEditVehicleForm dialog_AddEditVehicle = new AddEditVehicleForm();
             dialog_AddEditVehicle.ShowDialog();
+            dialog_AddEditVehicle.Dispose();
             if ((Data.CarCount != oldcountc) && (Data.CarCount > 0))
             {
                 Config.ActiveCarID = (Data.CarCount - 1);
@@ -366,6 +373,7 @@ namespace AutoManager_WM
             {
                 AddEditVehicleForm dialog_AddEditVehicle = new AddEditVehicleForm(Config.ActiveCarID);
                 dialog_AddEditVehicle.ShowDialog();
+                dialog_AddEditVehicle.Dispose();
                 this.Refresh();
             }
         }
@@ -393,6 +401,8 @@ namespace AutoManager_WM
                 if (dialog_FilterManager == null) dialog_FilterManager = new FilterManagerForm();
                 dialog_FilterManager.IsGlobal = false;
                 dialog_FilterManager.ShowDialog();
+                dialog_FilterManager.Dispose();
+                dialog_FilterManager = null;
                 this.Refresh();
             }
         }
@@ -403,7 +413,9 @@ namespace AutoManager_WM
             {
                 if (dialog_CategoryManager == null) dialog_CategoryManager = new CategoryManagerForm();
                 dialog_CategoryManager.IsGlobal = false;
-                dialog_CategoryManager.ShowDialog();                
+                dialog_CategoryManager.ShowDialog();
+                dialog_CategoryManager.Dispose();
+                dialog_CategoryManager = null;
             }
         }
        
@@ -481,6 +493,8 @@ namespace AutoManager_WM
                         if (csvif == null) csvif = new CSVImportForm();
                         csvif.SetFilename(openFileDialog1.FileName);
                         csvif.ShowDialog();
+                        csvif.Dispose();
+                        csvif = null;
                         Refresh();
                     }
                 }

@@ -56,7 +56,7 @@ namespace AutoManager.Tests
             AutoManager_WM.AutoManagerForm main = UI.MainForm(1);
             try
             {
-                main.Menu.MenuItems[0].MenuItems.Cast<MenuItem>().Single(m => m.Text == "List view").PerformClick();
+                UI.ClickMenu(main, "Fill-Ups", "List view");
                 object list = UI.Field<object>(UI.Field<object>(main, "fillups_TAB"), "tp_ListViewer");
                 DataGrid grid = UI.Field<DataGrid>(list, "DG");
                 Func<string[]> odometers = () => ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[1]).ToArray();
@@ -91,6 +91,47 @@ namespace AutoManager.Tests
                 Assert.Equal(22, car.GetFillupUnfiltered(0).Value);
                 UI.WaitFor(() => odometers().Length == 2 && !UI.Field<bool>(list, "refilling"));
                 Assert.Equal(new[] { "11000 km", "10000 km" }, odometers());
+            }
+            finally
+            {
+                UI.Answer = f => f.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void MainMenu_DisposesItsDialogsAndOpensSettingsInTheLanguageChosen()
+        {
+            UI.FreshCar();
+            AutoManager_WM.AutoManagerForm main = UI.MainForm(0);
+            var answering = new System.Collections.Generic.HashSet<Form>();
+            string saveText = null;
+            UI.Answer = f =>
+            {
+                if (!answering.Add(f)) return;
+                if (f is AutoManager_WM.AddEditVehicleForm) UI.Click(f, 0);
+                if (f is MASPware.Windows.Forms.LanguageChooserDialog)
+                {
+                    f.Controls.OfType<ListBox>().Single().SelectedItem = "DE";
+                    f.Controls.OfType<Button>().Single().PerformClick();
+                }
+                if (f is AutoManager_WM.SettingsForm) saveText = f.Menu.MenuItems[0].Text;
+                f.Close();
+                answering.Remove(f);
+            };
+            try
+            {
+                // Saved with empty fields: the message is answered, the form closed.
+                UI.ClickMenu(main, "Menu", "Vehicle", "Add vehicle");
+                Assert.Equal(1, Data.CarCount);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+
+                UI.ClickMenu(main, "Menu", "Settings", "Program settings");
+                Assert.Equal("Save", saveText);
+                UI.ClickMenu(main, "Menu", "Settings", "Change language");
+                UI.ClickMenu(main, "Menu", "Settings", "Program settings");
+                Assert.Equal("Speichern", saveText);
             }
             finally
             {

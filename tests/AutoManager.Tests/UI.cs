@@ -77,6 +77,17 @@ namespace AutoManager.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>
+        /// Clicks a menu item of the form by its English path, in the language now chosen.
+        /// </summary>
+        public static void ClickMenu(Form form, params string[] path)
+        {
+            Menu menu = form.Menu;
+            foreach (string text in path)
+                menu = menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == Config.Language.Translate(text));
+            ((MenuItem)menu).PerformClick();
+        }
+
         public static void Click(Form form, int menuIndex)
         {
             form.Menu.MenuItems[menuIndex].PerformClick();

@@ -240,13 +240,15 @@ namespace AutoManager_WM.Controls
 
         private void BTN_catmanager_Click(object sender, EventArgs e)
         {
-            // The dialog is created once and kept in a shared static field, so its settings are
-            // reset on every use.
+            // The dialog is kept in a shared static field while open and disposed once it has
+            // closed, so its settings are set on every use.
             if (AutoManagerForm.dialog_CategoryManager == null) AutoManagerForm.dialog_CategoryManager = new CategoryManagerForm();
 
             AutoManagerForm.dialog_CategoryManager.IsGlobal = false;
             AutoManagerForm.dialog_CategoryManager.SetType(myType);
             AutoManagerForm.dialog_CategoryManager.ShowDialog();
+            AutoManagerForm.dialog_CategoryManager.Dispose();
+            AutoManagerForm.dialog_CategoryManager = null;
             // Rebuild because the manager may have changed categories. Clearing the items also
             // drops the current selection.
             RefreshCategorys();

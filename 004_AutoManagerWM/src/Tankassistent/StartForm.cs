@@ -135,7 +135,9 @@ namespace AutoManager_WM.Tankassistent
 			notesDialog.ShowDialog();
 
 			car.AddFillup(new FillUp(date, amount, odometer, unit, money, moneyControl.MoneyMode, notesDialog.Notes, fullRefillDialog.FullRefill));
-			new SummaryForm(car).ShowDialog();
+			fullRefillDialog.Dispose();
+			notesDialog.Dispose();
+			using (Form dialog = new SummaryForm(car)) dialog.ShowDialog();
 			Close();
 		}
 	}

@@ -218,7 +218,7 @@ namespace AutoManager_WM.Tabs.Appointments
 
         private void CMI_add_Click(object sender, EventArgs e)
         {
-            new Appointments_AddEdit_Form().ShowDialog();
+            using (Form dialog = new Appointments_AddEdit_Form()) dialog.ShowDialog();
             this.Refresh();
         }
 
@@ -240,7 +240,7 @@ namespace AutoManager_WM.Tabs.Appointments
                 // entry or the one identified by MasterID.
                 if (SelectedAppointment.MasterID == -1)
                 {
-                    new Appointments_AddEdit_Form(SelectedAppointmentID).ShowDialog();
+                    using (Form dialog = new Appointments_AddEdit_Form(SelectedAppointmentID)) dialog.ShowDialog();
                     this.Refresh();
                 }
                 else
@@ -251,12 +251,12 @@ namespace AutoManager_WM.Tabs.Appointments
                         MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
                     if (result == DialogResult.Yes)
                     {
-                        new Appointments_AddEdit_Form(SelectedAppointmentID).ShowDialog();
+                        using (Form dialog = new Appointments_AddEdit_Form(SelectedAppointmentID)) dialog.ShowDialog();
                         this.Refresh();
                     }
                     if (result == DialogResult.No)
                     {
-                        new Appointments_AddEdit_Form(SelectedAppointment.MasterID).ShowDialog();
+                        using (Form dialog = new Appointments_AddEdit_Form(SelectedAppointment.MasterID)) dialog.ShowDialog();
                         this.Refresh();
                     }
                 }

@@ -99,7 +99,7 @@ namespace AutoManager_WM.Tabs.Appointments
             {
                 // Only runs when a car is active. The tab refreshes after the modal dialog closes
                 // so new entries show.
-                new Appointments_AddEdit_Form().ShowDialog();
+                using (Form dialog = new Appointments_AddEdit_Form()) dialog.ShowDialog();
                 this.Refresh();
             }
         }

@@ -104,7 +104,7 @@ namespace AutoManager_WM.Tabs.Checklist
 		public void AddEntry()
 		{
 			if(Config.ActiveCar != null)
-				new Checklist_AddEdit_Form().ShowDialog();
+				using (Form dialog = new Checklist_AddEdit_Form()) dialog.ShowDialog();
 
 			// Refreshes even when no car is active and no dialog was shown.
 			this.Refresh();
@@ -118,7 +118,7 @@ namespace AutoManager_WM.Tabs.Checklist
 				{
 					int ID = (int)LV.Items[LV.SelectedIndices[0]].Tag;
 
-					new Checklist_AddEdit_Form(ID).ShowDialog();
+					using (Form dialog = new Checklist_AddEdit_Form(ID)) dialog.ShowDialog();
 
 					this.Refresh();
 				}

@@ -46,7 +46,7 @@ namespace AutoManager_WM.Tabs.Checklist {
         private void miAdd_Click(object o, EventArgs e) {
             // Does nothing when no car is active, because entries belong to a car.
             if (Config.ActiveCar != null) {
-                new Checklist_AddEdit_Form().ShowDialog();
+                using (Form dialog = new Checklist_AddEdit_Form()) dialog.ShowDialog();
                 // Redraws after the modal dialog closes to show the new entry.
                 this.Refresh();
             }

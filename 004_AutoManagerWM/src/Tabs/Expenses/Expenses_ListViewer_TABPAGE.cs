@@ -183,7 +183,7 @@ namespace AutoManager_WM.Tabs.Expenses {
         #region BUTTON HANDLERS
 
         private void CMI_add_Click(object sender, EventArgs e) {
-            new Expenses_AddEdit_Form().ShowDialog();
+            using (Form dialog = new Expenses_AddEdit_Form()) dialog.ShowDialog();
             Refresh();
         }
         private void CMI_edit_Click(object sender, EventArgs e) {
@@ -199,16 +199,16 @@ namespace AutoManager_WM.Tabs.Expenses {
                 // repeated child lets the user choose between this occurrence and its parent;
                 // Cancel does nothing.
                 if (SelectedCost.MasterID == -1) {
-                    new Expenses_AddEdit_Form(SelectedCostID, false).ShowDialog();
+                    using (Form dialog = new Expenses_AddEdit_Form(SelectedCostID, false)) dialog.ShowDialog();
                     Refresh();
                 } else {
                     DialogResult result = MessageBox.Show(Config.Language.Translate("Edit this single entry only? (Press No to edit full repetition entry)"), Config.Language.Translate("Edit repetition entry?"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
                     if (result == DialogResult.Yes) {
-                        new Expenses_AddEdit_Form(SelectedCostID, false).ShowDialog();
+                        using (Form dialog = new Expenses_AddEdit_Form(SelectedCostID, false)) dialog.ShowDialog();
                         Refresh();
                     }
                     if (result == DialogResult.No) {
-                        new Expenses_AddEdit_Form(SelectedCost.MasterID, false).ShowDialog();
+                        using (Form dialog = new Expenses_AddEdit_Form(SelectedCost.MasterID, false)) dialog.ShowDialog();
                         Refresh();
                     }
                 }
@@ -244,7 +244,7 @@ namespace AutoManager_WM.Tabs.Expenses {
             if (SelectedCostID != -1) {
                 // The true flag opens the form as a copy of the selected entry instead of editing
                 // it.
-                new Expenses_AddEdit_Form(SelectedCostID, true).ShowDialog();
+                using (Form dialog = new Expenses_AddEdit_Form(SelectedCostID, true)) dialog.ShowDialog();
                 Refresh();
             } else MessageBox.Show(Config.Language.Translate("Please select an entry first!"), Config.Language.Translate("Not possible"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }

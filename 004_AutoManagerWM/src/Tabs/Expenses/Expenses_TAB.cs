@@ -152,6 +152,7 @@ namespace AutoManager_WM.Tabs.Expenses
             {
                 Expenses_AddEdit_Form myAEF = new Expenses_AddEdit_Form();
                 myAEF.ShowDialog();
+                myAEF.Dispose();
                 this.Refresh();
             }
         }

@@ -198,7 +198,7 @@ namespace AutoManager_WM.Tabs.Fillups
             int row = DG.CurrentRowIndex;
             if (row >= 0)
             {
-                new Fillups_AddEdit_Form(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - row).ShowDialog();
+                using (Form dialog = new Fillups_AddEdit_Form(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - row)) dialog.ShowDialog();
                 this.Refresh();
             }
             else
@@ -235,7 +235,7 @@ namespace AutoManager_WM.Tabs.Fillups
 
         private void CMI_add_Click(object sender, EventArgs e)
         {
-            new Fillups_AddEdit_Form().ShowDialog();
+            using (Form dialog = new Fillups_AddEdit_Form()) dialog.ShowDialog();
             this.Refresh();
         }
 

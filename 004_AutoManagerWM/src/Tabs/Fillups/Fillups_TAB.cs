@@ -87,7 +87,7 @@ namespace AutoManager_WM.Tabs.Fillups
             if (AutoManager_core.Config.ActiveCar != null)
             {
                 int last = AutoManager_core.Config.ActiveCar.FillUp_CountUF;
-                new AutoManager_WM.Tankassistent.StartForm().ShowDialog();
+                using (Form dialog = new AutoManager_WM.Tankassistent.StartForm()) dialog.ShowDialog();
                 if (last != AutoManager_core.Config.ActiveCar.FillUp_CountUF)
                     this.Refresh();
             }

@@ -474,7 +474,7 @@ namespace AutoManager_WM.Tabs.Logbook
 
                     // The edit form is opened by ID to close the trip. The list is refreshed after
                     // the modal dialog returns, so the changed state appears.
-                    new Logbook_AddEdit_Form(SelectedLogBookEntryID).ShowDialog();
+                    using (Form dialog = new Logbook_AddEdit_Form(SelectedLogBookEntryID)) dialog.ShowDialog();
 
                     Refresh();
                 }
@@ -509,7 +509,7 @@ namespace AutoManager_WM.Tabs.Logbook
 
         private void CMI_new_Click(object sender, EventArgs e)
         {
-            new Logbook_AddEdit_Form().ShowDialog();
+            using (Form dialog = new Logbook_AddEdit_Form()) dialog.ShowDialog();
 
             Refresh();
         }
@@ -545,7 +545,7 @@ namespace AutoManager_WM.Tabs.Logbook
                 if (SelectedLogBookEntry.mystate == AutoManager_core.LogBookEntry.State.Closed || SelectedLogBookEntry.mystate == AutoManager_core.LogBookEntry.State.Cancelled)
                 {
 
-                    new Logbook_AddEdit_Form(SelectedLogBookEntryID).ShowDialog();
+                    using (Form dialog = new Logbook_AddEdit_Form(SelectedLogBookEntryID)) dialog.ShowDialog();
                 }
                 else
                     MessageBox.Show(AutoManager_core.Config.Language.Translate("You can only view closed or cancelled travels!"), AutoManager_core.Config.Language.Translate("Not possible"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -609,7 +609,7 @@ namespace AutoManager_WM.Tabs.Logbook
                 retP.start_user = SelectedLogBookEntry.start_user;
                 retP.mytype = SelectedLogBookEntry.mytype;
 
-                new Logbook_AddEdit_Form(retP).ShowDialog();
+                using (Form dialog = new Logbook_AddEdit_Form(retP)) dialog.ShowDialog();
                 Refresh();
             }
         }
@@ -629,7 +629,7 @@ namespace AutoManager_WM.Tabs.Logbook
                 cP.start_user = SelectedLogBookEntry.start_user;
                 cP.mytype = SelectedLogBookEntry.mytype;
 
-                new Logbook_AddEdit_Form(cP).ShowDialog();
+                using (Form dialog = new Logbook_AddEdit_Form(cP)) dialog.ShowDialog();
                 Refresh();
             }
         }

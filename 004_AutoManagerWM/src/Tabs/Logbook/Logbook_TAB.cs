@@ -106,7 +106,7 @@ namespace AutoManager_WM.Tabs.Logbook
                 // Compares the entry count before and after the dialog, so the list is redrawn
                 // only when an entry was added.
                 int oldcount = Config.ActiveCar.LogBook.Entries.Count;
-                new AutoManager_WM.Tabs.Logbook.Logbook_AddEdit_Form().ShowDialog();
+                using (Form dialog = new AutoManager_WM.Tabs.Logbook.Logbook_AddEdit_Form()) dialog.ShowDialog();
                 if (oldcount != Config.ActiveCar.LogBook.Entries.Count)
                     this.Refresh();                
             }

@@ -114,6 +114,7 @@ namespace AutoManager_WM.Tabs.Summary
 			{
 				Tankassistent.StartForm ass = new AutoManager_WM.Tankassistent.StartForm();
 				ass.ShowDialog();
+				ass.Dispose();
 
 				// Unlike the add handlers, this always refreshes after the assistant closes,
 				// whether or not anything was saved.
@@ -131,6 +132,7 @@ namespace AutoManager_WM.Tabs.Summary
 				
 				Tankassistent.StartForm ass = new AutoManager_WM.Tankassistent.StartForm();
 				ass.ShowDialog();
+				ass.Dispose();
 
 				if (oldFUCount != Config.ActiveCar.FillUp_CountUF)
 					this.Refresh();
@@ -145,6 +147,7 @@ namespace AutoManager_WM.Tabs.Summary
 				
 				Appointments_AddEdit_Form f = new Appointments_AddEdit_Form();
 				f.ShowDialog();
+				f.Dispose();
 
 				if (oldCount != Config.ActiveCar.Appointment_CountUF)
 					this.Refresh();
@@ -159,6 +162,7 @@ namespace AutoManager_WM.Tabs.Summary
 				
 				Checklist_AddEdit_Form f = new Checklist_AddEdit_Form();
 				f.ShowDialog();
+				f.Dispose();
 
 				if (oldCount != Config.ActiveCar.CheckListItem_Count)
 					this.Refresh();
@@ -173,6 +177,7 @@ namespace AutoManager_WM.Tabs.Summary
 				
 				Expenses_AddEdit_Form f = new Expenses_AddEdit_Form();
 				f.ShowDialog();
+				f.Dispose();
 
 				if (oldCount != Config.ActiveCar.Cost_Count)
 					this.Refresh();
@@ -189,6 +194,7 @@ namespace AutoManager_WM.Tabs.Summary
 				
 				Logbook_AddEdit_Form f = new Logbook_AddEdit_Form();
 				f.ShowDialog();
+				f.Dispose();
 
 				if (oldCount != Config.ActiveCar.LogBook.Entries.Count)
 					this.Refresh();
