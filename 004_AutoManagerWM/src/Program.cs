@@ -165,9 +165,9 @@ namespace AutoManager_WM
                 else
                 {
                     VehicleChooser vc = new VehicleChooser();
-                    // The chooser is preselected with the active car only when one is set (ID ≥
-                    // 0).
-                    if (AutoManager_core.Config.ActiveCarID >= 0) 
+                    // The chooser is preselected with the active car, or with the first one when
+                    // none is set, as Config.ActiveCar falls back to.
+                    if (AutoManager_core.Config.ActiveCar != null) 
                         vc.SelectedCarID = 
                             AutoManager_core.Config.ActiveCarID;
                     vc.ShowDialog();

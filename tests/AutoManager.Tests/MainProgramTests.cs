@@ -141,6 +141,50 @@ namespace AutoManager.Tests
         }
 
         [Fact]
+        public void RefuellingProgram_ChooserStartsOnACarAndAnEmptyStepStays()
+        {
+            UI.ResetConfig();
+            Config.ActiveCarID = -1;
+            Config.Save();
+            string db = Path.Combine(Path.GetDirectoryName(typeof(Config).Assembly.Location), Data.dbfilename);
+            File.WriteAllLines(db, new[] {
+                "'DorsaVia AutoManager Database'",
+                "'VEHICLE';'Golf';'';'';'0';'0';'0';'1'",
+                "'VEHICLE';'Polo';'';'';'0';'0';'0';'1'" });
+            string chosen = null;
+            int stepAfterEmptyEnter = -1;
+            UI.Answer = f =>
+            {
+                chosen = UI.Field<Label>(f, "LBL_carname").Text;
+                f.Close();
+            };
+            EventHandler assistant = (o, e) =>
+            {
+                foreach (StartForm f in Application.OpenForms.OfType<StartForm>().Where(f => f.Visible).ToList())
+                {
+                    Step<DateControl>(f).AddKey(Keys.Enter);
+                    Step<OdometerControl>(f).AddKey(Keys.Enter);
+                    stepAfterEmptyEnter = UI.Field<int>(f, "step");
+                    Step<OdometerControl>(f).AddKey(Keys.Escape);
+                }
+            };
+            Application.Idle += assistant;
+            try
+            {
+                AutoManager_WM.Program.RunFillUpAdder();
+            }
+            finally
+            {
+                Application.Idle -= assistant;
+                UI.Answer = f => f.Close();
+                File.Delete(db);
+            }
+            Assert.Equal("Golf", chosen);
+            Assert.Equal(1, stepAfterEmptyEnter);
+            Assert.Equal(0, Data.GetCar(0).FillUp_CountUF);
+        }
+
+        [Fact]
         public void ExpenseForm_AddsEditsAndDuplicatesAMonthlySeries()
         {
             Car car = UI.FreshCar();

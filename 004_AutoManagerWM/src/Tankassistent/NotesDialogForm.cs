@@ -160,7 +160,6 @@ namespace AutoManager_WM.Tankassistent
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			this.AutoScroll = true;
 			this.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(222)), ((System.Byte)(222)), ((System.Byte)(222)));
 			this.ClientSize = new System.Drawing.Size(240, 214);
 			this.ControlBox = false;
@@ -172,7 +171,6 @@ namespace AutoManager_WM.Tankassistent
 			this.Controls.Add(this.BTN_next);
 			this.Controls.Add(this.TB_notes);
 			this.Location = new System.Drawing.Point(0, 0);
-			this.Menu = this.mainMenu1;
 			this.Name = "NotesDialogForm";
 			this.Text = "AutoManager";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

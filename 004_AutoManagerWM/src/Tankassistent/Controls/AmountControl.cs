@@ -303,9 +303,9 @@ namespace AutoManager_WM.Tankassistent.Controls
 				// Clear
 				this.Clear();
 			}
-			// Enter and Escape call the click handlers directly, so they run regardless of the
-			// buttons' Enabled state.
-			if (KeyCode == Keys.Enter)
+			// Enter saves only while Save is enabled, so a step with nothing typed stays; Escape
+			// cancels at any time.
+			if (KeyCode == Keys.Enter && BTN_save.Enabled)
 				BTN_save_Click(null, EventArgs.Empty); // Save
 			if (KeyCode == Keys.Escape)
 				BTN_cancel_Click(null, EventArgs.Empty); // Cancel

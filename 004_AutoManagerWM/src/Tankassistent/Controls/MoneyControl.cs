@@ -175,8 +175,8 @@ namespace AutoManager_WM.Tankassistent.Controls
 			if (KeyCode == Keys.Clear)
 				Clear();
 
-			// OK / Return
-			if (KeyCode == Keys.Enter)
+			// OK / Return, only while Save is enabled
+			if (KeyCode == Keys.Enter && BTN_save.Enabled)
 				BTN_save_Click(null, EventArgs.Empty);
 
 			// Cancel / Escape

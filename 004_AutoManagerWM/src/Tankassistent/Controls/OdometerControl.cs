@@ -163,7 +163,7 @@ namespace AutoManager_WM.Tankassistent.Controls
             if (KeyCode == Keys.Clear)
                 Clear();
 
-            if (KeyCode == Keys.Enter)
+            if (KeyCode == Keys.Enter && BTN_save.Enabled)
                 BTN_save_Click(null, EventArgs.Empty);
 
             if (KeyCode == Keys.Escape)
