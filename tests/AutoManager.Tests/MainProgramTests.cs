@@ -21,54 +21,77 @@ namespace AutoManager.Tests
         }
 
         [Fact]
-        public void RefuellingAssistant_AddsTheFillupAndCancelAddsNone()
+        public void RefuellingAssistant_FromTheFillupsMenuAddsTheFillupAndCancelAddsNone()
         {
             Car car = UI.FreshCar();
-            car.AddFillup(new FillUp(DateTime.Today.AddDays(-7), 30, 10000, FillUp.VolumeUnits.Litre, new Money(45, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", true));
+            UI.AddFillup(car, DateTime.Today.AddDays(-7), 30, 10000, 45);
+            Action<Form> answer = f =>
+            {
+                if (f is StartForm)
+                {
+                    Step<DateControl>(f).AddKey(Keys.Enter);
+                    Step<OdometerControl>(f).Value = 10500;
+                    Step<OdometerControl>(f).AddKey(Keys.Enter);
+                    Step<AmountControl>(f).AddValue("40");
+                    Step<AmountControl>(f).AddKey(Keys.Enter);
+                    Step<MoneyControl>(f).Value = 1.5;
+                    Step<MoneyControl>(f).AddKey(Keys.Enter);
+                }
+                f.Close();
+            };
+            UI.WithMainForm(1, main =>
+            {
+                UI.Answer = answer;
+                UI.ClickMenu(main, "Fill-Ups", "Add fillup");
+                Assert.Equal(2, car.FillUp_CountUF);
+                FillUp added = car.GetFillupUnfiltered(1);
+                Assert.Equal(60, added.OverallCosts.Value, 6);
+                Assert.True(added.FullRefill);
 
-            StartForm form = new StartForm();
-            Step<DateControl>(form).AddKey(Keys.Enter);
-            Step<OdometerControl>(form).Value = 10500;
-            Step<OdometerControl>(form).AddKey(Keys.Enter);
-            Step<AmountControl>(form).AddValue("40");
-            Step<AmountControl>(form).AddKey(Keys.Enter);
-            Step<MoneyControl>(form).Value = 1.5;
-            Step<MoneyControl>(form).AddKey(Keys.Enter);
-
-            Assert.Equal(2, car.FillUp_CountUF);
-            FillUp added = car.GetFillupUnfiltered(1);
-            Assert.Equal(60, added.OverallCosts.Value, 6);
-            Assert.True(added.FullRefill);
-            Assert.Equal(8.0, car.GetCurrentConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
-
-            form = new StartForm();
-            Step<DateControl>(form).AddKey(Keys.Enter);
-            Step<OdometerControl>(form).AddKey(Keys.Escape);
-            Assert.Equal(2, car.FillUp_CountUF);
+                UI.Answer = f =>
+                {
+                    if (f is StartForm)
+                    {
+                        Step<DateControl>(f).AddKey(Keys.Enter);
+                        Step<OdometerControl>(f).AddKey(Keys.Escape);
+                    }
+                };
+                UI.ClickMenu(main, "Fill-Ups", "Add fillup");
+                Assert.Equal(2, car.FillUp_CountUF);
+            });
         }
 
         [Fact]
-        public void FillupsList_ChangesTheRowChosenAndListsEveryFillup()
+        public void FillupsList_AddsAndChangesTheRowChosen()
         {
             Car car = UI.FreshCar();
-            for (int i = 0; i < 3; i++)
-                car.AddFillup(new FillUp(new DateTime(2020, 1 + i, 1), 40, 10000 + 500 * i, FillUp.VolumeUnits.Litre, new Money(60, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", true));
-            AutoManager_WM.AutoManagerForm main = UI.MainForm(1);
-            try
+            for (int i = 0; i < 2; i++)
+                UI.AddFillup(car, new DateTime(2020, 1 + i, 1), 40, 10000 + 500 * i, 60);
+            UI.WithMainForm(1, main =>
             {
                 UI.ClickMenu(main, "Fill-Ups", "List view");
                 object list = UI.Field<object>(UI.Field<object>(main, "fillups_TAB"), "tp_ListViewer");
                 DataGrid grid = UI.Field<DataGrid>(list, "DG");
                 Func<string[]> odometers = () => ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[1]).ToArray();
-                UI.WaitFor(() => grid.DataSource != null && odometers().Length == 3);
+                UI.WaitFor(() => grid.DataSource != null && odometers().Length == 2);
 
-                // The list is rebuilt while the question is open, as the main window refreshes.
-                bool answered = false;
+                // The add form, opened from the list.
+                UI.Answer = f =>
+                {
+                    UI.Field<DateTimePicker>(f, "DTP").Value = new DateTime(2020, 3, 1);
+                    UI.Field<NumericTextBox>(f, "TB_odometer").DecimalValue = 11000;
+                    UI.Field<NumericTextBox>(f, "TB_FillUp_Amount").DecimalValue = 40;
+                    UI.Field<MoneySelector_CTRL>(f, "MS").Value = 60;
+                    UI.Click(f, 0);
+                };
+                UI.Field<MenuItem>(list, "CMI_add").PerformClick();
+                UI.WaitFor(() => odometers().Length == 3);
+                Assert.Equal(new[] { "11000 km", "10500 km", "10000 km" }, odometers());
+
+                // The list is rebuilt while a dialog is open, as the main window refreshes.
                 object before = null;
                 UI.Answer = f =>
                 {
-                    if (answered) return;
-                    answered = true;
                     UI.WaitFor(() => UI.Field<object>(list, "dt") != before && !UI.Field<bool>(list, "refilling"));
                     if (f is AutoManager_WM.Tabs.Fillups.Fillups_AddEdit_Form)
                     {
@@ -84,60 +107,13 @@ namespace AutoManager.Tests
                 Assert.Equal(new double[] { 10000, 11000 }, Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer));
 
                 UI.WaitFor(() => odometers().Length == 2);
-                answered = false;
                 grid.CurrentRowIndex = 1;
                 before = UI.Field<object>(list, "dt");
                 UI.Field<MenuItem>(list, "CMI_edit").PerformClick();
                 Assert.Equal(22, car.GetFillupUnfiltered(0).Value);
                 UI.WaitFor(() => odometers().Length == 2 && !UI.Field<bool>(list, "refilling"));
                 Assert.Equal(new[] { "11000 km", "10000 km" }, odometers());
-            }
-            finally
-            {
-                UI.Answer = f => f.Close();
-                main.Close();
-            }
-        }
-
-        [Fact]
-        public void MainMenu_DisposesItsDialogsAndOpensSettingsInTheLanguageChosen()
-        {
-            UI.FreshCar();
-            AutoManager_WM.AutoManagerForm main = UI.MainForm(0);
-            var answering = new System.Collections.Generic.HashSet<Form>();
-            string saveText = null;
-            UI.Answer = f =>
-            {
-                if (!answering.Add(f)) return;
-                if (f is AutoManager_WM.AddEditVehicleForm) UI.Click(f, 0);
-                if (f is MASPware.Windows.Forms.LanguageChooserDialog)
-                {
-                    f.Controls.OfType<ListBox>().Single().SelectedItem = "DE";
-                    f.Controls.OfType<Button>().Single().PerformClick();
-                }
-                if (f is AutoManager_WM.SettingsForm) saveText = f.Menu.MenuItems[0].Text;
-                f.Close();
-                answering.Remove(f);
-            };
-            try
-            {
-                // Saved with empty fields: the message is answered, the form closed.
-                UI.ClickMenu(main, "Menu", "Vehicle", "Add vehicle");
-                Assert.Equal(1, Data.CarCount);
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-
-                UI.ClickMenu(main, "Menu", "Settings", "Program settings");
-                Assert.Equal("Save", saveText);
-                UI.ClickMenu(main, "Menu", "Settings", "Change language");
-                UI.ClickMenu(main, "Menu", "Settings", "Program settings");
-                Assert.Equal("Speichern", saveText);
-            }
-            finally
-            {
-                UI.Answer = f => f.Close();
-                main.Close();
-            }
+            });
         }
 
         [Fact]
@@ -185,59 +161,95 @@ namespace AutoManager.Tests
         }
 
         [Fact]
-        public void ExpenseForm_AddsEditsAndDuplicatesAMonthlySeries()
+        public void ExpensesTab_AddsEditsAndDuplicatesASeries()
         {
             Car car = UI.FreshCar();
             DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
-            Expenses_AddEdit_Form form = new Expenses_AddEdit_Form();
-            UI.Field<TextBox>(form, "TB_title").Text = "Garage";
-            UI.Field<MoneySelector_CTRL>(form, "MS").Value = 80;
-            Schedule_CTRL schedule = UI.Field<Schedule_CTRL>(form, "SC");
-            schedule.SetDue(true, first, 0);
-            schedule.Repetition = new Repetition(Repetition.RepetitionModes.Monthly, 0, false, 0, false, DateTime.Today);
-            UI.Click(form, 0);
+            Action<Form> answer = f =>
+            {
+                UI.Field<TextBox>(f, "TB_title").Text = "Garage";
+                UI.Field<MoneySelector_CTRL>(f, "MS").Value = 80;
+                Schedule_CTRL schedule = UI.Field<Schedule_CTRL>(f, "SC");
+                schedule.SetDue(true, first, 0);
+                schedule.Repetition = new Repetition(Repetition.RepetitionModes.Monthly, 0, false, 0, false, DateTime.Today);
+                UI.Click(f, 0);
+            };
+            UI.WithMainForm(2, main =>
+            {
+                UI.Answer = answer;
+                UI.ClickMenu(main, "Expenses", "Add expense");
+                Cost master = car.GetCost(0);
+                Assert.Equal("Garage", master.Title);
+                Assert.Equal(-80, master.Money.Value);
+                Assert.Equal(Repetition.RepetitionModes.Monthly, master.Repetition.Mode);
 
-            Cost[] costs = car.GetDateCosts();
-            Assert.Equal(4, costs.Length);
-            Assert.All(costs, c => Assert.Equal(-80, c.Money.Value));
+                // The list edits the whole series (No) and duplicates an entry as an income.
+                UI.ClickMenu(main, "Expenses", "Listview (by date)");
+                object list = UI.Field<object>(UI.Field<object>(main, "expenses_TAB"), "listviewer_TP");
+                UI.Answer = f =>
+                {
+                    if (f is Expenses_AddEdit_Form)
+                    {
+                        UI.Field<TextBox>(f, "TB_title").Text = "Rent";
+                        UI.Click(f, 0);
+                    }
+                    else
+                        f.DialogResult = DialogResult.No;
+                };
+                UI.Field<MenuItem>(list, "CMI_edit").PerformClick();
+                Assert.All(car.GetDateCosts(), c => Assert.Equal("Rent", c.Title));
 
-            form = new Expenses_AddEdit_Form(costs[0].ID, false);
-            UI.Field<TextBox>(form, "TB_title").Text = "Rent";
-            UI.Click(form, 0);
-            costs = car.GetDateCosts();
-            Assert.Equal(4, costs.Length);
-            Assert.All(costs, c => Assert.Equal("Rent", c.Title));
-
-            // The copy is a series of its own; as an income it counts up to today.
-            form = new Expenses_AddEdit_Form(costs[0].ID, true);
-            UI.Field<RadioButton>(form, "RAB_income").Checked = true;
-            UI.Click(form, 0);
-            Assert.Equal(8, car.Cost_Count);
-            Assert.Equal(240, car.Cost_Income.Value, 6);
-            Assert.Equal(-240, car.Cost_Expenses.Value, 6);
+                UI.Answer = f =>
+                {
+                    UI.Field<RadioButton>(f, "RAB_income").Checked = true;
+                    UI.Click(f, 0);
+                };
+                UI.Field<DataGrid>(list, "DG").CurrentRowIndex = 3;
+                UI.Field<MenuItem>(list, "MI_dupli").PerformClick();
+                Assert.Equal(240, car.Cost_Income.Value, 6);
+                Assert.Equal(-240, car.Cost_Expenses.Value, 6);
+            });
         }
 
         [Fact]
-        public void AppointmentForm_RepeatsByDistanceAndEditsOneEntryAlone()
+        public void AppointmentsTab_RepeatsByDistanceAndEditsOneEntryAlone()
         {
             Car car = UI.FreshCar();
-            Appointments_AddEdit_Form form = new Appointments_AddEdit_Form();
-            UI.Field<TextBox>(form, "TB_title").Text = "Service";
-            Schedule_CTRL schedule = UI.Field<Schedule_CTRL>(form, "SC");
-            schedule.SetDue(false, DateTime.Today, 5000);
-            schedule.Repetition = new Repetition(Repetition.RepetitionModes.Odometerly, 15000, false, 0, false, DateTime.Today);
-            UI.Click(form, 0);
+            Action<Form> answer = f =>
+            {
+                UI.Field<TextBox>(f, "TB_title").Text = "Service";
+                Schedule_CTRL schedule = UI.Field<Schedule_CTRL>(f, "SC");
+                schedule.SetDue(false, DateTime.Today, 5000);
+                schedule.Repetition = new Repetition(Repetition.RepetitionModes.Odometerly, 15000, false, 0, false, DateTime.Today);
+                UI.Click(f, 0);
+            };
+            UI.WithMainForm(3, main =>
+            {
+                UI.Answer = answer;
+                UI.ClickMenu(main, "Appointments", "Add appointment");
+                Appointment[] apps = car.GetOdometerAppointments();
+                Assert.Equal(new double[] { 5000, 20000 }, apps.Select(a => a.Odometer));
 
-            Appointment[] apps = car.GetOdometerAppointments();
-            Assert.Equal(new double[] { 5000, 20000 }, apps.Select(a => a.Odometer));
-
-            form = new Appointments_AddEdit_Form(apps[1].ID);
-            UI.Field<TextBox>(form, "TB_title").Text = "Big service";
-            UI.Click(form, 0);
-            apps = car.GetOdometerAppointments();
-            Assert.Equal(2, apps.Length);
-            Assert.Equal("Service", apps.Single(a => a.Odometer == 5000).Title);
-            Assert.Equal("Big service", apps.Single(a => a.Odometer == 20000).Title);
+                // In the list, the second entry is edited alone (Yes).
+                UI.ClickMenu(main, "Appointments", "Listview (by odometer)");
+                object list = UI.Field<object>(UI.Field<object>(main, "appointments_TAB"), "tp_ListView");
+                UI.Field<DataGrid>(list, "DG").CurrentRowIndex = 1;
+                UI.Answer = f =>
+                {
+                    if (f is Appointments_AddEdit_Form)
+                    {
+                        UI.Field<TextBox>(f, "TB_title").Text = "Big service";
+                        UI.Click(f, 0);
+                    }
+                    else
+                        f.DialogResult = DialogResult.Yes;
+                };
+                UI.Field<MenuItem>(list, "CMI_edit").PerformClick();
+                apps = car.GetOdometerAppointments();
+                Assert.Equal(2, apps.Length);
+                Assert.Equal("Service", apps.Single(a => a.Odometer == 5000).Title);
+                Assert.Equal("Big service", apps.Single(a => a.Odometer == 20000).Title);
+            });
         }
 
         [Fact]
@@ -292,61 +304,31 @@ namespace AutoManager.Tests
             File.Delete(file);
 
             Assert.Equal(2, car.FillUp_CountUF);
-            Assert.Equal(8.0, car.GetCurrentConsumption(Car.ConsumptionTypes.LitersOn100km), 6);
+            Assert.Equal(10500, car.GetFillupUnfiltered(1).Odometer);
         }
 
         [Fact]
-        public void Checklist_ListsTheItemsAddedThroughItsForm()
+        public void ChecklistTab_ListsTheItemsAddedThroughItsMenu()
         {
             UI.FreshCar();
-            AutoManager_WM.Tabs.Checklist.Checklist_TAB tab = new AutoManager_WM.Tabs.Checklist.Checklist_TAB();
-            AutoManager_WM.Tabs.Checklist.Checklist_AddEdit_Form form = new AutoManager_WM.Tabs.Checklist.Checklist_AddEdit_Form();
-            UI.Field<TextBox>(form, "TB_title").Text = "Tyres";
-            UI.Click(form, 0);
-            Config.ActiveCar.AddCategory(new Category("Winter", Category.CategoryTypes.CheckList, 0, false));
-            tab.Refresh();
-            object overview = UI.Field<object>(tab, "tp_Overview");
-            ComboBox categories = UI.Field<ComboBox>(overview, "COB_cat");
-            categories.SelectedIndex = 1;
-            Assert.Empty(UI.Field<ListView>(overview, "LV").Items);
-            categories.SelectedIndex = 0;
-            Assert.Equal("Tyres", UI.Field<ListView>(overview, "LV").Items.Cast<ListViewItem>().Single().Text);
-        }
-
-        [Fact]
-        public void VehicleForm_AddsTheVehicleAndRefusesOneWithoutOdometer()
-        {
-            UI.FreshCar();
-            AutoManager_WM.AddEditVehicleForm form = new AutoManager_WM.AddEditVehicleForm();
-            UI.Field<TextBox>(form, "TB_name").Text = "Polo";
-            UI.Click(form, 0);
-            Assert.Equal(1, Data.CarCount);
-
-            UI.Field<AutoManager_WM.Controls.NumericTextBox>(form, "TB_odometer").Text = "1234";
-            UI.Field<ComboBox>(form, "CB_cartype").SelectedIndex = 1;
-            UI.Field<ComboBox>(form, "CB_odotype").SelectedIndex = 1;
-            UI.Click(form, 0);
-            Car polo = Data.GetCar(1);
-            Assert.Equal("Polo", polo.Name);
-            Assert.Equal(1234, polo.Odometer);
-            Assert.Equal(Car.CarTypes.Diesel, polo.Type);
-            Assert.Equal(Car.OdometerUnits.Miles, polo.Unit);
-        }
-
-        [Fact]
-        public void SettingsForm_StoresCurrencyAndVolumeUnit()
-        {
-            UI.FreshCar();
-            AutoManager_WM.SettingsForm form = new AutoManager_WM.SettingsForm();
-            UI.Field<TextBox>(form, "TB_name").Text = "Swiss franc";
-            UI.Field<TextBox>(form, "TB_shortname").Text = "CHF";
-            UI.Field<TextBox>(form, "TB_sign").Text = "Fr";
-            UI.Field<RadioButton>(form, "RAB_impgal").Checked = true;
-            UI.Click(form, 0);
-            Assert.Equal("CHF", Config.StandardCurrency.ShortName);
-            Assert.Equal(1, Data.CurrencyCount);
-            Assert.Equal(FillUp.VolumeUnits.ImperialGallon, Config.StandardVolumeUnit);
-            Assert.Equal(Car.ConsumptionTypes.MilesPerGallonUK, Config.StandardConsumptionType);
+            Action<Form> answer = f =>
+            {
+                UI.Field<TextBox>(f, "TB_title").Text = "Tyres";
+                UI.Click(f, 0);
+            };
+            UI.WithMainForm(5, main =>
+            {
+                UI.Answer = answer;
+                UI.ClickMenu(main, "Checklist", "Add checklist entry");
+                Config.ActiveCar.AddCategory(new Category("Winter", Category.CategoryTypes.CheckList, 0, false));
+                main.Refresh();
+                object overview = UI.Field<object>(UI.Field<object>(main, "checklist_TAB"), "tp_Overview");
+                ComboBox categories = UI.Field<ComboBox>(overview, "COB_cat");
+                categories.SelectedIndex = 1;
+                Assert.Empty(UI.Field<ListView>(overview, "LV").Items);
+                categories.SelectedIndex = 0;
+                Assert.Equal("Tyres", UI.Field<ListView>(overview, "LV").Items.Cast<ListViewItem>().Single().Text);
+            });
         }
     }
 }

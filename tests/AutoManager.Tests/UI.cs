@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,12 +19,17 @@ namespace AutoManager.Tests
         /// </summary>
         public static Action<Form> Answer = f => f.Close();
 
+        private static readonly HashSet<Form> answering = new HashSet<Form>();
+
         static UI()
         {
+            // A dialog is answered once at a time, even when the answer opens another one.
             Application.Idle += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    Answer(f);
+                    if (answering.Add(f))
+                        try { Answer(f); }
+                        finally { answering.Remove(f); }
             };
         }
 
@@ -48,16 +54,43 @@ namespace AutoManager.Tests
             return Config.ActiveCar;
         }
 
+        public static void AddFillup(Car car, DateTime date, double litres, double odometer, double costs)
+        {
+            car.AddFillup(new FillUp(date, litres, odometer, FillUp.VolumeUnits.Litre, new Money(costs, Config.StandardCurrency), FillUp.MoneyModes.OverallCosts, "", true));
+        }
+
         /// <summary>
-        /// The main program's window, shown on the given tab, without the start sound's pause.
+        /// Runs the work in the main program's window, shown on the given tab without the start
+        /// sound's pause, then closes it as Menu ▸ Exit does. While it starts, dialogs get the
+        /// start answer, by default closed.
         /// </summary>
-        public static AutoManager_WM.AutoManagerForm MainForm(int tab)
+        public static void WithMainForm(int tab, Action<AutoManager_WM.AutoManagerForm> work, Action<Form> start = null)
         {
             Config.LastTabID = tab;
             Config.EffectSoundsEnabled = false;
             AutoManager_WM.AutoManagerForm main = new AutoManager_WM.AutoManagerForm();
-            main.Show();
-            return main;
+            Answer = start ?? (f => f.Close());
+            try
+            {
+                main.Show();
+                Answer = f => f.Close();
+                work(main);
+            }
+            finally
+            {
+                Answer = f => f.Close();
+                main.Close();
+                Forget(main);
+            }
+        }
+
+        /// <summary>
+        /// A closed main window no longer follows a change of car; the program has only one.
+        /// </summary>
+        public static void Forget(AutoManager_WM.AutoManagerForm main)
+        {
+            MethodInfo handler = typeof(AutoManager_WM.AutoManagerForm).GetMethod("Config_CarChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+            Config.CarChanged -= (Config.CarChangedEventHandler)Delegate.CreateDelegate(typeof(Config.CarChangedEventHandler), main, handler);
         }
 
         /// <summary>
@@ -75,6 +108,18 @@ namespace AutoManager.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Every control of the given type inside the control, at any depth.
+        /// </summary>
+        public static IEnumerable<T> All<T>(Control owner) where T : Control
+        {
+            foreach (Control c in owner.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T inner in All<T>(c)) yield return inner;
+            }
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace AutoManager_WM.Tabs.Checklist
 		/// </summary>
 		private bool refreshingCat = false;
 		/// <summary>
-		/// Empty or null means no category filter; index 0 of the combo box sets null.
+		/// Empty means no category filter; index 0 of the combo box sets "".
 		/// </summary>
 		private string myCategory = "";
 
