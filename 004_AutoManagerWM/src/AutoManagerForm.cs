@@ -8,9 +8,6 @@ namespace AutoManager_WM
 {
     public partial class AutoManagerForm : Form
     {
-        public static FilterManagerForm dialog_FilterManager = null;
-        public static CategoryManagerForm dialog_CategoryManager = null;
-
         private MASPware.Windows.Forms.ModuleAnnouncer moduleAnnouncer=new MASPware.Windows.Forms.ModuleAnnouncer();
         private MASPware.Windows.Forms.TouchIconBarItem tibi_summary=new MASPware.Windows.Forms.TouchIconBarItem();
         private MASPware.Windows.Forms.TouchIconBarItem tibi_fillups = new MASPware.Windows.Forms.TouchIconBarItem();
@@ -55,9 +52,7 @@ namespace AutoManager_WM
         private MenuItem miSettingsSepa1 = new MenuItem();
         private MenuItem miSettingsSepa2 = new MenuItem();
         
-        private SettingsForm sf = null;
         private VehicleChooser dialog_vehiclechooser = null;
-        private CSVImportForm csvif = null;
 
         public AutoManagerForm()
         {
@@ -292,13 +287,12 @@ namespace AutoManager_WM
 
         private void miSettingsProgram_Click(object sender, EventArgs e)
         {
-            if(sf==null) sf= new SettingsForm();
+            SettingsForm sf = new SettingsForm();
             // The window is set back to normal before modal dialogs open, and the saved start mode
             // is restored afterwards.
             SetMaximized(false);
             sf.ShowDialog();
             sf.Dispose();
-            sf = null;
             
             // The sound and vibration options are read again after the settings dialog, since it
             // may have changed them.
@@ -311,28 +305,25 @@ namespace AutoManager_WM
 
         private void miSettingsFilters_Click(object sender, EventArgs e)
         {
-            if (dialog_FilterManager == null) dialog_FilterManager = new FilterManagerForm();
+            FilterManagerForm dialog_FilterManager = new FilterManagerForm();
             SetMaximized(false);
-            // One FilterManagerForm field serves global and per-vehicle use, so IsGlobal is set
-            // before every ShowDialog. The dialog is disposed once it has closed, so the next one
-            // is built in the current language.
+            // Each use builds the dialog anew, in the current language, and disposes it once it
+            // has closed. IsGlobal chooses the global or the vehicle's filter.
             dialog_FilterManager.IsGlobal = true;
             dialog_FilterManager.ShowDialog();
             dialog_FilterManager.Dispose();
-            dialog_FilterManager = null;
             SetMaximized(Config.StartMaximized);
             Refresh();
         }
 
         private void miSettingsCategories_Click(object sender, EventArgs e)
         {
-            if (dialog_CategoryManager == null) dialog_CategoryManager = new CategoryManagerForm();
+            CategoryManagerForm dialog_CategoryManager = new CategoryManagerForm();
             SetMaximized(false);
-            // The same holds for the CategoryManagerForm field. IsGlobal is set on every open.
+            // The same holds for the CategoryManagerForm. IsGlobal chooses the global list.
             dialog_CategoryManager.IsGlobal = true;
             dialog_CategoryManager.ShowDialog();
             dialog_CategoryManager.Dispose();
-            dialog_CategoryManager = null;
             SetMaximized(Config.StartMaximized);
             Refresh();
         }
@@ -398,11 +389,10 @@ namespace AutoManager_WM
         {
             if (Config.ActiveCar != null)
             {
-                if (dialog_FilterManager == null) dialog_FilterManager = new FilterManagerForm();
+                FilterManagerForm dialog_FilterManager = new FilterManagerForm();
                 dialog_FilterManager.IsGlobal = false;
                 dialog_FilterManager.ShowDialog();
                 dialog_FilterManager.Dispose();
-                dialog_FilterManager = null;
                 this.Refresh();
             }
         }
@@ -411,11 +401,10 @@ namespace AutoManager_WM
         {
             if (Config.ActiveCar != null)
             {
-                if (dialog_CategoryManager == null) dialog_CategoryManager = new CategoryManagerForm();
+                CategoryManagerForm dialog_CategoryManager = new CategoryManagerForm();
                 dialog_CategoryManager.IsGlobal = false;
                 dialog_CategoryManager.ShowDialog();
                 dialog_CategoryManager.Dispose();
-                dialog_CategoryManager = null;
             }
         }
        
@@ -490,11 +479,10 @@ namespace AutoManager_WM
                     }
                     else
                     {
-                        if (csvif == null) csvif = new CSVImportForm();
+                        CSVImportForm csvif = new CSVImportForm();
                         csvif.SetFilename(openFileDialog1.FileName);
                         csvif.ShowDialog();
                         csvif.Dispose();
-                        csvif = null;
                         Refresh();
                     }
                 }

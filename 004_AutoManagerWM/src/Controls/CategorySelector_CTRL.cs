@@ -240,15 +240,13 @@ namespace AutoManager_WM.Controls
 
         private void BTN_catmanager_Click(object sender, EventArgs e)
         {
-            // The dialog is kept in a shared static field while open and disposed once it has
-            // closed, so its settings are set on every use.
-            if (AutoManagerForm.dialog_CategoryManager == null) AutoManagerForm.dialog_CategoryManager = new CategoryManagerForm();
+            // The dialog is built for this use and disposed once it has closed.
+            CategoryManagerForm dialog_CategoryManager = new CategoryManagerForm();
 
-            AutoManagerForm.dialog_CategoryManager.IsGlobal = false;
-            AutoManagerForm.dialog_CategoryManager.SetType(myType);
-            AutoManagerForm.dialog_CategoryManager.ShowDialog();
-            AutoManagerForm.dialog_CategoryManager.Dispose();
-            AutoManagerForm.dialog_CategoryManager = null;
+            dialog_CategoryManager.IsGlobal = false;
+            dialog_CategoryManager.SetType(myType);
+            dialog_CategoryManager.ShowDialog();
+            dialog_CategoryManager.Dispose();
             // Rebuild because the manager may have changed categories. Clearing the items also
             // drops the current selection.
             RefreshCategorys();
