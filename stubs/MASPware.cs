@@ -1,8 +1,6 @@
 // Stand-in for the outside MASPware base library (device helpers, sound, code evaluator).
 // Only the members the project calls; written from its callers.
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 
 namespace MASPware
@@ -44,42 +42,14 @@ namespace MASPware
     }
 
     /// <summary>
-    /// Stand-in: evaluates a postfix template of integers, '+', '*' and the variables c, i and key
-    /// once per character of the input (c = the character's code, i = its index, key = the value of
-    /// the previous step, starting at 0), each step reduced mod 100000; returns the last key as five
-    /// digits. An empty input has no code and throws.
+    /// Stand-in for the maker's registration code evaluator, which can't be had: it computes no
+    /// code and refuses every one by throwing, which each caller counts as unregistered.
     /// </summary>
     public static class RPNCodeEvaluator
     {
         public static string CalculateCode(string input, string template)
         {
-            if (string.IsNullOrEmpty(input))
-            {
-                throw new ArgumentException("input");
-            }
-            long key = 0;
-            for (int i = 0; i < input.Length; i++)
-            {
-                Stack<long> stack = new Stack<long>();
-                foreach (string token in template.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    switch (token)
-                    {
-                        case "+": stack.Push(stack.Pop() + stack.Pop()); break;
-                        case "*": stack.Push(stack.Pop() * stack.Pop()); break;
-                        case "c": stack.Push(input[i]); break;
-                        case "i": stack.Push(i); break;
-                        case "key": stack.Push(key); break;
-                        default: stack.Push(long.Parse(token, CultureInfo.InvariantCulture)); break;
-                    }
-                }
-                if (stack.Count != 1)
-                {
-                    throw new FormatException("template");
-                }
-                key = stack.Pop() % 100000;
-            }
-            return key.ToString("D5");
+            throw new NotSupportedException("No registration code evaluator here: every code is refused.");
         }
     }
 }

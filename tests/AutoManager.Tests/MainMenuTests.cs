@@ -54,8 +54,9 @@ namespace AutoManager.Tests
                     f.DialogResult = DialogResult.Yes;
                 else if (f is AutoManager_WM.Register.RegisterForm)
                 {
-                    foreach (string digit in new[] { "1", "2", "3", "4", "5" })
-                        UI.All<Button>(f).Single(b => b.Text == digit).PerformClick();
+                    // The 20-digit format: user 12, this program's ID 67, type 1, three fields.
+                    foreach (char digit in "12671123450010012345")
+                        UI.All<Button>(f).Single(b => b.Text == digit.ToString()).PerformClick();
                     UI.All<Button>(f).Single(b => b.Text == "OK").PerformClick();
                     UI.All<Button>(f).Single(b => b.Text == "Cancel").PerformClick();
                 }
@@ -67,6 +68,7 @@ namespace AutoManager.Tests
             };
             UI.WithMainForm(0, main => { }, answer);
             Assert.Equal("Failed!", message);
+            Assert.Equal("12671-12345-00100-12345", Config.RegistrationCode);
             Assert.False(Config.IsRegistered);
         }
 
