@@ -113,6 +113,14 @@ namespace AutoManager.Tests
                 Assert.Equal(22, car.GetFillupUnfiltered(0).Value);
                 UI.WaitFor(() => odometers().Length == 2 && !UI.Field<bool>(list, "refilling"));
                 Assert.Equal(new[] { "11000 km", "10000 km" }, odometers());
+
+                // No row beyond the fill-ups: the end of the grid is the oldest fill-up, which
+                // Delete removes.
+                grid.CurrentRowIndex = 2;
+                Assert.Equal(1, grid.CurrentRowIndex);
+                UI.Answer = f => f.DialogResult = DialogResult.Yes;
+                UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
+                Assert.Equal(new double[] { 11000 }, Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer));
             });
         }
 
