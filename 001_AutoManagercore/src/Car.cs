@@ -53,6 +53,8 @@ namespace AutoManager_core
         private int cost_last_expenses = -1;
         private Money curIncome;
         private Money curExpenses;
+        // the filter window the cached totals above were summed over
+        private DateTime totals_filter_min, totals_filter_max;
         bool recalMin = false;
         bool recalMax = false;
 
@@ -225,6 +227,22 @@ namespace AutoManager_core
             get
             {
                 return useglobalfilter;
+            }
+        }
+
+        /// <summary>
+        /// Drops the cached fill-up and cost totals once the filter's window differs from the one
+        /// they were summed over: a new filter of the car, the global filter chosen or changed.
+        /// </summary>
+        private void DropTotalsOfAnotherFilter()
+        {
+            if (totals_filter_min != FilterThreshold_Minimum || totals_filter_max != FilterThreshold_Maximum)
+            {
+                totals_filter_min = FilterThreshold_Minimum;
+                totals_filter_max = FilterThreshold_Maximum;
+                fillup_last_costs_counter = fillup_last_costs_counter_abs = -1;
+                fillup_last_amount_count = -1;
+                curIncome = curExpenses = null;
             }
         }
 
@@ -434,13 +452,13 @@ namespace AutoManager_core
         /// <summary>
         /// Returns the index of the first fillup dated on or after the filter minimum. The result
         /// is cached and rescanned only when recalMin is set or the list length differs from the
-        /// stored count. If no fillup matches, the previously cached value is kept; it starts at
-        /// -1.
+        /// stored count. If no fillup matches, it is -1.
         /// </summary>
         private int GetFillUpFilteredMinID()
         {
             if (recalMin || fillups.Count != old_GetFillUpFilteredMinID_count)
             {
+                old_GetFillUpFilteredMinID = -1;
                 for (int i = 0; i < fillups.Count; i++)
                 {
                     if (fillups[i].DateTime.Date >= FilterThreshold_Minimum.Date)
@@ -457,12 +475,13 @@ namespace AutoManager_core
 
         /// <summary>
         /// Mirror of the minimum lookup. Scans from the end for the last fillup dated on or before
-        /// the filter maximum, keeping the previous cached value (initially -1) when none matches.
+        /// the filter maximum, -1 when none matches.
         /// </summary>
         private int GetFillUpFilteredMaxID()
         {
             if (recalMax || fillups.Count != old_GetFillUpFilteredMaxID_count)
             {
+                old_GetFillUpFilteredMaxID = -1;
                 for (int i = fillups.Count - 1; i >= 0; i--)
                 {
                     if (fillups[i].DateTime.Date <= FilterThreshold_Maximum.Date)
@@ -741,9 +760,9 @@ namespace AutoManager_core
         {
             get
             {
-                // return quickly when no fillups are present and recalculation is not necessary
+                DropTotalsOfAnotherFilter();
                 int cnt = FillUp_Count;
-                if (cnt > 1 && fillup_last_costs_counter != cnt)
+                if (fillup_last_costs_counter != cnt)
                 {
                     // skip first fillup
                     double temp = 0;
@@ -767,9 +786,9 @@ namespace AutoManager_core
         {
             get
             {
-                // return quickly when no fillups are present and recalculation is not necessary
+                DropTotalsOfAnotherFilter();
                 int cnt = FillUp_Count;
-                if (cnt > 0 && cnt != fillup_last_costs_counter_abs)
+                if (cnt != fillup_last_costs_counter_abs)
                 {
                     double temp = 0;
                     for (int i = 0; i < cnt; i++)
@@ -792,6 +811,7 @@ namespace AutoManager_core
             get
             {
                 // return quickly when no fillups are present and recalculation is not necessary
+                DropTotalsOfAnotherFilter();
                 int cnt = FillUp_Count;
                 if (cnt > 1)
                 {
@@ -1402,12 +1422,14 @@ namespace AutoManager_core
 
         /// <summary>
         /// Sum of positive costs that pass the filter and are dated no later than today, in the
-        /// standard currency. The cache is keyed on the total cost count and dropped by ReplaceCost.
+        /// standard currency. The cache is keyed on the total cost count and the filter's window, and
+        /// dropped by ReplaceCost.
         /// </summary>
         public Money Cost_Income
         {
             get
             {
+                DropTotalsOfAnotherFilter();
                 int cnt = Cost_Count;
                 if (cost_last_income != cnt || curIncome == null)
                 {
@@ -1446,6 +1468,7 @@ namespace AutoManager_core
         {
             get
             {
+                DropTotalsOfAnotherFilter();
                 int cnt = Cost_Count;
                 if (cost_last_expenses != cnt || curExpenses == null)
                 {

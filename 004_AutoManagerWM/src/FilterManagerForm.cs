@@ -602,6 +602,7 @@ namespace AutoManager_WM
 			// 
 			this.COB_year.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.COB_year.Location = new System.Drawing.Point(117, 27);
+			this.COB_year.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.COB_year.Name = "COB_year";
 			this.COB_year.Size = new System.Drawing.Size(119, 22);
 			this.COB_year.TabIndex = 7;
@@ -610,6 +611,7 @@ namespace AutoManager_WM
 			// 
 			this.COB_month.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.COB_month.Location = new System.Drawing.Point(117, 52);
+			this.COB_month.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.COB_month.Name = "COB_month";
 			this.COB_month.Size = new System.Drawing.Size(119, 22);
 			this.COB_month.TabIndex = 6;

@@ -177,28 +177,40 @@ namespace AutoManager.Tests
         }
 
         [Fact]
-        public void VehicleFilter_NarrowsTheCarsFillups()
+        public void VehicleFilter_NarrowsTheCarsFillupsAndTheSummaryFollowsEachFilter()
         {
             Car car = UI.FreshCar();
             int year = DateTime.Today.Year;
-            UI.AddFillup(car, new DateTime(year - 1, 6, 1), 40, 10000, 60);
+            UI.AddFillup(car, new DateTime(year - 1, 6, 1), 40, 9000, 50);
+            UI.AddFillup(car, new DateTime(year - 1, 7, 1), 40, 9500, 80);
             UI.AddFillup(car, new DateTime(year, 1, 1), 40, 10500, 60);
             UI.AddFillup(car, new DateTime(year, 1, 1).AddDays(1), 40, 11000, 60);
+            car.AddCost(new Cost(new Money(-30, Config.StandardCurrency), new DateTime(year - 1, 3, 1), "Parking", "", ""));
+            int chosen = year;
             Action<Form> answer = f =>
             {
                 UI.Field<CheckBox>(f, "CB_global").Checked = false;
                 UI.Field<CheckBox>(f, "CB_yearfilter").Checked = true;
-                UI.Field<ComboBox>(f, "COB_year").SelectedItem = year.ToString();
+                UI.Field<ComboBox>(f, "COB_year").SelectedItem = chosen.ToString();
                 UI.Click(f, 0);
             };
-            UI.WithMainForm(1, main =>
+            UI.WithMainForm(0, main =>
             {
+                object page = UI.Field<object>(UI.Field<object>(main, "summary_TAB"), "carSummary_TABPAGE1");
+                Func<string[]> figures = () => new[] { UI.Field<Label>(page, "LBL_tankkosten_value").Text, UI.Field<Label>(page, "LBL_expenses_value").Text };
                 UI.Answer = answer;
                 UI.ClickMenu(main, "Menu", "Vehicle", "Vehicle filter settings");
+                Assert.False(car.UseGlobalFilter);
+                Assert.Equal(2, car.FillUp_Count);
+                Assert.Equal(10500, car.GetFillup(0).Odometer);
+                Assert.Equal(new[] { new Money(120, Config.StandardCurrency).ToAbsString(), new Money(0, Config.StandardCurrency).ToAbsString() }, figures());
+
+                // Last year's filter shows as many fill-ups, with other costs.
+                chosen = year - 1;
+                UI.ClickMenu(main, "Menu", "Vehicle", "Vehicle filter settings");
+                Assert.Equal(9000, car.GetFillup(0).Odometer);
+                Assert.Equal(new[] { new Money(130, Config.StandardCurrency).ToAbsString(), new Money(30, Config.StandardCurrency).ToAbsString() }, figures());
             });
-            Assert.False(car.UseGlobalFilter);
-            Assert.Equal(2, car.FillUp_Count);
-            Assert.Equal(10500, car.GetFillup(0).Odometer);
         }
 
         [Fact]

@@ -240,7 +240,9 @@ namespace AutoManager_WM.Tabs.Fillups
                     {
                         #region Render the background
 
-                        if (lastCount != newCount)
+                        // Another filter may show as many fill-ups over other dates.
+                        if (lastCount != newCount || (newCount > 0 && (StartDT != AutoManager_core.Config.ActiveCar.GetFillup(0).DateTime
+                            || EndDT != AutoManager_core.Config.ActiveCar.GetFillup(newCount - 1).DateTime)))
                         {
                             if (this.myImage != null)
                             {
@@ -269,6 +271,8 @@ namespace AutoManager_WM.Tabs.Fillups
                                 StartDT = AutoManager_core.Config.ActiveCar.GetFillup(0).DateTime;
                                 EndDT = AutoManager_core.Config.ActiveCar.GetFillup(newCount - 1).DateTime;
                             }
+                            else
+                                StartDT = EndDT = DateTime.Now;
 
                             // Recalc the minimum and maximum values.
                             this.MaxY = -1;
