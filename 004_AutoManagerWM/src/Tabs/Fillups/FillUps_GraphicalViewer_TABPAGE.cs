@@ -645,14 +645,10 @@ namespace AutoManager_WM.Tabs.Fillups
             // A page without a window yet is drawn when it gets one (OnHandleCreated).
             if (!this.IsHandleCreated) return;
             // Calls from a pool thread must go through BeginInvoke, because the control and its
-            // Graphics belong to the UI thread.
-            if (this.InvokeRequired)
-            {
-                Refiller_delegate del = new Refiller_delegate(RepaintImage);
-                this.BeginInvoke(del);
-            }
-            else
-                RepaintImage();
+            // Graphics belong to the UI thread; while the window is still being made,
+            // InvokeRequired answers false there too.
+            Refiller_delegate del = new Refiller_delegate(RepaintImage);
+            this.BeginInvoke(del);
         }
         protected override void OnHandleCreated(EventArgs e)
         {

@@ -67,13 +67,10 @@ namespace AutoManager_WM.Tabs.Fillups
         {
             // A page without a window yet is filled when it gets one (OnHandleCreated).
             if (!this.IsHandleCreated) return;
-            if (this.InvokeRequired)
-            {
-                Refiller_delegate d = new Refiller_delegate(this.RefillList);
-                this.BeginInvoke(d);
-            }
-            else
-                RefillList();
+            // Posted even where InvokeRequired answers false: while the window is still being
+            // made, it does so on a pool thread too.
+            Refiller_delegate d = new Refiller_delegate(this.RefillList);
+            this.BeginInvoke(d);
         }
         delegate void Refiller_delegate();
         protected override void OnHandleCreated(EventArgs e)

@@ -33,8 +33,7 @@ namespace AutoManager_WM.Tabs.Fillups
         }
 
         /// <summary>
-        /// Runs on the UI thread only, reached via UpdateRunner's BeginInvoke or directly when
-        /// already on it. The refilling flag keeps a second queued update from overlapping; it is
+        /// Runs on the UI thread only, reached via UpdateRunner's BeginInvoke. The refilling flag keeps a second queued update from overlapping; it is
         /// cleared only after a pass completes without an exception.
         /// </summary>
         private void UpdateMe()
@@ -122,12 +121,10 @@ namespace AutoManager_WM.Tabs.Fillups
         {
             // A page without a window yet is updated when it gets one (OnHandleCreated).
             if (!this.IsHandleCreated) return;
-            if (this.InvokeRequired) 
-            {
-                Refiller_delegate TMP = new Refiller_delegate(UpdateMe);
-                this.BeginInvoke(TMP);
-            }
-            else UpdateMe();
+            // Posted even where InvokeRequired answers false: while the window is still being
+            // made, it does so on a pool thread too.
+            Refiller_delegate TMP = new Refiller_delegate(UpdateMe);
+            this.BeginInvoke(TMP);
         }
         protected override void OnHandleCreated(EventArgs e)
         {
