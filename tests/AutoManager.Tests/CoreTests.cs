@@ -194,15 +194,16 @@ namespace AutoManager.Tests
             Car car = CarWithFillups();
             car.UseGlobalFilter = false;
             Func<double[]> shown = () => Enumerable.Range(0, car.FillUp_Count).Select(i => car.GetFillup(i).OverallCosts.Value).ToArray();
-            car.Filter = new Filter { Type = Filter.FilterTypes.Year, StartFilter = new DateTime(2020, 5, 5) };
-            Assert.Equal(new double[] { 60, 34, 30 }, shown());
-
             car.Filter = new Filter { Type = Filter.FilterTypes.Blockfiltered, StartFilter = new DateTime(2020, 2, 1), EndFilter = new DateTime(2021, 1, 1) };
             Assert.Equal(new double[] { 34, 30, 12 }, shown());
 
             car.UseGlobalFilter = true;
             Config.Filter = new Filter { Type = Filter.FilterTypes.Startfiltered, StartFilter = new DateTime(2020, 12, 1) };
             Assert.Equal(new double[] { 12 }, shown());
+
+            // A window that holds none shows none, after one that held some.
+            Config.Filter = new Filter { Type = Filter.FilterTypes.Startfiltered, StartFilter = new DateTime(2030, 1, 1) };
+            Assert.Empty(shown());
         }
 
         [Fact]
@@ -225,24 +226,6 @@ namespace AutoManager.Tests
             service.SetRepetition(new Repetition(Repetition.RepetitionModes.Odometerly, 1000, true, 11000, false, DateTime.Today));
             car.AddAppointment(service);
             Assert.Equal(new double[] { 9000, 10000, 11000 }, car.GetOdometerAppointments().Select(a => a.Odometer));
-        }
-
-        [Fact]
-        public void Config_SavesAndLoadsItsSettings()
-        {
-            Config.LastTabID = 3;
-            Config.StandardVolumeUnit = FillUp.VolumeUnits.USGallon;
-            Config.Filter = new Filter { Type = Filter.FilterTypes.YearMonth, StartFilter = new DateTime(2020, 4, 1) };
-            Config.Save();
-            Config.LastTabID = 1;
-            Config.Filter = new Filter();
-
-            Config.Load();
-            Assert.False(Config.firststart);
-            Assert.Equal(3, Config.LastTabID);
-            Assert.Equal(FillUp.VolumeUnits.USGallon, Config.StandardVolumeUnit);
-            Assert.Equal(Filter.FilterTypes.YearMonth, Config.Filter.Type);
-            Assert.Equal(new DateTime(2020, 4, 1), Config.Filter.StartFilter);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AutoManager_core;
 using AutoManager_WM;
@@ -249,7 +250,34 @@ namespace AutoManager.Tests
         }
 
         [Fact]
-        public void MainMenu_DisposesItsDialogsAndOpensSettingsInTheLanguageChosen()
+        public void Exit_KeepsTheTabAndTheLanguageForTheNextStart()
+        {
+            UI.FreshCar();
+            Config.LastTabID = 0;
+            Config.Save();
+            UI.WithMainForm(0, main =>
+            {
+                // A tap on the fourth item of the tab bar.
+                Control bar = UI.Field<Control>(main, "htib");
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 6 * 3 + 1, 1, 0) });
+                UI.Answer = f =>
+                {
+                    f.Controls.OfType<ListBox>().Single().SelectedItem = "IT";
+                    f.Controls.OfType<Button>().Single().PerformClick();
+                };
+                UI.ClickMenu(main, "Menu", "Settings", "Change language");
+                UI.ClickMenu(main, "Menu", "Exit");
+                Assert.False(main.Visible);
+            });
+            Config.LastTabID = 0;
+            Config.LangID = "EN";
+            Config.Load();
+            Assert.Equal(3, Config.LastTabID);
+            Assert.Equal("IT", Config.LangID);
+        }
+
+        [Fact]
+        public void MainMenu_AddsNoEmptyVehicleAndOpensSettingsInTheLanguageChosen()
         {
             UI.FreshCar();
             string saveText = null;
@@ -270,8 +298,6 @@ namespace AutoManager.Tests
                 // Saved with empty fields: the message is answered, the form closed.
                 UI.ClickMenu(main, "Menu", "Vehicle", "Add vehicle");
                 Assert.Equal(1, Data.CarCount);
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
 
                 UI.ClickMenu(main, "Menu", "Settings", "Program settings");
                 Assert.Equal("Save", saveText);

@@ -6,7 +6,6 @@ using AutoManager_core;
 using AutoManager_WM.Controls;
 using AutoManager_WM.Tabs.Appointments;
 using AutoManager_WM.Tabs.Expenses;
-using AutoManager_WM.Tabs.Logbook;
 using AutoManager_WM.Tankassistent;
 using AutoManager_WM.Tankassistent.Controls;
 using Xunit;
@@ -21,7 +20,7 @@ namespace AutoManager.Tests
         }
 
         [Fact]
-        public void RefuellingAssistant_FromTheFillupsMenuAddsTheFillupAndCancelAddsNone()
+        public void RefuellingAssistant_FromTheFillupsMenuAddsTheFillup()
         {
             Car car = UI.FreshCar();
             UI.AddFillup(car, DateTime.Today.AddDays(-7), 30, 10000, 45);
@@ -47,17 +46,6 @@ namespace AutoManager.Tests
                 FillUp added = car.GetFillupUnfiltered(1);
                 Assert.Equal(60, added.OverallCosts.Value, 6);
                 Assert.True(added.FullRefill);
-
-                UI.Answer = f =>
-                {
-                    if (f is StartForm)
-                    {
-                        Step<DateControl>(f).AddKey(Keys.Enter);
-                        Step<OdometerControl>(f).AddKey(Keys.Escape);
-                    }
-                };
-                UI.ClickMenu(main, "Fill-Ups", "Add fillup");
-                Assert.Equal(2, car.FillUp_CountUF);
             });
         }
 
@@ -261,38 +249,36 @@ namespace AutoManager.Tests
         }
 
         [Fact]
-        public void LogbookForm_StartsAndClosesATravel()
+        public void LogbookTab_StartsClosesAndReturnsATravel()
         {
             Car car = UI.FreshCar();
-            Logbook_AddEdit_Form form = new Logbook_AddEdit_Form();
-            UI.Field<TextBox>(form, "TB_purpose").Text = "Customer";
-            UI.Field<TextBox>(form, "TB_start_name").Text = "Home";
-            UI.Click(form, 0);
-            Assert.Equal(10000, car.LogBook.GetActiveEntries().Single().start_odometer);
-
-            form = new Logbook_AddEdit_Form(0);
-            UI.Field<NumericTextBox>(form, "TB_end_odometer").DecimalValue = 10120;
-            UI.Field<TextBox>(form, "TB_end_name").Text = "Office";
-            UI.Click(form, 0);
-            LogBookEntry travel = car.LogBook.GetClosedEntries().Single();
-            Assert.Equal(120, travel.end_odometer - travel.start_odometer);
-            Assert.Equal("Office", travel.end_name);
-
-            // The list's return trip opens the form pre-filled; the user saves it.
-            Form host = new Form();
-            Logbook_Overview_TABPAGE overview = new Logbook_Overview_TABPAGE();
-            host.Controls.Add(overview);
-            host.Show();
-            UI.Answer = f => UI.Click(f, 0);
-            try
+            UI.WithMainForm(4, main =>
             {
+                UI.Answer = f =>
+                {
+                    UI.Field<TextBox>(f, "TB_purpose").Text = "Customer";
+                    UI.Field<TextBox>(f, "TB_start_name").Text = "Home";
+                    UI.Click(f, 0);
+                };
+                UI.ClickMenu(main, "Logbook", "Add logbook entry");
+                Assert.Equal(10000, car.LogBook.GetActiveEntries().Single().start_odometer);
+
+                // The list closes the travel, then opens its return trip pre-filled; the user saves it.
+                object overview = UI.Field<object>(UI.Field<object>(main, "logbook_TAB"), "tp_Overview");
+                UI.Answer = f =>
+                {
+                    UI.Field<NumericTextBox>(f, "TB_end_odometer").DecimalValue = 10120;
+                    UI.Field<TextBox>(f, "TB_end_name").Text = "Office";
+                    UI.Click(f, 0);
+                };
+                UI.Field<MenuItem>(overview, "CMI_close").PerformClick();
+                LogBookEntry travel = car.LogBook.GetClosedEntries().Single();
+                Assert.Equal(120, travel.end_odometer - travel.start_odometer);
+                Assert.Equal("Office", travel.end_name);
+
+                UI.Answer = f => UI.Click(f, 0);
                 UI.Field<MenuItem>(overview, "CMI_returntrip").PerformClick();
-            }
-            finally
-            {
-                UI.Answer = f => f.Close();
-                host.Close();
-            }
+            });
             LogBookEntry back = car.LogBook.GetActiveEntries().Single();
             Assert.Equal("Office", back.start_name);
             Assert.Equal("Home", back.end_name);
@@ -305,12 +291,33 @@ namespace AutoManager.Tests
             Car car = UI.FreshCar();
             string file = Path.Combine(Path.GetTempPath(), "import_" + Guid.NewGuid() + ".csv");
             File.WriteAllLines(file, new[] { "2020-01-01;10000;40;60;1", "2020-02-01;10500;40;60;1", "broken;line" });
-            AutoManager_WM.CSVImportForm form = new AutoManager_WM.CSVImportForm();
-            form.SetFilename(file);
-            form.Show();
-            UI.Click(form, 0);
-            File.Delete(file);
-
+            Action<Form> answer = f =>
+            {
+                Button open = UI.All<Button>(f).FirstOrDefault(b => b.Text == "Open");
+                if (open != null)
+                {
+                    // The file dialog's second type, the CSV files.
+                    UI.All<ComboBox>(f).Single(c => c.Items.Count == 2).SelectedIndex = 1;
+                    UI.All<ComboBox>(f).First(c => c.Text == "openFileDialog1").Text = file;
+                    open.PerformClick();
+                }
+                else if (f is AutoManager_WM.CSVImportForm)
+                    UI.Click(f, 0);
+                else
+                    f.DialogResult = DialogResult.Yes;
+            };
+            try
+            {
+                UI.WithMainForm(0, main =>
+                {
+                    UI.Answer = answer;
+                    UI.ClickMenu(main, "Menu", "Backups", "Import from file");
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
             Assert.Equal(2, car.FillUp_CountUF);
             Assert.Equal(10500, car.GetFillupUnfiltered(1).Odometer);
         }

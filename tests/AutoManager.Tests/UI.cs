@@ -94,7 +94,7 @@ namespace AutoManager.Tests
         }
 
         /// <summary>
-        /// Lets queued and background work run until done holds, for five seconds at most.
+        /// Lets queued and background work run until done holds; fails after five seconds.
         /// </summary>
         public static void WaitFor(Func<bool> done)
         {
@@ -103,6 +103,7 @@ namespace AutoManager.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
+            Xunit.Assert.True(done(), "still not done after five seconds");
         }
 
         public static T Field<T>(object owner, string name)
