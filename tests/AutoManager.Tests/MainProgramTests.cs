@@ -109,6 +109,12 @@ namespace AutoManager.Tests
                 UI.Answer = f => f.DialogResult = DialogResult.Yes;
                 UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
                 Assert.Equal(new double[] { 11000 }, Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer));
+
+                // The last one deleted, the empty grid can be entered.
+                UI.WaitFor(() => odometers().Length == 1 && !UI.Field<bool>(list, "refilling"));
+                UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
+                UI.WaitFor(() => odometers().Length == 0 && !UI.Field<bool>(list, "refilling"));
+                typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
             });
         }
 

@@ -164,7 +164,9 @@ namespace AutoManager_WM.Tabs.Fillups
                                 dt.Rows.Add(dr);
                             }
                             // The table is bound once it is full: Mono's DataGrid fails on rows
-                            // added to the table it shows.
+                            // added to the table it shows. It offers no new row, which an empty
+                            // read-only grid would otherwise try to edit.
+                            dt.DefaultView.AllowNew = false;
                             this.DG.DataSource = dt;
                             // The old index is restored only if it is still within the new row
                             // count. After a delete at the last row, it is dropped.
