@@ -236,10 +236,11 @@ namespace AutoManager_core
         /// </summary>
         private void DropTotalsOfAnotherFilter()
         {
-            if (totals_filter_min != FilterThreshold_Minimum || totals_filter_max != FilterThreshold_Maximum)
+            DateTime min = FilterThreshold_Minimum, max = FilterThreshold_Maximum;
+            if (totals_filter_min != min || totals_filter_max != max)
             {
-                totals_filter_min = FilterThreshold_Minimum;
-                totals_filter_max = FilterThreshold_Maximum;
+                totals_filter_min = min;
+                totals_filter_max = max;
                 fillup_last_costs_counter = fillup_last_costs_counter_abs = -1;
                 fillup_last_amount_count = -1;
                 curIncome = curExpenses = null;
