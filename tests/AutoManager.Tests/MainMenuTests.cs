@@ -225,13 +225,7 @@ namespace AutoManager.Tests
                 "'VEHICLE';'Passat';'';'';'0';'0';'0';'1'" });
             Action<Form> answer = f =>
             {
-                Button open = UI.All<Button>(f).FirstOrDefault(b => b.Text == "Open");
-                if (open != null)
-                {
-                    UI.All<ComboBox>(f).First(c => c.Text == "openFileDialog1").Text = file;
-                    open.PerformClick();
-                }
-                else
+                if (!UI.ChooseFile(f, file))
                     f.DialogResult = DialogResult.Yes;
             };
             try

@@ -299,15 +299,10 @@ namespace AutoManager.Tests
             File.WriteAllLines(file, new[] { "2020-01-01;10000;40;60;1", "2020-02-01;10500;40;60;1", "broken;line" });
             Action<Form> answer = f =>
             {
-                Button open = UI.All<Button>(f).FirstOrDefault(b => b.Text == "Open");
-                if (open != null)
-                {
-                    // The file dialog's second type, the CSV files.
-                    UI.All<ComboBox>(f).Single(c => c.Items.Count == 2).SelectedIndex = 1;
-                    UI.All<ComboBox>(f).First(c => c.Text == "openFileDialog1").Text = file;
-                    open.PerformClick();
-                }
-                else if (f is AutoManager_WM.CSVImportForm)
+                // The file dialog's second type, the CSV files.
+                if (UI.ChooseFile(f, file, 1))
+                    return;
+                if (f is AutoManager_WM.CSVImportForm)
                     UI.Click(f, 0);
                 else
                     f.DialogResult = DialogResult.Yes;

@@ -134,6 +134,20 @@ namespace AutoManager.Tests
             ((MenuItem)menu).PerformClick();
         }
 
+        /// <summary>
+        /// In Mono's file dialog, chooses the file, of the file type of the given index where that
+        /// is not the first, then Open; false for any other form.
+        /// </summary>
+        public static bool ChooseFile(Form form, string file, int type = 0)
+        {
+            Button open = All<Button>(form).FirstOrDefault(b => b.Text == "Open");
+            if (open == null) return false;
+            if (type > 0) All<ComboBox>(form).Single(c => c.Items.Count == 2).SelectedIndex = type;
+            All<ComboBox>(form).First(c => c.Text == "openFileDialog1").Text = file;
+            open.PerformClick();
+            return true;
+        }
+
         public static void Click(Form form, int menuIndex)
         {
             form.Menu.MenuItems[menuIndex].PerformClick();
