@@ -53,15 +53,18 @@ namespace AutoManager.Tests
         public void FillupsList_AddsAndChangesTheRowChosen()
         {
             Car car = UI.FreshCar();
-            for (int i = 0; i < 2; i++)
-                UI.AddFillup(car, new DateTime(2020, 1 + i, 1), 40, 10000 + 500 * i, 60);
+            foreach (int month in new[] { 1, 2, 4 })
+                UI.AddFillup(car, new DateTime(2020, month, 1), 40, 9500 + 500 * month, 60);
+            Func<double[]> stored = () => Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer).ToArray();
             UI.WithMainForm(1, main =>
             {
                 UI.ClickMenu(main, "Fill-Ups", "List view");
-                object list = UI.Field<object>(UI.Field<object>(main, "fillups_TAB"), "tp_ListViewer");
+                Control list = UI.Field<Control>(UI.Field<object>(main, "fillups_TAB"), "tp_ListViewer");
                 DataGrid grid = UI.Field<DataGrid>(list, "DG");
                 Func<string[]> odometers = () => ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[1]).ToArray();
-                UI.WaitFor(() => grid.DataSource != null && odometers().Length == 2);
+                Func<bool> refilled = () => !UI.Field<bool>(list, "refilling");
+                Action<Keys> key = k => typeof(DataGrid).GetMethod("ProcessGridKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(k) });
+                UI.WaitFor(() => grid.DataSource != null && odometers().Length == 3);
 
                 // The add form, opened from the list.
                 UI.Answer = f =>
@@ -73,14 +76,14 @@ namespace AutoManager.Tests
                     UI.Click(f, 0);
                 };
                 UI.Field<MenuItem>(list, "CMI_add").PerformClick();
-                UI.WaitFor(() => odometers().Length == 3);
-                Assert.Equal(new[] { "11000 km", "10500 km", "10000 km" }, odometers());
+                UI.WaitFor(() => odometers().Length == 4);
+                Assert.Equal(new[] { "11500 km", "11000 km", "10500 km", "10000 km" }, odometers());
 
                 // The list is rebuilt while a dialog is open, as the main window refreshes.
                 object before = null;
                 UI.Answer = f =>
                 {
-                    UI.WaitFor(() => UI.Field<object>(list, "dt") != before && !UI.Field<bool>(list, "refilling"));
+                    UI.WaitFor(() => UI.Field<object>(list, "dt") != before && refilled());
                     if (f is AutoManager_WM.Tabs.Fillups.Fillups_AddEdit_Form)
                     {
                         UI.Field<NumericTextBox>(f, "TB_FillUp_Amount").DecimalValue = 22;
@@ -89,32 +92,33 @@ namespace AutoManager.Tests
                     else
                         f.DialogResult = DialogResult.Yes;
                 };
-                grid.CurrentRowIndex = 1;
+                // The bottom row deleted, a key moves among the rows left.
+                grid.CurrentRowIndex = 3;
                 before = UI.Field<object>(list, "dt");
                 UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
-                Assert.Equal(new double[] { 10000, 11000 }, Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer));
+                Assert.Equal(new double[] { 10500, 11000, 11500 }, stored());
+                UI.WaitFor(() => odometers().Length == 3 && refilled());
+                key(Keys.Down);
 
-                UI.WaitFor(() => odometers().Length == 2);
-                grid.CurrentRowIndex = 1;
+                grid.CurrentRowIndex = 2;
                 before = UI.Field<object>(list, "dt");
                 UI.Field<MenuItem>(list, "CMI_edit").PerformClick();
                 Assert.Equal(22, car.GetFillupUnfiltered(0).Value);
-                UI.WaitFor(() => odometers().Length == 2 && !UI.Field<bool>(list, "refilling"));
-                Assert.Equal(new[] { "11000 km", "10000 km" }, odometers());
+                UI.WaitFor(() => odometers().Length == 3 && refilled());
+                Assert.Equal(new[] { "11500 km", "11000 km", "10500 km" }, odometers());
 
-                // No row beyond the fill-ups: the end of the grid is the oldest fill-up, which
-                // Delete removes.
-                grid.CurrentRowIndex = 2;
-                Assert.Equal(1, grid.CurrentRowIndex);
+                // A filter window emptied by a delete: Delete on the empty list finds no
+                // fill-up, and those on both sides of the window stay.
+                car.UseGlobalFilter = false;
+                car.Filter = new Filter { Type = Filter.FilterTypes.Blockfiltered, StartFilter = new DateTime(2020, 3, 1), EndFilter = new DateTime(2020, 3, 31) };
+                list.Refresh();
+                UI.WaitFor(() => odometers().SequenceEqual(new[] { "11000 km" }) && refilled());
                 UI.Answer = f => f.DialogResult = DialogResult.Yes;
                 UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
-                Assert.Equal(new double[] { 11000 }, Enumerable.Range(0, car.FillUp_CountUF).Select(i => car.GetFillupUnfiltered(i).Odometer));
-
-                // The last one deleted, the empty grid can be entered.
-                UI.WaitFor(() => odometers().Length == 1 && !UI.Field<bool>(list, "refilling"));
+                UI.WaitFor(() => odometers().Length == 0 && refilled());
                 UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
-                UI.WaitFor(() => odometers().Length == 0 && !UI.Field<bool>(list, "refilling"));
-                typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+                Assert.Equal(new double[] { 10500, 11500 }, stored());
+                key(Keys.Tab);
             });
         }
 

@@ -47,7 +47,6 @@ namespace AutoManager_WM.Tabs.Fillups
             this.DG.HeaderForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(25)))), ((int)(((byte)(25)))));
             this.DG.Location = new System.Drawing.Point(0, 0);
             this.DG.Name = "DG";
-            this.DG.ReadOnly = true;
             this.DG.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(100)))), ((int)(((byte)(50)))));
             this.DG.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(25)))), ((int)(((byte)(25)))));
             this.DG.Size = new System.Drawing.Size(240, 150);

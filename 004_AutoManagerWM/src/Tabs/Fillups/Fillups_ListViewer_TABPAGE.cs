@@ -164,9 +164,9 @@ namespace AutoManager_WM.Tabs.Fillups
                                 dt.Rows.Add(dr);
                             }
                             // The table is bound once it is full: Mono's DataGrid fails on rows
-                            // added to the table it shows. It offers no new row, which an empty
-                            // read-only grid would otherwise try to edit.
-                            dt.DefaultView.AllowNew = false;
+                            // added to the table it shows. It keeps the row selected before,
+                            // which the new table may not have.
+                            if (sel >= 0) this.DG.UnSelect(sel);
                             this.DG.DataSource = dt;
                             // The old index is restored only if it is still within the new row
                             // count. After a delete at the last row, it is dropped.
@@ -195,7 +195,7 @@ namespace AutoManager_WM.Tabs.Fillups
         public void EditSelectedEntry()
         {
             int row = DG.CurrentRowIndex;
-            if (row >= 0)
+            if (row >= 0 && row < AutoManager_core.Config.ActiveCar.FillUp_Count)
             {
                 using (Form dialog = new Fillups_AddEdit_Form(AutoManager_core.Config.ActiveCar.FillUp_Count - 1 - row)) dialog.ShowDialog();
                 this.Refresh();
@@ -212,7 +212,7 @@ namespace AutoManager_WM.Tabs.Fillups
         public void DeleteSelectedEntry()
         {
             int row = DG.CurrentRowIndex;
-            if (row >= 0)
+            if (row >= 0 && row < AutoManager_core.Config.ActiveCar.FillUp_Count)
             {
                 DialogResult result = MessageBox.Show(
                     AutoManager_core.Config.Language.Translate("Do you really want to delete this entry?"), 
