@@ -325,12 +325,11 @@ namespace AutoManager_core
         }
 
         /// <summary>
-        /// Both bounds are inclusive. The bounds of the Month, Year and YearMonth filters fall at
-        /// midnight, so a time later on the last day fails this check.
+        /// Both bounds are inclusive and compared by date alone, as the fill-ups' are.
         /// </summary>
         public bool FilterUsageCheck(DateTime dt)
         {
-            if (dt >= FilterThreshold_Minimum && dt <= FilterThreshold_Maximum)
+            if (dt.Date >= FilterThreshold_Minimum.Date && dt.Date <= FilterThreshold_Maximum.Date)
             {
                 return true;
             }

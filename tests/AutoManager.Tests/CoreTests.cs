@@ -194,16 +194,24 @@ namespace AutoManager.Tests
             Car car = CarWithFillups();
             car.UseGlobalFilter = false;
             Func<double[]> shown = () => Enumerable.Range(0, car.FillUp_Count).Select(i => car.GetFillup(i).OverallCosts.Value).ToArray();
-            car.Filter = new Filter { Type = Filter.FilterTypes.Blockfiltered, StartFilter = new DateTime(2020, 2, 1), EndFilter = new DateTime(2021, 1, 1) };
+            car.AddCost(new Cost(new Money(-20, Config.StandardCurrency), new DateTime(2020, 2, 1), "Toll", "", ""));
+            // The dialog stores the time of day it was used; a cost on the first day still counts.
+            car.Filter = new Filter { Type = Filter.FilterTypes.Blockfiltered, StartFilter = new DateTime(2020, 2, 1, 1, 20, 0), EndFilter = new DateTime(2021, 1, 1) };
             Assert.Equal(new double[] { 34, 30, 12 }, shown());
+            Assert.Equal(-20, car.Cost_Expenses.Value, 6);
+            Assert.Equal(42, car.FillUp_Costs.Value, 6);
 
+            // A window of one fill-up after one of more: its own costs, none before the first.
             car.UseGlobalFilter = true;
             Config.Filter = new Filter { Type = Filter.FilterTypes.Startfiltered, StartFilter = new DateTime(2020, 12, 1) };
             Assert.Equal(new double[] { 12 }, shown());
+            Assert.Equal(0, car.FillUp_Costs.Value, 6);
+            Assert.Equal(12, car.FillUp_CostsAbsolute.Value, 6);
 
             // A window that holds none shows none, after one that held some.
             Config.Filter = new Filter { Type = Filter.FilterTypes.Startfiltered, StartFilter = new DateTime(2030, 1, 1) };
             Assert.Empty(shown());
+            Assert.Equal(0, car.FillUp_CostsAbsolute.Value, 6);
         }
 
         [Fact]
