@@ -123,6 +123,31 @@ namespace AutoManager.Tests
         }
 
         [Fact]
+        public void FillupsGraph_DrawsEqualValuesAsPointsAndOneFillupsPrice()
+        {
+            Car car = UI.FreshCar();
+            for (int i = 0; i < 3; i++)
+                UI.AddFillup(car, new DateTime(2020, 1 + i, 1), 35, 10000 + 500 * i, 50);
+            UI.WithMainForm(1, main =>
+            {
+                UI.ClickMenu(main, "Fill-Ups", "Graph (consumption)");
+                Control graph = UI.Field<Control>(UI.Field<object>(main, "fillups_TAB"), "tp_GraphicalViewer");
+                Func<System.Drawing.Point[]> points = () => UI.Field<System.Drawing.Point[]>(graph, "ConvertedPoints");
+                UI.WaitFor(() => UI.Field<int>(graph, "lastCount") == 3);
+                // The first fill-up has no consumption; the two equal ones lie on the page.
+                Assert.All(points().Skip(1), p => Assert.InRange(p.Y, 0, graph.Height));
+
+                // One fill-up's price: its point is drawn, with no line.
+                car.UseGlobalFilter = false;
+                car.Filter = new Filter { Type = Filter.FilterTypes.Blockfiltered, StartFilter = new DateTime(2020, 2, 1), EndFilter = new DateTime(2020, 2, 1) };
+                UI.ClickMenu(main, "Fill-Ups", "Graph (fuel price)");
+                UI.WaitFor(() => UI.Field<int>(graph, "lastCount") == 1);
+                Assert.InRange(points().Single().X, 0, graph.Width);
+                Assert.InRange(points().Single().Y, 0, graph.Height);
+            });
+        }
+
+        [Fact]
         public void RefuellingProgram_ChooserStartsOnACarAndAnEmptyStepStays()
         {
             UI.ResetConfig();

@@ -154,8 +154,9 @@ namespace AutoManager_WM.Tabs.Fillups
             double d = this.MaxY - this.MinY;
             // Maps MinY to the bottom edge above bufferBottom and MaxY to bufferTop. Example:
             // Height 94, margins 30 and 20, MinY 5, MaxY 9, value 7 gives 94 - 30 - (int)(2 * 44 /
-            // 4) = 42. When MaxY equals MinY, d is 0 and the division yields NaN or infinity
-            // before the int cast.
+            // 4) = 42. Equal values (MaxY equals MinY) lie halfway up.
+            if (d == 0)
+                return this.Height - bufferBottom - (this.Height - bufferBottom - bufferTop) / 2;
             return this.Height - bufferBottom - (int)(value * (this.Height - bufferBottom - bufferTop) / d);
         }
 
@@ -167,9 +168,11 @@ namespace AutoManager_WM.Tabs.Fillups
         private int ConvertX(double value)
         {
             // Leaves 2 pixels on the left and 6 on the right. Example: Width 172, MaxX 100, value
-            // 50 gives 2 + (int)(50 * 164 / 100) = 84.
+            // 50 gives 2 + (int)(50 * 164 / 100) = 84. The fill-ups of one day lie on the left.
             value -= this.MinX;
             double d = this.MaxX - this.MinX;
+            if (d == 0)
+                return 2;
             return 2 + (int)(value * (this.Width - 8) / d);
         }
 
@@ -484,9 +487,12 @@ namespace AutoManager_WM.Tabs.Fillups
 
                                         }
 
-                                        // Draw the lines connecting the points
-                                        gra.DrawLines(new Pen(Color.LightGray, lw2), pnts);
-                                        gra.DrawLines(new Pen(Color.Black, lw), pnts);
+                                        // Draw the lines connecting the points, where there are two
+                                        if (pnts.Length > 1)
+                                        {
+                                            gra.DrawLines(new Pen(Color.LightGray, lw2), pnts);
+                                            gra.DrawLines(new Pen(Color.Black, lw), pnts);
+                                        }
                                         this.Invalidate(); // Force a redraw of the control
 
                                         break;

@@ -117,7 +117,8 @@ namespace AutoManager_WM.Tabs.Fillups
 
             // Maps MinY to the bottom of the plot area and MaxY to the top. Example: Height 100,
             // bufferBottom 20, bufferTop 10, MinY 5, MaxY 9, value 7 gives 100 - 20 - (2*70/4) =
-            // 45. When MaxY equals MinY the divisor is 0.
+            // 45. Equal values (MaxY equals MinY) lie halfway up.
+            if (maxvalue == 0) return this.Height - bufferBottom - (this.Height - bufferBottom - bufferTop) / 2;
             return this.Height - bufferBottom - (int)((value * (this.Height - bufferBottom - bufferTop)) / maxvalue);
         }
 
@@ -127,7 +128,9 @@ namespace AutoManager_WM.Tabs.Fillups
             double maxvalue = MaxX - MinX;
 
             // Leaves a 2-pixel margin on the left and uses Width - 8 for the day range. Example:
-            // Width 108, MaxX 50 days, day 25 gives 2 + 25*100/50 = 52.
+            // Width 108, MaxX 50 days, day 25 gives 2 + 25*100/50 = 52. The fill-ups of one day
+            // lie on the left.
+            if (maxvalue == 0) return 2;
             return 2 + (int)((value * (this.Width - 8)) / maxvalue);
         }
 
