@@ -142,7 +142,7 @@ namespace AutoManager.Tests
         {
             Button open = All<Button>(form).FirstOrDefault(b => b.Text == "Open");
             if (open == null) return false;
-            if (type > 0) All<ComboBox>(form).Single(c => c.Items.Count == 2).SelectedIndex = type;
+            if (type > 0) All<ComboBox>(form).Single(c => c.DropDownStyle == ComboBoxStyle.DropDownList && c.Items.Count == 2).SelectedIndex = type;
             All<ComboBox>(form).First(c => c.Text == "openFileDialog1").Text = file;
             open.PerformClick();
             return true;
