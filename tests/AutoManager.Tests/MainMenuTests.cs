@@ -231,10 +231,10 @@ namespace AutoManager.Tests
             try
             {
                 UI.WithMainForm(0, main =>
-            {
-                UI.Answer = answer;
-                UI.ClickMenu(main, "Menu", "Backups", "Restore from file");
-            });
+                {
+                    UI.Answer = answer;
+                    UI.ClickMenu(main, "Menu", "Backups", "Restore from file");
+                });
             }
             finally
             {
