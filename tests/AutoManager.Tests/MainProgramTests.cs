@@ -63,7 +63,6 @@ namespace AutoManager.Tests
                 DataGrid grid = UI.Field<DataGrid>(list, "DG");
                 Func<string[]> odometers = () => ((System.Data.DataTable)grid.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => (string)r[1]).ToArray();
                 Func<bool> refilled = () => !UI.Field<bool>(list, "refilling");
-                Action<Keys> key = k => typeof(DataGrid).GetMethod("ProcessGridKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(k) });
                 UI.WaitFor(() => grid.DataSource != null && odometers().Length == 3);
 
                 // The add form, opened from the list.
@@ -98,7 +97,7 @@ namespace AutoManager.Tests
                 UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
                 Assert.Equal(new double[] { 10500, 11000, 11500 }, stored());
                 UI.WaitFor(() => odometers().Length == 3 && refilled());
-                key(Keys.Down);
+                UI.GridKeys(grid, Keys.Down);
 
                 grid.CurrentRowIndex = 2;
                 before = UI.Field<object>(list, "dt");
@@ -118,7 +117,7 @@ namespace AutoManager.Tests
                 UI.WaitFor(() => odometers().Length == 0 && refilled());
                 UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
                 Assert.Equal(new double[] { 10500, 11500 }, stored());
-                key(Keys.Tab);
+                UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
             });
         }
 
@@ -235,10 +234,24 @@ namespace AutoManager.Tests
                     UI.Field<RadioButton>(f, "RAB_income").Checked = true;
                     UI.Click(f, 0);
                 };
-                UI.Field<DataGrid>(list, "DG").CurrentRowIndex = 3;
+                DataGrid grid = UI.Field<DataGrid>(list, "DG");
+                grid.CurrentRowIndex = 3;
                 UI.Field<MenuItem>(list, "MI_dupli").PerformClick();
                 Assert.Equal(240, car.Cost_Income.Value, 6);
                 Assert.Equal(-240, car.Cost_Expenses.Value, 6);
+
+                // The bottom row, the series' own entry, deleted with its series; then the income
+                // series from its top row, with all its repetitions (No): keys in each shorter list.
+                UI.Answer = f => f.DialogResult = DialogResult.Yes;
+                grid.CurrentRowIndex = ((System.Data.DataTable)grid.DataSource).Rows.Count - 1;
+                UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
+                Assert.Equal(0, car.Cost_Expenses.Value, 6);
+                UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
+                UI.Answer = f => f.DialogResult = DialogResult.No;
+                grid.CurrentRowIndex = 0;
+                UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
+                Assert.Empty(car.GetDateCosts());
+                UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
             });
         }
 
@@ -264,7 +277,8 @@ namespace AutoManager.Tests
                 // In the list, the second entry is edited alone (Yes).
                 UI.ClickMenu(main, "Appointments", "Listview (by odometer)");
                 object list = UI.Field<object>(UI.Field<object>(main, "appointments_TAB"), "tp_ListView");
-                UI.Field<DataGrid>(list, "DG").CurrentRowIndex = 1;
+                DataGrid grid = UI.Field<DataGrid>(list, "DG");
+                grid.CurrentRowIndex = 1;
                 UI.Answer = f =>
                 {
                     if (f is Appointments_AddEdit_Form)
@@ -280,6 +294,22 @@ namespace AutoManager.Tests
                 Assert.Equal(2, apps.Length);
                 Assert.Equal("Service", apps.Single(a => a.Odometer == 5000).Title);
                 Assert.Equal("Big service", apps.Single(a => a.Odometer == 20000).Title);
+
+                // The bottom entry chosen, then the list by date, which has none; back by
+                // odometer, the bottom entry deleted, then the only one left: keys in each list.
+                grid.CurrentRowIndex = 1;
+                UI.ClickMenu(main, "Appointments", "Listview (by date)");
+                Assert.Equal(0, ((System.Data.DataTable)grid.DataSource).Rows.Count);
+                UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
+                UI.ClickMenu(main, "Appointments", "Listview (by odometer)");
+                UI.Answer = f => f.DialogResult = DialogResult.Yes;
+                foreach (int left in new[] { 1, 0 })
+                {
+                    grid.CurrentRowIndex = left;
+                    UI.Field<MenuItem>(list, "CMI_delete").PerformClick();
+                    Assert.Equal(left, car.GetOdometerAppointments().Length);
+                    UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
+                }
             });
         }
 
@@ -313,6 +343,13 @@ namespace AutoManager.Tests
 
                 UI.Answer = f => UI.Click(f, 0);
                 UI.Field<MenuItem>(overview, "CMI_returntrip").PerformClick();
+
+                // The bottom travel chosen, then only the cancelled ones shown: none.
+                DataGrid grid = UI.Field<DataGrid>(overview, "DG");
+                grid.CurrentRowIndex = 1;
+                UI.ClickMenu(main, "Logbook", "Show cancelled travels");
+                Assert.Equal(0, ((System.Data.DataTable)grid.DataSource).Rows.Count);
+                UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
             });
             LogBookEntry back = car.LogBook.GetActiveEntries().Single();
             Assert.Equal("Office", back.start_name);

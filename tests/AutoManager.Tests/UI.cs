@@ -124,6 +124,21 @@ namespace AutoManager.Tests
         }
 
         /// <summary>
+        /// Keys pressed in a list's grid, as Mono hands them on: the grid moves on the key, then
+        /// a Tab's char reaches the edit box of a cell.
+        /// </summary>
+        public static void GridKeys(DataGrid grid, params Keys[] keys)
+        {
+            foreach (Keys key in keys)
+            {
+                typeof(DataGrid).GetMethod("ProcessGridKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
+                DataGridTextBox box = grid.Controls.OfType<DataGridTextBox>().FirstOrDefault(b => b.Visible);
+                if (key == Keys.Tab && box != null)
+                    typeof(DataGridTextBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\t') });
+            }
+        }
+
+        /// <summary>
         /// Clicks a menu item of the form by its English path, in the language now chosen.
         /// </summary>
         public static void ClickMenu(Form form, params string[] path)

@@ -19,7 +19,8 @@ namespace AutoManager.Tests
                 "'VEHICLE';'Golf';'';'';'0';'0';'0';'1'",
                 "'FILLUP';'2020-06-01 00:00:00';'40';'10000';'0';'60';'';'0';'';'1'",
                 "'FILLUP';'2020-06-15 00:00:00';'40';'10500';'0';'60';'';'0';'';'1'",
-                "'VEHICLE';'Polo';'';'';'0';'0';'0';'1'" });
+                "'VEHICLE';'Polo';'';'';'0';'0';'0';'1'",
+                "'FILLUP';'2020-07-01 00:00:00';'40';'20000';'0';'60';'';'0';'';'1'" });
             Assert.True(Data.LoadDatabase(file, false));
             File.Delete(file);
             Config.ActiveCarID = 0;
@@ -29,6 +30,16 @@ namespace AutoManager.Tests
             Assert.Equal(new object[] { Data.GetCar(0), Data.GetCar(1) }, vehicles.Items.Cast<object>());
             object overview = UI.Field<object>(form, "fillups_Summary_TABPAGE1");
             Assert.Equal("8 l/100km", UI.Field<Label>(overview, "LBL_consumption").Text);
+
+            // Listview: Golf's bottom row chosen, then Polo's shorter list.
+            form.Show();
+            UI.Field<ComboBox>(form, "COB_viewmodule").SelectedIndex = 1;
+            DataGrid grid = UI.Field<DataGrid>(UI.Field<object>(form, "fillups_ListViewer_TABPAGE1"), "DG");
+            grid.CurrentRowIndex = 1;
+            vehicles.SelectedIndex = 1;
+            Assert.Equal(1, ((System.Data.DataTable)grid.DataSource).Rows.Count);
+            UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
+            form.Close();
         }
     }
 }

@@ -154,6 +154,12 @@ namespace AutoManager_WM.Tabs.Appointments
                     dr.EndEdit();
                     DT.Rows.Add(dr);
                 }
+                // Mono's grid keeps the old table's selection, which then reaches rows that are
+                // gone. The cells are read-only, as on the handheld: a key in a cell's edit box
+                // (even a Tab's char) starts an edit of Mono's new row, and Return then moves
+                // past the rows there are.
+                if (currentRow >= 0) DG.UnSelect(currentRow);
+                foreach (System.Data.DataColumn column in DT.Columns) column.ReadOnly = true;
                 DG.DataSource = DT;
                 DG.ResumeLayout();
 

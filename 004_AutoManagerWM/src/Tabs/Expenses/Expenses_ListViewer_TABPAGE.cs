@@ -135,6 +135,12 @@ namespace AutoManager_WM.Tabs.Expenses {
 					DT.Rows.Add(myDataRow);
                 }
 
+                // Mono's grid keeps the old table's selection, which then reaches rows that are
+                // gone. The cells are read-only, as on the handheld: a key in a cell's edit box
+                // (even a Tab's char) starts an edit of Mono's new row, and Return then moves
+                // past the rows there are.
+                if (rowIndex >= 0) DG.UnSelect(rowIndex);
+                foreach (System.Data.DataColumn column in DT.Columns) column.ReadOnly = true;
                 DG.DataSource = DT;
                 DG.ResumeLayout();
                 // Restore the selection only if the old index is still inside the new list. A

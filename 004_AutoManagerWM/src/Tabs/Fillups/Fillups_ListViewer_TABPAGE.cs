@@ -165,8 +165,12 @@ namespace AutoManager_WM.Tabs.Fillups
                             }
                             // The table is bound once it is full: Mono's DataGrid fails on rows
                             // added to the table it shows. It keeps the row selected before,
-                            // which the new table may not have.
+                            // which the new table may not have. The cells are read-only, as on
+                            // the handheld: a key in a cell's edit box (even a Tab's char) starts
+                            // an edit of Mono's new row, and Return then moves past the rows there
+                            // are.
                             if (sel >= 0) this.DG.UnSelect(sel);
+                            foreach (DataColumn column in dt.Columns) column.ReadOnly = true;
                             this.DG.DataSource = dt;
                             // The old index is restored only if it is still within the new row
                             // count. After a delete at the last row, it is dropped.

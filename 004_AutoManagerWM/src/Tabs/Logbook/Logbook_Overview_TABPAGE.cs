@@ -390,6 +390,12 @@ namespace AutoManager_WM.Tabs.Logbook
                     }
 
                 }
+                // Mono's grid keeps the old table's selection, which then reaches rows that are
+                // gone. The cells are read-only, as on the handheld: a key in a cell's edit box
+                // (even a Tab's char) starts an edit of Mono's new row, and Return then moves
+                // past the rows there are.
+                if (DG.CurrentRowIndex >= 0) DG.UnSelect(DG.CurrentRowIndex);
+                foreach (DataColumn column in TABLE.Columns) column.ReadOnly = true;
                 // Binding a new table on every refresh replaces the whole grid, so the current row
                 // index refers to the new row list.
                 DG.DataSource = TABLE;

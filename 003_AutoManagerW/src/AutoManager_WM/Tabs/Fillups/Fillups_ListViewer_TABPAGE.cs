@@ -35,6 +35,8 @@ namespace AutoManager_WM.Tabs.Fillups
 
                 //aktuelle Zeile
                 int CanID = DG.CurrentRowIndex;
+                // Mono's grid keeps the old table's selection, which then reaches rows that are gone.
+                if (CanID >= 0 && CanID < dt.Rows.Count) DG.UnSelect(CanID);
 
                 // DataTable
                 dt = new DataTable();
