@@ -88,6 +88,8 @@ namespace AutoManager_WM.Tabs.Fillups
                 // Assigning a new DataTable rebinds the grid and loses the current row, so the
                 // index saved earlier is restored afterwards.
                 DG.DataSource = dt;
+                // Mono's read-only grid without rows ends the program when it takes the focus or a key.
+                DG.Enabled = dt.Rows.Count > 0;
                 DG.ResumeLayout();
 
                 // aktuelle Zeile wieder einstellen
