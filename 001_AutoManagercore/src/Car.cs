@@ -1218,7 +1218,8 @@ namespace AutoManager_core
                                     Cost clonie = cost.Clone();
                                     clonie.MasterID = cost.ID;
                                     tempYear++;
-                                    tempDateTime = new DateTime(tempYear, clonie.DateTime.Month, clonie.DateTime.Day);
+                                    // 29 February falls on the 28th in the other years.
+                                    tempDateTime = new DateTime(tempYear, clonie.DateTime.Month, Math.Min(clonie.DateTime.Day, DateTime.DaysInMonth(tempYear, clonie.DateTime.Month)));
                                     if (cost.Repetition.IsDateTimeEnded && tempDateTime > cost.Repetition.DateTimeMaximum)
                                     {
                                         break;
@@ -1857,9 +1858,11 @@ namespace AutoManager_core
                     }
                 }
             }
+            // With none at or after the minimum, the slice starts past the last one at or before
+            // the maximum, so it is empty.
             if (result == -1)
             {
-                result = 0;
+                result = Appointment_FilteredMaxID() + 1;
             }
 
             return result;
@@ -1980,7 +1983,8 @@ namespace AutoManager_core
                                     Appointment clonie = appo.Clone();
                                     clonie.MasterID = appo.ID;
                                     tempYear++;
-                                    tempDateTime = new DateTime(tempYear, clonie.DateTime.Month, clonie.DateTime.Day);
+                                    // 29 February falls on the 28th in the other years.
+                                    tempDateTime = new DateTime(tempYear, clonie.DateTime.Month, Math.Min(clonie.DateTime.Day, DateTime.DaysInMonth(tempYear, clonie.DateTime.Month)));
                                     if (appo.Repetition.IsDateTimeEnded && tempDateTime > appo.Repetition.DateTimeMaximum)
                                     {
                                         break;
@@ -3125,6 +3129,11 @@ namespace AutoManager_core
                             fillupval = FillUp.LITER2GALUK(fillupval);
                         }
 
+                        if (MyConsumptionType == ConsumptionTypes.MilesPerGallonUS)
+                        {
+                            fillupval = FillUp.LITER2GALUK(FillUp.GALUS2LITER(fillupval));
+                        }
+
                         if (odotype == OdometerUnits.Kilometer)
                         {
                             distance = KM2MI(RouteValue);
@@ -3137,6 +3146,11 @@ namespace AutoManager_core
                             || MyConsumptionType == ConsumptionTypes.LitersOn100km)
                         {
                             fillupval = FillUp.LITER2GALUS(fillupval);
+                        }
+
+                        if (MyConsumptionType == ConsumptionTypes.MilesPerGallonUK)
+                        {
+                            fillupval = FillUp.LITER2GALUS(FillUp.GALUK2LITER(fillupval));
                         }
 
                         if (odotype == OdometerUnits.Kilometer)

@@ -78,7 +78,7 @@ namespace AutoManager_core
         {
             get
             {
-                if (Config.version_custom.Equals(Config.version_custom)
+                if (Config.version_custom.Equals("PL")
                     || Config.version_custom.Equals("PL_OTA")
                     )
                     return Config.langIDs_PL;

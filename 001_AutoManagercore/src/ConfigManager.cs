@@ -353,9 +353,10 @@ namespace AutoManager_core
             {
                 dbpath = dbpath + "/";
             }
+            StreamWriter sw = null;
             try
 			{
-				StreamWriter sw = new StreamWriter(dbpath + dbfilename, false);
+				sw = new StreamWriter(dbpath + dbfilename, false);
 				// The header line must come first, because LoadConfigData rejects any file whose
 				// first line does not match it.
 				sw.WriteLine("'MASPware AutoManager Configuration'");
@@ -378,7 +379,11 @@ namespace AutoManager_core
                 
 				return true;
 			}
-			catch (Exception) { return false; }
+			catch (Exception)
+			{
+				if (sw != null) sw.Close();
+				return false;
+			}
 		}
 
 		/// <summary>

@@ -46,9 +46,10 @@ namespace AutoManager_core
 			{
 				categorys = new ArrayList();
 			}
+			StreamReader sr = null;
 			try
 			{
-				StreamReader sr = new StreamReader(filename);
+				sr = new StreamReader(filename);
 
 				string ch = ";";
 				char[] charray = ch.ToCharArray();
@@ -59,8 +60,8 @@ namespace AutoManager_core
 				if (line != null)
 				{
 					parts = line.Split(charray);
-					// Any exception during this import aborts it and returns false. Rows added
-					// before the failure stay in the collections.
+					// Any exception during this import aborts it, closes the file and returns
+					// false. Rows added before the failure stay in the collections.
 					if (parts[0].Trim("'".ToCharArray()).CompareTo("DorsaVia BenzinVerbrauch") != 0)
 					{
 						sr.Close();
@@ -123,12 +124,12 @@ namespace AutoManager_core
                                 fillup = new FillUp(dt, liter, odo, FillUp.VolumeUnits.USGallon,
                                     new Money(priceperunit, Config.StandardCurrency), FillUp.MoneyModes.CostsPerUnit, comment2, complete);
                             }
-							if (fillup != null)
+							// The fill-up goes to the car its row names, as EXPENSE and
+							// APPOINTMENT rows do; one whose car name matches no car is dropped.
+							Car thecar0 = GetCar(carname1);
+							if (fillup != null && thecar0 != null)
 							{
-								// REFUELTASK rows carry a car name, but the fill-up always goes to
-								// the car added last. EXPENSE and APPOINTMENT rows look their car
-								// up by name instead.
-								GetCar(CarCount - 1).AddFillup(fillup);
+								thecar0.AddFillup(fillup);
 							}
 							 
 							break;
@@ -198,6 +199,10 @@ namespace AutoManager_core
 			}
 			catch (Exception)
 			{
+				if (sr != null)
+				{
+					sr.Close();
+				}
 				loading = false;
 				return false;
 			}
@@ -400,9 +405,13 @@ namespace AutoManager_core
         {
             if( Config.IsRegistered )
             {
+                StreamWriter sr = null;
+                // The car whose filter is switched off while its rows are written, and its type.
+                Car unfiltered = null;
+                Filter.FilterTypes bisher = Filter.FilterTypes.None;
                 try
                 {
-                    StreamWriter sr = new StreamWriter(filename, false);
+                    sr = new StreamWriter(filename, false);
                     // Write order matters for loading: header, currencies, global filter, global
                     // categories, then each vehicle followed by its own rows.
                     string line = "'DorsaVia AutoManager Database'";
@@ -432,8 +441,9 @@ namespace AutoManager_core
                         { sr.WriteLine(ca.Filter.ToStringDB()); }
 
                         // abschalten der Wiederholung beim Laden zur Sicherheit:
-                        Filter.FilterTypes bisher = ca.Filter.Type;
+                        bisher = ca.Filter.Type;
                         ca.Filter.Type = Filter.FilterTypes.None;
+                        unfiltered = ca;
 
                         for (int j = 0; j < ca.Category_Count; j++)
                         { sr.WriteLine(ca.GetCategory(j).ToStringDB()); }
@@ -519,12 +529,21 @@ namespace AutoManager_core
 
 
                         ca.Filter.Type = bisher;
+                        unfiltered = null;
                     }
                     sr.Close();
                     return true;
                 }
                 catch (Exception)
                 {
+                    if (sr != null)
+                    {
+                        sr.Close();
+                    }
+                    if (unfiltered != null)
+                    {
+                        unfiltered.Filter.Type = bisher;
+                    }
                     return false;
                 }
             }

@@ -197,7 +197,7 @@ namespace AutoManager_core
             switch (month)
             {
                 case 1: return GetText("January");
-                case 2: return GetText("Februrary");
+                case 2: return GetText("February");
                 case 3: return GetText("March");
                 case 4: return GetText("April");
                 case 5: return GetText("May");

@@ -150,6 +150,17 @@ namespace AutoManager.Tests
             Assert.Equal(Car.OdometerUnits.Miles, Data.GetCar(1).Unit);
             Assert.Equal(1, Data.GetCar(1).FillUp_CountUF);
             Assert.Equal(3, Data.GetCar(0).FillUp_CountUF);
+
+            // An older program's file: its fill-ups go to the car each row names.
+            Data.LoadDatabase(Path.Combine(dir, "none.db"), false);
+            Assert.True(Data.ImportBenzinVerbrauchDB(Write("old.txt",
+                "'DorsaVia BenzinVerbrauch'",
+                "'CAR';'Golf';'';'50';''",
+                "'CAR';'Polo';'';'40';''",
+                "'REFUELTASK';'Golf';'2020-06-01';'40';'10000';'1.5';'1';''",
+                "'REFUELTASK';'Golf';'2020-07-01';'30';'10500';'1.5';'1';''")));
+            Assert.Equal(2, Data.GetCar("Golf").FillUp_CountUF);
+            Assert.Equal(0, Data.GetCar("Polo").FillUp_CountUF);
         }
 
         private static Car CarWithFillups()
@@ -234,6 +245,19 @@ namespace AutoManager.Tests
             service.SetRepetition(new Repetition(Repetition.RepetitionModes.Odometerly, 1000, true, 11000, false, DateTime.Today));
             car.AddAppointment(service);
             Assert.Equal(new double[] { 9000, 10000, 11000 }, car.GetOdometerAppointments().Select(a => a.Odometer));
+
+            // A yearly series from 29 February falls on the 28th in the other years.
+            int leap = DateTime.Today.Year - 1;
+            while (!DateTime.IsLeapYear(leap)) leap--;
+            Repetition yearly = new Repetition(Repetition.RepetitionModes.Yearly, 0, false, 0, false, DateTime.Today);
+            Cost tax = new Cost(new Money(-90, Config.StandardCurrency), new DateTime(leap, 2, 29), "Tax", "", "");
+            tax.SetRepetition(yearly);
+            car.AddCost(tax);
+            Assert.Contains(car.GetDateCosts(), c => c.DateTime == new DateTime(leap + 1, 2, 28));
+            Appointment inspection = new Appointment(new DateTime(leap, 2, 29), "Inspection", "", "");
+            inspection.SetRepetition(yearly);
+            car.AddAppointment(inspection);
+            Assert.Contains(car.GetDateAppointments(), a => a.DateTime == new DateTime(leap + 1, 2, 28));
         }
 
         [Fact]
