@@ -405,6 +405,7 @@ namespace AutoManager_WM
                 dialog_CategoryManager.IsGlobal = false;
                 dialog_CategoryManager.ShowDialog();
                 dialog_CategoryManager.Dispose();
+                this.Refresh();
             }
         }
        
@@ -445,9 +446,10 @@ namespace AutoManager_WM
                 {
                     if (Data.LoadDatabase(openFileDialog1.FileName, false))
                     {
-                        // After a restore or import, the first vehicle is selected when any exist.
-                        // When there are none, the old ActiveCarID is left unchanged.
-                        if (Data.CarCount > 0) Config.ActiveCarID = 0;
+                        // After a restore, the first vehicle is selected when any exist, else
+                        // none; the form shows the restored data, even where the ID stays.
+                        if (Data.CarCount > 0) Config.ActiveCarID = 0; else Config.ActiveCarID = -1;
+                        this.Refresh();
                         MessageBox.Show(Config.Language.Translate("Restoring database done."), Config.Language.Translate("Restore done."), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                     else MessageBox.Show(Config.Language.Translate("Error loading backup file!"), Config.Language.Translate("Error!"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -758,24 +760,26 @@ namespace AutoManager_WM
             Cursor.Current = Cursors.WaitCursor;
             Cursor.Show();
             Thread.Sleep(2000);
-            // DoEvents between the steps keeps the splash and cursor repainting. Any exception is
-            // swallowed, so a failed save never stops the app from closing. A throw in Config.Save
-            // also skips both database saves.
+            // DoEvents between the steps keeps the splash and cursor repainting. A failed save
+            // never stops the app from closing, nor the saves after it; it is told at the end.
+            bool saved = true;
             try
             {
                 Application.DoEvents();
-                Config.Save();
+                try { Config.Save(); }
+                catch (Exception) { saved = false; }
                 Application.DoEvents();
-                Data.SaveDatabase();
+                if (!Data.SaveDatabase()) saved = false;
                 Application.DoEvents();
                 // The auto backup is written only after the main database save, so it gets the
                 // same state.
-                if (Config.AutoBackupEnabled) Data.SaveDatabase(Config.AutoBackupFilename);
+                if (Config.AutoBackupEnabled && !Data.SaveDatabase(Config.AutoBackupFilename)) saved = false;
             }
-            catch (Exception) { }
+            catch (Exception) { saved = false; }
             Cursor.Current = Cursors.Default;
             Cursor.Hide();
             es.Hide();
+            if (!saved) MessageBox.Show(Config.Language.Translate("Saving data failed! Please check file permissions!"), Config.Language.Translate("Error!"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
         }
     
     }

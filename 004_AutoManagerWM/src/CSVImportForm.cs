@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using AutoManager_core;
 
@@ -159,13 +160,13 @@ namespace AutoManager_WM
                         // position 0 to 4.
                         if (parts.Length == LB.Items.Count) 
                         {
-                            // These Parse calls use the current culture, so dates and decimal
-                            // separators must match the device settings. For example, "12.5" may
-                            // fail on a locale that uses a decimal comma.
+                            // The numbers are read in the X.XX form the list shows, whatever the
+                            // device's culture, with no group separator: "12.5" is 12.5
+                            // everywhere, and "12,5" fails. The date is read in the culture.
                             DateTime refilledAt = DateTime.Parse(parts[0].Trim());
-                            double distance = double.Parse(parts[1].Trim());
-                            double amount = double.Parse(parts[2].Trim());
-                            double sum = double.Parse(parts[3].Trim());
+                            double distance = double.Parse(parts[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
+                            double amount = double.Parse(parts[2].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
+                            double sum = double.Parse(parts[3].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
                             bool full;
                             // Only the exact text "1" marks a full tank. "0", "true" or an empty
                             // field all mean a partial fill.
@@ -187,6 +188,8 @@ namespace AutoManager_WM
             }
             catch (Exception)
             {
+                // A file that cannot be read counts as a failed line, so the message tells of it.
+                error++;
             }
             // The placeholders are replaced after translation, so translated texts must keep <X1>
             // and <X2>. For example, 12 imported and 3 failed fills them as 12 and 3.

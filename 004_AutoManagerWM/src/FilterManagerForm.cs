@@ -38,6 +38,10 @@ namespace AutoManager_WM
 		/// </summary>
 		private bool reformatting = false;
 		private bool global = false;
+		/// <summary>
+		/// The car's UseGlobalFilter when the form opened; Cancel puts it back.
+		/// </summary>
+		private bool carglobal = false;
 
 		/// <summary>
 		/// Nothing is loaded into filter here. IsGlobal must be set before the form is used,
@@ -96,7 +100,9 @@ namespace AutoManager_WM
 				{
 					if(AutoManager_core.Config.ActiveCar!=null)
 					{
-						filter=AutoManager_core.Config.ActiveCar.Filter;
+						// A copy, as the global filter is: only Save stores it in the car.
+						filter=Filter.ParseStringDB(AutoManager_core.Config.ActiveCar.Filter.ToStringDB());
+						carglobal=AutoManager_core.Config.ActiveCar.UseGlobalFilter;
 						TBC.CarString=AutoManager_core.Config.ActiveCar.ToString();
 
 						if(AutoManager_core.Config.ActiveCar.UseGlobalFilter)
@@ -121,7 +127,9 @@ namespace AutoManager_WM
 				
 
 				// Loads the stored month, year and dates into the combos and pickers. Reformat at
-				// the end re-derives every checkbox state from filter.Type.
+				// the end re-derives every checkbox state from filter.Type; until then the
+				// checkbox handlers are kept from changing it.
+				reformatting=true;
 				switch(filter.Type)
 				{
 					case Filter.FilterTypes.None:
@@ -332,7 +340,7 @@ namespace AutoManager_WM
         
 		/// <summary>
 		/// This is wired to CB_global. It updates the car's UseGlobalFilter at once, not only on
-		/// save.
+		/// save; Cancel puts the old value back.
 		/// </summary>
 		private void CB_unfiltered_CheckStateChanged(object sender, System.EventArgs e)
 		{
@@ -413,6 +421,8 @@ namespace AutoManager_WM
 		#region menu actions
 		private void MI_cancel_Click(object sender, System.EventArgs e)
 		{
+			if(!IsGlobal)
+				AutoManager_core.Config.ActiveCar.UseGlobalFilter=carglobal;
 			Close();
 		}
 

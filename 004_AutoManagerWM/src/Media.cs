@@ -81,8 +81,8 @@ namespace AutoManager_WM
         {
             get
             {
-                if (IsVGA == true) return new Icon(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("GPSmeter._graphics.Icon_32x32.ico"));
-                else return new Icon(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("GPSmeter._graphics.Icon_16x16.ico"));
+                if (IsVGA == true) return new Icon(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("AutoManager_WM._media.images.Icon_32x32.ico"));
+                else return new Icon(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("AutoManager_WM._media.images.Icon_16x16.ico"));
             }
         }
 

@@ -211,6 +211,17 @@ namespace AutoManager.Tests
                 UI.ClickMenu(main, "Menu", "Vehicle", "Vehicle filter settings");
                 Assert.Equal(9000, car.GetFillup(0).Odometer);
                 Assert.Equal(new[] { new Money(130, Config.StandardCurrency).ToAbsString(), new Money(30, Config.StandardCurrency).ToAbsString() }, figures());
+
+                // Boxes clicked, then Cancel: the car's filter stays as it was.
+                UI.Answer = f =>
+                {
+                    UI.Field<CheckBox>(f, "CB_yearfilter").CheckState = CheckState.Unchecked;
+                    UI.Field<CheckBox>(f, "CB_global").CheckState = CheckState.Checked;
+                    UI.Click(f, 1);
+                };
+                UI.ClickMenu(main, "Menu", "Vehicle", "Vehicle filter settings");
+                Assert.False(car.UseGlobalFilter);
+                Assert.Equal(Filter.FilterTypes.Year, car.Filter.Type);
             });
         }
 
@@ -268,6 +279,29 @@ namespace AutoManager.Tests
             Config.Load();
             Assert.Equal(3, Config.LastTabID);
             Assert.Equal("IT", Config.LangID);
+
+            // Settings that cannot be written: the program still ends, and says so.
+            Config.LangID = "EN";
+            string cfg = Path.Combine(Path.GetDirectoryName(typeof(Config).Assembly.Location), "AutoManager.cfg");
+            string kept = File.ReadAllText(cfg);
+            string told = null;
+            File.Delete(cfg);
+            Directory.CreateDirectory(cfg);
+            try
+            {
+                UI.WithMainForm(0, main =>
+                {
+                    UI.Answer = f => { told = f.Text; f.Close(); };
+                    UI.ClickMenu(main, "Menu", "Exit");
+                    Assert.False(main.Visible);
+                });
+            }
+            finally
+            {
+                Directory.Delete(cfg);
+                File.WriteAllText(cfg, kept);
+            }
+            Assert.Equal("Error!", told);
         }
 
         [Fact]

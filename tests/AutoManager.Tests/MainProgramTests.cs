@@ -158,7 +158,7 @@ namespace AutoManager.Tests
                 "'VEHICLE';'Golf';'';'';'0';'0';'0';'1'",
                 "'VEHICLE';'Polo';'';'';'0';'0';'0';'1'" });
             string chosen = null;
-            int stepAfterEmptyEnter = -1;
+            int stepAfterPartDate = -1, stepAfterEmptyEnter = -1;
             UI.Answer = f =>
             {
                 chosen = UI.Field<Label>(f, "LBL_carname").Text;
@@ -168,7 +168,12 @@ namespace AutoManager.Tests
             {
                 foreach (StartForm f in Application.OpenForms.OfType<StartForm>().Where(f => f.Visible).ToList())
                 {
-                    Step<DateControl>(f).AddKey(Keys.Enter);
+                    DateControl date = Step<DateControl>(f);
+                    date.AddKey(Keys.D2);
+                    date.AddKey(Keys.Enter);
+                    stepAfterPartDate = UI.Field<int>(f, "step");
+                    date.Value = DateTime.Today;
+                    date.AddKey(Keys.Enter);
                     Step<OdometerControl>(f).AddKey(Keys.Enter);
                     stepAfterEmptyEnter = UI.Field<int>(f, "step");
                     Step<OdometerControl>(f).AddKey(Keys.Escape);
@@ -186,6 +191,7 @@ namespace AutoManager.Tests
                 File.Delete(db);
             }
             Assert.Equal("Golf", chosen);
+            Assert.Equal(0, stepAfterPartDate);
             Assert.Equal(1, stepAfterEmptyEnter);
             Assert.Equal(0, Data.GetCar(0).FillUp_CountUF);
         }
@@ -310,6 +316,17 @@ namespace AutoManager.Tests
                     Assert.Equal(left, car.GetOdometerAppointments().Length);
                     UI.GridKeys(grid, Keys.Down, Keys.Up, Keys.Tab, Keys.Return);
                 }
+
+                // The car's own category chosen, then another car: its entries, unfiltered.
+                car.AddCategory(new Category("Tyres", Category.CategoryTypes.Appointments, 0, false));
+                main.Refresh();
+                ComboBox categories = UI.Field<ComboBox>(list, "COB_cat");
+                categories.SelectedIndex = 1;
+                Data.AddCar(new Car("Polo", "", "", 5000, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer));
+                Data.GetCar(1).AddAppointment(new Appointment(7000.0, "Oil", "", ""));
+                Config.ActiveCarID = 1;
+                Assert.Equal(0, categories.SelectedIndex);
+                Assert.Equal(1, ((System.Data.DataTable)grid.DataSource).Rows.Count);
             });
         }
 
@@ -362,7 +379,7 @@ namespace AutoManager.Tests
         {
             Car car = UI.FreshCar();
             string file = Path.Combine(Path.GetTempPath(), "import_" + Guid.NewGuid() + ".csv");
-            File.WriteAllLines(file, new[] { "2020-01-01;10000;40;60;1", "2020-02-01;10500;40;60;1", "broken;line" });
+            File.WriteAllLines(file, new[] { "2020-01-01;10000;40;60;1", "2020-02-01;10500;40.5;60;1", "broken;line" });
             Action<Form> answer = f =>
             {
                 // The file dialog's second type, the CSV files.
@@ -373,6 +390,9 @@ namespace AutoManager.Tests
                 else
                     f.DialogResult = DialogResult.Yes;
             };
+            // A device with a decimal comma reads the X.XX form the list shows.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             try
             {
                 UI.WithMainForm(0, main =>
@@ -383,10 +403,12 @@ namespace AutoManager.Tests
             }
             finally
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 File.Delete(file);
             }
             Assert.Equal(2, car.FillUp_CountUF);
             Assert.Equal(10500, car.GetFillupUnfiltered(1).Odometer);
+            Assert.Equal(40.5, car.GetFillupUnfiltered(1).Value, 6);
         }
 
         [Fact]
@@ -396,20 +418,41 @@ namespace AutoManager.Tests
             Action<Form> answer = f =>
             {
                 UI.Field<TextBox>(f, "TB_title").Text = "Tyres";
+                // Enter in the notes breaks the line at the caret.
+                TextBox notes = UI.Field<TextBox>(UI.Field<Control>(f, "notes_CTRL1"), "TB_notes");
+                notes.Text = "frontrear";
+                notes.SelectionStart = 5;
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(notes, new object[] { new KeyEventArgs(Keys.Enter) });
                 UI.Click(f, 0);
             };
             UI.WithMainForm(5, main =>
             {
                 UI.Answer = answer;
                 UI.ClickMenu(main, "Checklist", "Add checklist entry");
+                Assert.Equal("front\r\nrear", Config.ActiveCar.GetCheckListItem(0).Notes);
                 Config.ActiveCar.AddCategory(new Category("Winter", Category.CategoryTypes.CheckList, 0, false));
                 main.Refresh();
                 object overview = UI.Field<object>(UI.Field<object>(main, "checklist_TAB"), "tp_Overview");
                 ComboBox categories = UI.Field<ComboBox>(overview, "COB_cat");
+                Func<string[]> listed = () => UI.Field<ListView>(overview, "LV").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                 categories.SelectedIndex = 1;
-                Assert.Empty(UI.Field<ListView>(overview, "LV").Items);
+                Assert.Empty(listed());
                 categories.SelectedIndex = 0;
-                Assert.Equal("Tyres", UI.Field<ListView>(overview, "LV").Items.Cast<ListViewItem>().Single().Text);
+                Assert.Equal(new[] { "Tyres" }, listed());
+
+                // The car's own category chosen, then another car: its entries, unfiltered.
+                categories.SelectedIndex = 1;
+                Data.AddCar(new Car("Polo", "", "", 5000, Car.CarTypes.Petrol, Car.OdometerUnits.Kilometer));
+                Data.GetCar(1).AddCheckListItem(new CheckListItem("Oil", "", "", false));
+                Config.ActiveCarID = 1;
+                Assert.Equal(0, categories.SelectedIndex);
+                Assert.Equal(new[] { "Oil" }, listed());
+
+                // No car left: none of their entries stays to be ticked.
+                Data.RemoveCar(1);
+                Data.RemoveCar(0);
+                main.Refresh();
+                Assert.Empty(listed());
             });
         }
     }

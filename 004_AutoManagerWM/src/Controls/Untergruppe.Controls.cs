@@ -47,14 +47,14 @@ namespace AutoManager_WM.Controls
 		}
 
 		/// <summary>
-		/// Enter is added to the text by hand and marked handled, so the key stays inside the
-		/// multiline box instead of reaching the form.
+		/// Enter puts a line break at the caret by hand and is marked handled, so the key stays
+		/// inside the multiline box instead of reaching the form.
 		/// </summary>
 		private void TB_notes_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Enter)
 			{
-				this.TB_notes.Text += (char)e.KeyValue;
+				this.TB_notes.SelectedText = "\r\n";
 				e.Handled = true;
 			}
 		}

@@ -70,8 +70,8 @@ namespace AutoManager_WM.Tabs.Appointments
         {
             base.Refresh();
             
-            // The category list is rebuilt first, so a filter whose index no longer exists falls
-            // back to entry 0 before the appointments are queried.
+            // The category list is rebuilt first, so a filter whose category no longer exists
+            // falls back to entry 0 before the appointments are queried.
             RefreshCategories();
 
             // Set mode label
@@ -373,10 +373,8 @@ namespace AutoManager_WM.Tabs.Appointments
         private void RefreshCategories()
         {
             // Clearing the items and setting SelectedIndex both raise SelectedIndexChanged. The
-            // handler calls Refresh, which calls this method again. The flag stops that loop and
-            // keeps myCategory unchanged while the list is rebuilt.
+            // handler calls Refresh, which calls this method again. The flag stops that loop.
             refreshingCat = true;
-            int oldIndex = COB_cat.SelectedIndex;
             COB_cat.Items.Clear();
             // Entry 0 is always the "no filter" placeholder string. Every other entry is a
             // Category, which the selection handler relies on when it casts.
@@ -391,12 +389,14 @@ namespace AutoManager_WM.Tabs.Appointments
                         Category.CategoryTypes.Appointments)
                         COB_cat.Items.Add(Config.ActiveCar.GetCategory(i));
             }
-            // The old position is restored by index, not by item. If the category list changed in
-            // between, the same index can point at a different category than before.
-            if (oldIndex >= 0 && oldIndex < COB_cat.Items.Count)
-                COB_cat.SelectedIndex = oldIndex;
-            else
-                COB_cat.SelectedIndex = 0;
+            // The filter's category is chosen again by its name, as another car lists other
+            // categories at other places; where it is gone, the filter ends.
+            COB_cat.SelectedIndex = 0;
+            for (int i = 1; i < COB_cat.Items.Count && COB_cat.SelectedIndex == 0; i++)
+                if (((Category)COB_cat.Items[i]).Name == myCategory)
+                    COB_cat.SelectedIndex = i;
+            if (COB_cat.SelectedIndex == 0)
+                myCategory = null;
             refreshingCat = false;
         }
 

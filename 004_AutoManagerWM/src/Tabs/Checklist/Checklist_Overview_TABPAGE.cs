@@ -97,6 +97,11 @@ namespace AutoManager_WM.Tabs.Checklist
 				LV.EndUpdate();
 				isFormatting = false;
 			}
+			else
+			{
+				// No car, no entries: none of another car's stays to be ticked.
+				LV.Items.Clear();
+			}
 
             base.Refresh();
 		}
@@ -206,10 +211,6 @@ namespace AutoManager_WM.Tabs.Checklist
 		{
 			refreshingCat = true;
 
-			// The previous position is reused by index, not by item, so if categories are added or
-			// removed a different category may end up selected.
-			int lastIndex = COB_cat.SelectedIndex;
-
 			COB_cat.Items.Clear();
 			// Index 0 is always the "no filter" entry; COB_cat_SelectedIndexChanged relies on
 			// this.
@@ -233,12 +234,14 @@ namespace AutoManager_WM.Tabs.Checklist
 				}
 			}
 
-			// Falls back to "no filter" when nothing was selected or the old index no longer
-			// exists.
-			if(lastIndex >= 0 && lastIndex < COB_cat.Items.Count)
-				COB_cat.SelectedIndex = lastIndex;
-			else
-				COB_cat.SelectedIndex = 0;
+			// The filter's category is chosen again by its name, as another car lists other
+			// categories at other places; where it is gone, it falls back to "no filter".
+			COB_cat.SelectedIndex = 0;
+			for(int i = 1; i < COB_cat.Items.Count && COB_cat.SelectedIndex == 0; i++)
+				if(((Category)COB_cat.Items[i]).Name == myCategory)
+					COB_cat.SelectedIndex = i;
+			if(COB_cat.SelectedIndex == 0)
+				myCategory = "";
 
 			refreshingCat = false;
 		}

@@ -266,7 +266,6 @@ namespace AutoManager_WM.Tabs.Expenses {
             // rebuilt. Without it, clearing and refilling the items would re-enter Refresh from
             // inside Refresh.
             this.refreshingCat = true;
-            int oldIndex = COB_cat.SelectedIndex;
             // Fill the list
             this.COB_cat.Items.Clear();
             // Index 0 is always the "no filter" entry. The handler maps index 0 to a null category
@@ -283,11 +282,12 @@ namespace AutoManager_WM.Tabs.Expenses {
                     }
             }
 
-            // Keep the old position if it still exists. Otherwise fall back to no filter. The
-            // position is kept by index, not by item, so a changed category list can leave a
-            // different category selected.
-            if (oldIndex >= 0 && oldIndex < COB_cat.Items.Count) COB_cat.SelectedIndex = oldIndex;
-            else COB_cat.SelectedIndex = 0;
+            // Keep the filter's category, chosen again by its name, as another car lists other
+            // categories at other places. Where it is gone, fall back to no filter.
+            COB_cat.SelectedIndex = 0;
+            for (int i = 1; i < COB_cat.Items.Count && COB_cat.SelectedIndex == 0; i++)
+                if (((Category)COB_cat.Items[i]).Name == myCategory) COB_cat.SelectedIndex = i;
+            if (COB_cat.SelectedIndex == 0) myCategory = null;
             this.refreshingCat = false;
         }
 

@@ -82,7 +82,7 @@ namespace AutoManager_WM.Tabs.Fillups
         /// This rebuilds the grid from the active car's fill-ups, newest first. It makes up to 10
         /// attempts, and any exception is followed by a 2-second sleep before the next one. A
         /// successful pass clears refilling, which ends the loop. If all 10 attempts fail,
-        /// refilling stays true and later Refresh calls never rebuild again.
+        /// refilling is cleared too, so a later Refresh tries again.
         /// </summary>
         void RefillList()
         {
@@ -187,6 +187,7 @@ namespace AutoManager_WM.Tabs.Fillups
                     }
                     catch (Exception) { Thread.Sleep(2000); }
                 }
+                refilling = false;
             }
         }
         

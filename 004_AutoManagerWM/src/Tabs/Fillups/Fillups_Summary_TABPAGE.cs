@@ -34,7 +34,7 @@ namespace AutoManager_WM.Tabs.Fillups
 
         /// <summary>
         /// Runs on the UI thread only, reached via UpdateRunner's BeginInvoke. The refilling flag keeps a second queued update from overlapping; it is
-        /// cleared only after a pass completes without an exception.
+        /// cleared once a pass completes without an exception, or the passes run out.
         /// </summary>
         private void UpdateMe()
         {
@@ -43,7 +43,7 @@ namespace AutoManager_WM.Tabs.Fillups
                 refilling = true;
                 // Retries up to 10 passes while a pass keeps throwing, sleeping 2 seconds after
                 // each failure, so the UI thread can block for up to about 20 seconds. After 10
-                // failures refilling stays true and later Refresh calls queue no further updates.
+                // failures refilling is cleared, so a later Refresh queues an update again.
                 for (int i=0; refilling && i<10; i++)
                     try
                     {
@@ -90,9 +90,9 @@ namespace AutoManager_WM.Tabs.Fillups
                         }
                         else
                         {
-                            // LBL_uncalculable's visibility is not changed here, so it shows this
-                            // text only if an earlier pass left it visible.
+                            // Shown over the labels, so no other car's figures stay in sight.
                             LBL_uncalculable.Text = AutoManager_core.Config.Language.Translate("No vehicle available.");
+                            LBL_uncalculable.Visible = true;
                         }
                         refilling = false;
                     }
@@ -100,6 +100,7 @@ namespace AutoManager_WM.Tabs.Fillups
                     {
                         Thread.Sleep(2000);
                     }
+                refilling = false;
             }
         }
 

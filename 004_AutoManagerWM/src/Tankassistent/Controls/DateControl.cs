@@ -35,6 +35,10 @@ namespace AutoManager_WM.Tankassistent.Controls
         /// </summary>
         private string header = "";
         /// <summary>
+        /// The header SetHeader gave, shown while the date is incomplete.
+        /// </summary>
+        private string setheader = null;
+        /// <summary>
         /// Neuer Wert wurde eingegeben? [true = OK, false = kein Wert/Abbruch, 
         /// Voreinstellung]
         /// </summary>
@@ -262,7 +266,7 @@ namespace AutoManager_WM.Tankassistent.Controls
             }
             else
             {
-                header = Config.Language.Translate("Set date");
+                header = setheader != null ? setheader : Config.Language.Translate("Set date");
                 // Fills the untyped part with the pattern, e.g. "2008-0" is shown as "2008-0M-DD".
                 // Save stays disabled until the date is complete.
                 string mystamp = "YYYY-MM-DD";
@@ -349,8 +353,8 @@ namespace AutoManager_WM.Tankassistent.Controls
                 }
             }
             // Enter and Escape act like the Save and Cancel buttons, but no button is passed as
-            // the sender.
-            if (KeyCode == Keys.Enter) BTN_save_Click(null, EventArgs.Empty);
+            // the sender. Enter saves only while Save is enabled, so an incomplete date stays.
+            if (KeyCode == Keys.Enter && BTN_save.Enabled) BTN_save_Click(null, EventArgs.Empty);
             if (KeyCode == Keys.Escape) 
                 BTN_cancel_Click(null, EventArgs.Empty);
             if (KeyCode == Keys.Back)
@@ -370,6 +374,7 @@ namespace AutoManager_WM.Tankassistent.Controls
         public void SetHeader(string newheader)
         {
             header = newheader;
+            setheader = newheader;
             Refresh();
         }
 
