@@ -99,6 +99,8 @@ namespace AutoManager_WM
             }
 
             CHB_autobackup.Checked = Config.AutoBackupEnabled;
+            // Set here too, as an unchanged box raises no event.
+            GRB_autobackup.Enabled = CHB_autobackup.Checked;
             TB_autobackup_fn.Text = Config.AutoBackupFilename;
         }
 

@@ -133,8 +133,8 @@ namespace AutoManager_WM.Controls
 		{
 			// The right and bottom edges are pulled in by one pixel so the one-pixel border stays
 			// inside the client area.
-			e.Graphics.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
-			e.Graphics.DrawRectangle(new Pen(ForeColor), new Rectangle(0, 0, ClientRectangle.Width - 1, ClientRectangle.Height - 1));
+			using (SolidBrush brush = new SolidBrush(BackColor)) e.Graphics.FillRectangle(brush, ClientRectangle);
+			using (Pen pen = new Pen(ForeColor)) e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, ClientRectangle.Width - 1, ClientRectangle.Height - 1));
 		}
 
 		public string Header

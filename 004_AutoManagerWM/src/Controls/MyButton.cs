@@ -136,7 +136,7 @@ namespace AutoManager_WM.Controls
 			Image buffer = new Bitmap(Width, Height);
 			Graphics g = Graphics.FromImage(buffer);
 
-			g.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+			using (SolidBrush brush = new SolidBrush(BackColor)) g.FillRectangle(brush, ClientRectangle);
 
 			// Paint the background
 			if (Enabled)
@@ -173,7 +173,7 @@ namespace AutoManager_WM.Controls
 			SizeF textsize = g.MeasureString(text, textFont);
 			// The text sits in the bottom-right corner. For a 376x116 control, 60x14 text and 4 px
 			// padding, it is drawn at (312, 98).
-			g.DrawString(text, textFont, new SolidBrush(ForeColor), Width - textsize.Width - textpadding, Height - textsize.Height - textpadding);
+			using (SolidBrush brush = new SolidBrush(ForeColor)) g.DrawString(text, textFont, brush, Width - textsize.Width - textpadding, Height - textsize.Height - textpadding);
 			textFont.Dispose();
 
 			// Paint the icon (if any)

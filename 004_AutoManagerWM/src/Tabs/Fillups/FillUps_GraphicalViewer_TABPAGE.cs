@@ -203,7 +203,7 @@ namespace AutoManager_WM.Tabs.Fillups
             if (myImage != null)
                 e.Graphics.DrawImage(this.myImage, 0, 0);
             else // Just make it one color
-                e.Graphics.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(brush, this.ClientRectangle);
 
         }
 
@@ -231,7 +231,8 @@ namespace AutoManager_WM.Tabs.Fillups
 
             repainting = true;
             // Up to ten tries. A successful pass clears repainting and ends the loop; an exception
-            // leaves it set and waits two seconds before the next try.
+            // leaves it set and waits two seconds before the next try. After the last try it is
+            // cleared, so a later call renders again.
             for (int attempt = 0; attempt < 10 && this.repainting; attempt++)
             {
                 try
@@ -593,6 +594,7 @@ namespace AutoManager_WM.Tabs.Fillups
                 }
 
             }
+            repainting = false;
         }
 
         private string ToShortMonth(int month)

@@ -39,8 +39,7 @@ namespace AutoManager_WM.Tabs.Fillups
         {
             base.Refresh();
 
-            // Without an active car only the month and year labels are cleared; the two cost
-            // labels keep whatever text they held before.
+            // Without an active car all four labels are cleared.
             if (AutoManager_core.Config.ActiveCar != null)
             {
                 this.LBL_month.Text = AutoManager_core.Config.Language.Translate("Monthly milage") + ": "
@@ -71,6 +70,8 @@ namespace AutoManager_WM.Tabs.Fillups
             {
                 this.LBL_month.Text = "";
                 this.LBL_year.Text = "";
+                this.LBL_avgcostsperfillunit.Text = "";
+                this.LBL_averagecostsperrouteunit.Text = "";
             }
 
         }

@@ -180,11 +180,14 @@ namespace AutoManager_WM.Tankassistent.Controls
             // starts at x=116 or x=33.
             e.Graphics.DrawImage(Media.GetImage("TA_BG_money"), 0, 0);
             Font myfont = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold);
+            SolidBrush mybrush = new SolidBrush(Color.FromArgb(0, 25, 25));
             SizeF mysize = e.Graphics.MeasureString(this.header, myfont);
             if (Media.IsVGA)
-                e.Graphics.DrawString(this.header, myfont, new SolidBrush(Color.FromArgb(0, 25, 25)), (int)(166 - mysize.Width / 2), 44);
+                e.Graphics.DrawString(this.header, myfont, mybrush, (int)(166 - mysize.Width / 2), 44);
             else
-                e.Graphics.DrawString(this.header, myfont, new SolidBrush(Color.FromArgb(0, 25, 25)), (int)(83 - mysize.Width / 2), 22);
+                e.Graphics.DrawString(this.header, myfont, mybrush, (int)(83 - mysize.Width / 2), 22);
+            mybrush.Dispose();
+            myfont.Dispose();
         }
 
         /// <summary>
@@ -290,10 +293,11 @@ namespace AutoManager_WM.Tankassistent.Controls
 			}
 			// Besides the separator and decimal keys, two combined key values are matched by their
 			// enum string form; the exact comparison means a plain Back press does not match here.
-			// The appended character is the one Core reports for floating point.
+			// The appended character is the one Core reports for floating point, once at most.
 			if ((KeyCode == Keys.Separator || KeyCode == Keys.Decimal || 
 				KeyCode.ToString().CompareTo("Back, Menu, LMenu")==0 || 
-				KeyCode.ToString().CompareTo("Back, ShiftKey, LMenu")==0))
+				KeyCode.ToString().CompareTo("Back, ShiftKey, LMenu")==0)
+				&& this.myvalue.IndexOf(AutoManager_core.Core.GetFloatPointCharacter()) < 0)
 			{
 				this.myvalue += AutoManager_core.Core.GetFloatPointCharacter();
 				this.Refresh();

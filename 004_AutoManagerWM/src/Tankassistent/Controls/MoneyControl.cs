@@ -46,20 +46,23 @@ namespace AutoManager_WM.Tankassistent.Controls
 		#region Own Events and Properties
 
 		/// <summary>
-		/// A new Font and brush are created on each paint and never disposed.
+		/// A new Font and brush are created on each paint and disposed after it.
 		/// </summary>
 		protected override void OnPaintBackground (System.Windows.Forms.PaintEventArgs e)
 		{
 			e.Graphics.DrawImage(Media.GetImage("TA_BG_money"), 0, 0);
 
 			Font f = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold);
+			SolidBrush b = new SolidBrush(Color.FromArgb(0, 25, 25));
 			SizeF psize = e.Graphics.MeasureString(header, f);
 			// The header is centred at x 166 on VGA and 83 otherwise, with y 44 or 22; these are
 			// the same position at double and single resolution.
 			if (Media.IsVGA)
-				e.Graphics.DrawString(header, f, new SolidBrush(Color.FromArgb(0, 25, 25)), (int)(166 - psize.Width / 2), 44);
+				e.Graphics.DrawString(header, f, b, (int)(166 - psize.Width / 2), 44);
 			else
-				e.Graphics.DrawString(header, f, new SolidBrush(Color.FromArgb(0, 25, 25)), (int)(83 - psize.Width / 2), 22);
+				e.Graphics.DrawString(header, f, b, (int)(83 - psize.Width / 2), 22);
+			b.Dispose();
+			f.Dispose();
 		}
 
 		/// <summary>
@@ -164,8 +167,9 @@ namespace AutoManager_WM.Tankassistent.Controls
 
 
 			// Besides the separator and decimal keys, two key combinations are matched by their
-			// ToString text. No check stops a second separator from being appended.
-			if (KeyCode == Keys.Separator || KeyCode == Keys.Decimal || KeyCode.ToString().CompareTo("Back, Menu, LMenu") == 0 || KeyCode.ToString().CompareTo("Back, ShiftKey, LMenu") == 0)
+			// ToString text. A value holds one separator at most; a second is not appended.
+			if ((KeyCode == Keys.Separator || KeyCode == Keys.Decimal || KeyCode.ToString().CompareTo("Back, Menu, LMenu") == 0 || KeyCode.ToString().CompareTo("Back, ShiftKey, LMenu") == 0)
+				&& myvalue.IndexOf(Core.GetFloatPointCharacter()) < 0)
 			{
 				myvalue += Core.GetFloatPointCharacter();
 				Refresh();

@@ -48,12 +48,15 @@ namespace AutoManager_WM.Tankassistent.Controls
             e.Graphics.DrawImage(Media.GetImage("TA_BG_odometer"), 0, 0);
 
             Font drawFont = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold);
+            SolidBrush drawBrush = new SolidBrush(Color.FromArgb(0, 25, 25));
             System.Drawing.SizeF size = e.Graphics.MeasureString(header, drawFont);
             // The header is centred on the full screen width, which is 480 on VGA and 240
             // otherwise. The vertical offset doubles at the higher resolution as well.
             if (Media.IsVGA == true)
-                e.Graphics.DrawString(header, drawFont, new SolidBrush(Color.FromArgb(0, 25, 25)), (int)(480 / 2 - size.Width / 2), 44);
-            else e.Graphics.DrawString(header, drawFont, new SolidBrush(Color.FromArgb(0, 25, 25)), (int)(240 / 2 - size.Width / 2), 22);
+                e.Graphics.DrawString(header, drawFont, drawBrush, (int)(480 / 2 - size.Width / 2), 44);
+            else e.Graphics.DrawString(header, drawFont, drawBrush, (int)(240 / 2 - size.Width / 2), 22);
+            drawBrush.Dispose();
+            drawFont.Dispose();
         }
 
         public override void Refresh()
@@ -187,6 +190,8 @@ namespace AutoManager_WM.Tankassistent.Controls
         {
             header = newheader;
             this.Refresh();
+            // The background with the header is drawn anew.
+            this.Invalidate();
         }
 
         public void Clear()

@@ -425,9 +425,9 @@ namespace AutoManager_WM.Tabs.Fillups
             }
             else
             {
-                // Only the text changes here; visibility and the value labels are left as they
-                // were.
+                // The message is shown over the value labels, which are left as they were.
                 LBL_uncalculable.Text = "No vehicle available.";
+                LBL_uncalculable.Visible = true;
             }
             // Base refresh comes last so the new label texts are repainted.
             base.Refresh();
