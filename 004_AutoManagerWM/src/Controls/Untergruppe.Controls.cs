@@ -59,6 +59,15 @@ namespace AutoManager_WM.Controls
 			}
 		}
 
+		/// <summary>
+		/// The Enter key's char is marked handled too, where a box breaks the line on it itself.
+		/// </summary>
+		private void TB_notes_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == '\r')
+				e.Handled = true;
+		}
+
 		#region Vom Windows-Komponenten-Designer generierter Code
 
 		/// <summary>
@@ -130,6 +139,7 @@ namespace AutoManager_WM.Controls
 			this.TB_notes.Size = new System.Drawing.Size(140, 140);
 			this.TB_notes.TabIndex = 7;
 			this.TB_notes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TB_notes_KeyDown);
+			this.TB_notes.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TB_notes_KeyPress);
 			// 
 			// Notes_CTRL
 			// 
