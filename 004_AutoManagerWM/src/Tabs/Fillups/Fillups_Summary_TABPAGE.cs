@@ -90,7 +90,8 @@ namespace AutoManager_WM.Tabs.Fillups
                         }
                         else
                         {
-                            // Shown over the labels, so no other car's figures stay in sight.
+                            // Shown over the consumption figures; the labels above it keep
+                            // their text.
                             LBL_uncalculable.Text = AutoManager_core.Config.Language.Translate("No vehicle available.");
                             LBL_uncalculable.Visible = true;
                         }

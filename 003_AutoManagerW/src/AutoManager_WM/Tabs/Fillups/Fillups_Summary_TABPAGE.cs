@@ -425,7 +425,8 @@ namespace AutoManager_WM.Tabs.Fillups
             }
             else
             {
-                // The message is shown over the value labels, which are left as they were.
+                // The message is shown over the consumption figures; the value labels are left
+                // as they were.
                 LBL_uncalculable.Text = "No vehicle available.";
                 LBL_uncalculable.Visible = true;
             }
