@@ -63,9 +63,9 @@ namespace AutoManager_core
         public Car(string name, string description, string sign, double odometer, CarTypes cartype, OdometerUnits odotype)
         {
             this.odometer = odometer;
-            this.sign = sign.Trim().ToString();
-            this.name = name.Trim().ToString();
-            this.description = description.Trim().ToString();
+            this.sign = sign.Trim();
+            this.name = name.Trim();
+            this.description = description.Trim();
             this.cartype = cartype;
             this.odotype = odotype;
             fillups = new List<FillUp>();
@@ -78,9 +78,9 @@ namespace AutoManager_core
         public Car(string name, string description, string sign, double odometer, CarTypes cartype, OdometerUnits odotype, bool useglobalfilter)
         {
             this.odometer = odometer;
-            this.sign = sign.Trim().ToString();
-            this.name = name.Trim().ToString();
-            this.description = description.Trim().ToString();
+            this.sign = sign.Trim();
+            this.name = name.Trim();
+            this.description = description.Trim();
             this.cartype = cartype;
             this.odotype = odotype;
             this.useglobalfilter = useglobalfilter;
@@ -111,6 +111,11 @@ namespace AutoManager_core
             }
         }
 
+        /// <summary>
+        /// Writes the logbook as a semicolon-separated file in the system default encoding.
+        /// Returns false on any exception, after closing the file and restoring the cursor. The
+        /// unfiltered flag is not read: all entries are always written.
+        /// </summary>
         public bool ExportLogbook(string tofn, bool unfiltered)
         {
             StreamWriter sw = null;
@@ -413,11 +418,11 @@ namespace AutoManager_core
         {
             for (int i = 0; i < checklistitems.Count; i++)
             {
-                CheckListItem fup = (CheckListItem)checklistitems[i];
-                if (fup.Category.CompareTo(oldname) == 0)
+                CheckListItem item = checklistitems[i];
+                if (item.Category.CompareTo(oldname) == 0)
                 {
-                    fup.Category = newname.Trim();
-                    ReplaceCheckListItem(i, fup);
+                    item.Category = newname.Trim();
+                    ReplaceCheckListItem(i, item);
                 }
             }
         }
@@ -437,9 +442,9 @@ namespace AutoManager_core
             }
 
             CheckListItem[] result = new CheckListItem[gets.Count];
-            for (int xxx = 0; xxx <gets.Count; xxx++)
+            for (int i = 0; i <gets.Count; i++)
             {
-                result[xxx] = (CheckListItem)gets[xxx];
+                result[i] = gets[i];
             }
 
             return result;
@@ -525,14 +530,14 @@ namespace AutoManager_core
             // find valid id
             for (int i = 0; i < fillups.Count; i++)
             {
-                if (((FillUp)fillups[i]).DateTime.Date > fillup.DateTime.Date)
+                if (fillups[i].DateTime.Date > fillup.DateTime.Date)
                 {
                     fupID = i;
                     break;
                 }else{
-                    if (((FillUp)fillups[i]).DateTime.Date == fillup.DateTime.Date)
+                    if (fillups[i].DateTime.Date == fillup.DateTime.Date)
                     {
-                        if (((FillUp)fillups[i]).Odometer > fillup.Odometer)
+                        if (fillups[i].Odometer > fillup.Odometer)
                         {
                             fupID = i;
                             break;
@@ -584,22 +589,22 @@ namespace AutoManager_core
             double sum = 0;
             FillUp fupTemp;
             int last_full_refill = -1;
-            if (((FillUp)fillups[0]).FullRefill)
+            if (fillups[0].FullRefill)
             {
                 last_full_refill = 0;
             }
 
             for (int i = 0; i < fillups.Count; i++)
             {
-                fupTemp = (FillUp)fillups[i];
+                fupTemp = fillups[i];
                 if (fupTemp.FullRefill)
                 {
                     // full refill
                     // calculate consumption
                     if (last_full_refill >= 0)
                     {
-                        fupTemp.Length = fupTemp.Odometer - ((FillUp)fillups[last_full_refill]).Odometer;
-                        fupTemp.FillSum = sum + ((FillUp)fillups[i]).ToLitre().Value;
+                        fupTemp.Length = fupTemp.Odometer - fillups[last_full_refill].Odometer;
+                        fupTemp.FillSum = sum + fillups[i].ToLitre().Value;
                         sum = 0;
                         last_full_refill = i;
                     }
@@ -614,7 +619,7 @@ namespace AutoManager_core
                 else
                 {
                     // no full refill
-                    sum += ((FillUp)fillups[i]).ToLitre().Value;
+                    sum += fillups[i].ToLitre().Value;
                 }
             }
 
@@ -626,9 +631,9 @@ namespace AutoManager_core
             {
                 int pos = fillups.Count - 1;
                 double gesammtfahrzeug = 0;
-                while ((pos >= 0) && ((FillUp)fillups[pos]).DateTime.Year == DateTime.Today.Year)
+                while ((pos >= 0) && fillups[pos].DateTime.Year == DateTime.Today.Year)
                 {
-                    gesammtfahrzeug += ((FillUp)fillups[pos]).Length;
+                    gesammtfahrzeug += fillups[pos].Length;
                     pos--;
                 }
                 // After the loop, pos points one before the earliest fillup of this year, so it is
@@ -637,9 +642,9 @@ namespace AutoManager_core
 
                 if (gesammtfahrzeug > 0)
                 {
-                    TimeSpan ts1 = ((FillUp)fillups[fillups.Count - 1]).DateTime - ((FillUp)fillups[pos]).DateTime;
+                    TimeSpan ts1 = fillups[fillups.Count - 1].DateTime - fillups[pos].DateTime;
                     DateTime lastdateinyear = new DateTime(DateTime.Today.Year, 12, 31);
-                    TimeSpan ts2 = lastdateinyear - ((FillUp)fillups[fillups.Count - 1]).DateTime;
+                    TimeSpan ts2 = lastdateinyear - fillups[fillups.Count - 1].DateTime;
                     // Extrapolates the driven distance over the rest of the year at the same daily
                     // rate. For example, 3000 km over a 60-day span, with 90 days left
                     // (inclusive), gives 3000*90/60 = 4500. That yields a yearly estimate of 7500.
@@ -647,8 +652,8 @@ namespace AutoManager_core
                     // Divides by the number of calendar months touched, counted inclusively. For
                     // example, August to October counts as 3 months, so 3000 km gives 1000 per
                     // month.
-                    monthlymilage = gesammtfahrzeug / (((FillUp)fillups[fillups.Count - 1]).DateTime.Month 
-                        - ((FillUp)fillups[pos]).DateTime.Month + 1);
+                    monthlymilage = gesammtfahrzeug / (fillups[fillups.Count - 1].DateTime.Month 
+                        - fillups[pos].DateTime.Month + 1);
                     // When all of this year's fillups share one day there is no daily rate, so the
                     // monthly figure times 12 is used instead.
                     if (ts1.Days == 0)
@@ -705,7 +710,7 @@ namespace AutoManager_core
 
             if (fillups.Count > 0 && id >= 0 && id < fillups.Count)
             {
-                return (FillUp)fillups[id];
+                return fillups[id];
             }
             return null;
         }
@@ -714,7 +719,7 @@ namespace AutoManager_core
         {
             if (fillups.Count > 0 && id >= 0 && id < fillups.Count)
             {
-                return (FillUp)fillups[id];
+                return fillups[id];
             }
             return null;
         }
@@ -903,7 +908,7 @@ namespace AutoManager_core
                     return -1;
                 }
 
-                FillUp fillup = (FillUp)fillups[id];
+                FillUp fillup = fillups[id];
 
                 if (fillup.Length <= 0)
                 {
@@ -1141,7 +1146,7 @@ namespace AutoManager_core
                 {
                     if (costs[i].IsDateCost && cost.IsDateCost)
                     {
-                        if (((Cost)costs[i]).DateTime.Date > cost.DateTime.Date)
+                        if (costs[i].DateTime.Date > cost.DateTime.Date)
                         {
                             cost.ID = i;
                             break;
@@ -1149,7 +1154,7 @@ namespace AutoManager_core
                     }else{
                         if( costs[i].IsOdometerCost && cost.IsOdometerCost)
                         {
-                            if( ((Cost)costs[i]).Odometer > cost.Odometer)
+                            if( costs[i].Odometer > cost.Odometer)
                             {
                                 cost.ID = i;
                                 break;
@@ -1192,10 +1197,6 @@ namespace AutoManager_core
                                 {
                                     break;
                                 }
-                                // Writes the logbook as a semicolon-separated file in the system
-                                // default encoding. Returns false on any exception, after closing
-                                // the file and restoring the cursor. The unfiltered flag is not
-                                // read: all entries are always written.
                                 clonie.Odometer = vl; 
                                 // Skippers mark occurrences the user deleted individually, and
                                 // these are left out on every regeneration.
@@ -1323,15 +1324,15 @@ namespace AutoManager_core
             List<Cost> tmpCosts = new List<Cost>();
             for (int i = 0; i < costs.Count; i++)
             {
-                if (((Cost)costs[i]).MasterID == -1)
+                if (costs[i].MasterID == -1)
                 {
-                    tmpCosts.Add((Cost)costs[i]);
+                    tmpCosts.Add(costs[i]);
                 }
             }
             costs = new List<Cost>();
             for (int i = 0; i < tmpCosts.Count; i++)
             {
-                AddCost((Cost)tmpCosts[i]);
+                AddCost(tmpCosts[i]);
             }
         }
 
@@ -1355,7 +1356,7 @@ namespace AutoManager_core
         {
             if (costs.Count > 0 && id >= 0 && id < costs.Count)
             {
-                return (Cost)costs[id];
+                return costs[id];
             }
             return null;
         }
@@ -1549,7 +1550,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1585,7 +1586,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1610,7 +1611,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1640,7 +1641,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1669,7 +1670,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1702,7 +1703,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1728,7 +1729,7 @@ namespace AutoManager_core
             Cost[] result = new Cost[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Cost)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -1742,11 +1743,11 @@ namespace AutoManager_core
         {
             for (int i = 0; i < costs.Count; i++)
             {
-                Cost fup = (Cost)costs[i];
-                if (fup.Category.CompareTo(oldname) == 0)
+                Cost cost = costs[i];
+                if (cost.Category.CompareTo(oldname) == 0)
                 {
-                    fup.Category = newname.Trim();
-                    ReplaceCost(fup, i);
+                    cost.Category = newname.Trim();
+                    ReplaceCost(cost, i);
                 }
             }
         }
@@ -1849,9 +1850,9 @@ namespace AutoManager_core
             int result = -1;
             for (int i = 0; i < appointments.Count; i++)
             {
-                if (((Appointment)appointments[i]).IsDateAppointment)
+                if (appointments[i].IsDateAppointment)
                 {
-                    if (((Appointment)appointments[i]).DateTime.Date >= FilterThreshold_Minimum.Date)
+                    if (appointments[i].DateTime.Date >= FilterThreshold_Minimum.Date)
                     {
                         result = i;
                         break;
@@ -1877,9 +1878,9 @@ namespace AutoManager_core
             int result = -1;
             for (int i = appointments.Count - 1; i >= 0; i--)
             {
-                if (((Appointment)appointments[i]).IsDateAppointment)
+                if (appointments[i].IsDateAppointment)
                 {
-                    if (((Appointment)appointments[i]).DateTime.Date <= FilterThreshold_Maximum.Date)
+                    if (appointments[i].DateTime.Date <= FilterThreshold_Maximum.Date)
                     {
                         result = i;
                         break;
@@ -1917,17 +1918,17 @@ namespace AutoManager_core
             {
                 for (int i = 0; i < appointments.Count; i++)
                 {
-                    if (((Appointment)appointments[i]).IsDateAppointment && appo.IsDateAppointment)
+                    if (appointments[i].IsDateAppointment && appo.IsDateAppointment)
                     {
-                        if (((Appointment)appointments[i]).DateTime.Date > appo.DateTime.Date)
+                        if (appointments[i].DateTime.Date > appo.DateTime.Date)
                         {
                             appo.ID = i;
                             break;
                         }
                     }else
-                        if (((Appointment)appointments[i]).IsOdometerAppointment && appo.IsOdometerAppointment)
+                        if (appointments[i].IsOdometerAppointment && appo.IsOdometerAppointment)
                         {
-                            if (((Appointment)appointments[i]).Odometer > appo.Odometer)
+                            if (appointments[i].Odometer > appo.Odometer)
                             {
                                 appo.ID = i;
                                 break;
@@ -2077,18 +2078,18 @@ namespace AutoManager_core
         /// </summary>
         public void Appointment_RecalculateMasters()
         {
-            List<Appointment> tmpCosts = new List<Appointment>();
+            List<Appointment> tmpAppointments = new List<Appointment>();
             for (int i = 0; i < appointments.Count; i++)
             {
-                if (((Appointment)appointments[i]).MasterID == -1)
+                if (appointments[i].MasterID == -1)
                 {
-                    tmpCosts.Add((Appointment)appointments[i]);
+                    tmpAppointments.Add(appointments[i]);
                 }
             }
             appointments = new List<Appointment>();
-            for (int i = 0; i < tmpCosts.Count; i++)
+            for (int i = 0; i < tmpAppointments.Count; i++)
             {
-                AddAppointment((Appointment)tmpCosts[i]);
+                AddAppointment(tmpAppointments[i]);
             }
         }
 
@@ -2126,11 +2127,11 @@ namespace AutoManager_core
         {
             for (int i = 0; i < appointments.Count; i++)
             {
-                Appointment fup = (Appointment)appointments[i];
-                if (fup.Category.CompareTo(oldname) == 0)
+                Appointment appo = appointments[i];
+                if (appo.Category.CompareTo(oldname) == 0)
                 {
-                    fup.Category = newname.Trim();
-                    ReplaceAppointment(fup, i, true);
+                    appo.Category = newname.Trim();
+                    ReplaceAppointment(appo, i, true);
                 }
             }
         }
@@ -2149,7 +2150,7 @@ namespace AutoManager_core
 
             if (appointments.Count > 0 && id >= 0 && id < appointments.Count)
             {
-                return (Appointment)appointments[id];
+                return appointments[id];
             }
             return null;
         }
@@ -2158,8 +2159,8 @@ namespace AutoManager_core
         /// replace a appo with a new one
         /// </summary>
         /// <param name="id">the gui id of the old one</param>
-        /// <param name="newcost">the new appo</param>
-        public void ReplaceAppointment(Appointment newcost, int id, bool unfiltered)
+        /// <param name="newappo">the new appo</param>
+        public void ReplaceAppointment(Appointment newappo, int id, bool unfiltered)
         {
             if (!unfiltered)
             {
@@ -2168,19 +2169,19 @@ namespace AutoManager_core
 
             if (appointments.Count > 0 && id >= 0 && id < appointments.Count)
             {
-                Appointment cos = GetAppointment(id,true);
-                if (cos.MasterID < 0)
+                Appointment oldappo = GetAppointment(id,true);
+                if (oldappo.MasterID < 0)
                 {
                     appointments.RemoveAt(id);
                     Appointment_RecalculateMasters();
-                    AddAppointment(newcost);
+                    AddAppointment(newappo);
                 }
                 else
                 {
                     DeleteAppointment(id, true,false);
-                    newcost.MasterID = -1;
-                    newcost.SetRepetition(new Repetition());
-                    AddAppointment(newcost);
+                    newappo.MasterID = -1;
+                    newappo.SetRepetition(new Repetition());
+                    AddAppointment(newappo);
                 }
 
             }
@@ -2210,17 +2211,17 @@ namespace AutoManager_core
                 }
                 else
                 {
-                    Appointment mastercost = GetAppointment(deleteapp.MasterID,true);
-                    if (mastercost.IsDateAppointment)
+                    Appointment masterappo = GetAppointment(deleteapp.MasterID,true);
+                    if (masterappo.IsDateAppointment)
                     {
-                        mastercost.AddRepetitionSkipper(deleteapp.DateTime);
+                        masterappo.AddRepetitionSkipper(deleteapp.DateTime);
                     }
-                    if (mastercost.IsOdometerAppointment)
+                    if (masterappo.IsOdometerAppointment)
                     {
-                        mastercost.AddRepetitionSkipper(deleteapp.Odometer);
+                        masterappo.AddRepetitionSkipper(deleteapp.Odometer);
                     }
                     DeleteAppointment(deleteapp.MasterID,true,true);
-                    AddAppointment(mastercost);
+                    AddAppointment(masterappo);
                 }
                 Appointment_RecalculateMasters();
             }
@@ -2236,7 +2237,7 @@ namespace AutoManager_core
 
             for (int i = minID; i <= Appointment_FilteredMaxID(); i++)
             {
-                result[i - minID] = (Appointment)appointments[i];
+                result[i - minID] = appointments[i];
                 result[i - minID].ID = i;
             }
 
@@ -2249,7 +2250,7 @@ namespace AutoManager_core
 
             for (int i = Appointment_FilteredMinID(); i <= Appointment_FilteredMaxID(); i++)
             {
-                Appointment app = (Appointment)appointments[i];
+                Appointment app = appointments[i];
                 app.ID = i;
                 if (app.IsDateAppointment)
                 {
@@ -2260,7 +2261,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -2272,7 +2273,7 @@ namespace AutoManager_core
 
             for (int i = Appointment_FilteredMinID(); i <= Appointment_FilteredMaxID(); i++)
             {
-                Appointment app = (Appointment)appointments[i];
+                Appointment app = appointments[i];
                 app.ID = i;
                 if (app.IsDateAppointment)
                 {
@@ -2293,7 +2294,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -2318,7 +2319,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -2347,7 +2348,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -2370,7 +2371,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
 
             return result;
@@ -2382,7 +2383,7 @@ namespace AutoManager_core
 
             for (int i = Appointment_FilteredMinID(); i <= Appointment_FilteredMaxID(); i++)
             {
-                Appointment app = (Appointment)appointments[i];
+                Appointment app = appointments[i];
                 app.ID = i;
                     if ((app.IsDateAppointment) && (app.Category.CompareTo(categoryFilter) == 0) || ((categoryFilter.Trim().Length == 0) && (app.IsDateAppointment)))
                     {
@@ -2393,7 +2394,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
             return result;
         }
@@ -2415,7 +2416,7 @@ namespace AutoManager_core
             Appointment[] result = new Appointment[gets.Count];
             for (int i = 0; i < gets.Count; i++)
             {
-                result[i] = (Appointment)gets[i];
+                result[i] = gets[i];
             }
             return result;
         }
@@ -2528,7 +2529,7 @@ namespace AutoManager_core
         {
             if (categories.Count > 0 && id >= 0 && id < categories.Count)
             {
-                return (Category)categories[id];
+                return categories[id];
             }
             return null;
         }
@@ -2591,9 +2592,9 @@ namespace AutoManager_core
         {
             for (int i = 0; i < categories.Count; i++)
             {
-                if (((Category)categories[i]).Type == type)
+                if (categories[i].Type == type)
                 {
-                    if (((Category)categories[i]).Name.ToUpper().CompareTo(name.ToUpper()) == 0)
+                    if (categories[i].Name.ToUpper().CompareTo(name.ToUpper()) == 0)
                     {
                         return true;
                     }
@@ -2748,7 +2749,7 @@ namespace AutoManager_core
                 }
                 else
                 {
-                    return ((FillUp)(fillups[fillups.Count - 1])).Odometer;
+                    return fillups[fillups.Count - 1].Odometer;
                 }
             }
         }
@@ -3364,7 +3365,7 @@ namespace AutoManager_core
             CarTypes ct;
             OdometerUnits od;
             bool ugf;
-            Car theends;
+            Car car;
 
             try
             {
@@ -3379,7 +3380,7 @@ namespace AutoManager_core
                     ugf = Core.PrepareBoolFromLoad(cnt[7].Trim('\''));
                     // The constructor takes name, description, sign in that order, while the
                     // stored order is name, sign, description.
-                    theends = new Car(n, d, s, o, ct, od, ugf);
+                    car = new Car(n, d, s, o, ct, od, ugf);
                 }
                 else
                 {
@@ -3391,7 +3392,7 @@ namespace AutoManager_core
                 throw new FormatException();
             }
 
-            return theends;
+            return car;
         }
         #endregion
 

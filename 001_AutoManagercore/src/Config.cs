@@ -293,11 +293,11 @@ namespace AutoManager_core
             {
                 if (cfm != null)
                 {
-                    int num = cfm.Get("activecarid", -1).ValueAsInteger;
+                    int id = cfm.Get("activecarid", -1).ValueAsInteger;
 
-                    if (Data.CarCount > 0 && num >= 0 && num < Data.CarCount)
+                    if (Data.CarCount > 0 && id >= 0 && id < Data.CarCount)
                     {
-                        return num;
+                        return id;
                     }
                 }
                 cfm.Add(new ConfigItem("activecarid", -1));

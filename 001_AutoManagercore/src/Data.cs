@@ -405,40 +405,40 @@ namespace AutoManager_core
         {
             if( Config.IsRegistered )
             {
-                StreamWriter sr = null;
+                StreamWriter sw = null;
                 // The car whose filter is switched off while its rows are written, and its type.
                 Car unfiltered = null;
                 Filter.FilterTypes bisher = Filter.FilterTypes.None;
                 try
                 {
-                    sr = new StreamWriter(filename, false);
+                    sw = new StreamWriter(filename, false);
                     // Write order matters for loading: header, currencies, global filter, global
                     // categories, then each vehicle followed by its own rows.
                     string line = "'DorsaVia AutoManager Database'";
 
-                    sr.WriteLine(line);
+                    sw.WriteLine(line);
 
                     for (int i = 0; i < currencys.Count; i++)
                     {
-                        sr.WriteLine(((Currency)currencys[i]).ToStringDB());
+                        sw.WriteLine(((Currency)currencys[i]).ToStringDB());
                     }
 
                     // Sauber laden für alle nachfolgenden Instanzen:
-                    sr.WriteLine(Config.Filter.ToStringDB());
+                    sw.WriteLine(Config.Filter.ToStringDB());
 
                     for (int i = 0; i < categorys.Count; i++)
                     {
-                        sr.WriteLine(((Category)categorys[i]).ToStringDB());
+                        sw.WriteLine(((Category)categorys[i]).ToStringDB());
                     }
 
                     for (int i = 0; i < cars.Count; i++)
                     {
                         Car ca = (Car)cars[i];
 
-                        sr.WriteLine(ca.ToStringDB());
+                        sw.WriteLine(ca.ToStringDB());
 
                         if (ca.UseGlobalFilter == false)
-                        { sr.WriteLine(ca.Filter.ToStringDB()); }
+                        { sw.WriteLine(ca.Filter.ToStringDB()); }
 
                         // abschalten der Wiederholung beim Laden zur Sicherheit:
                         bisher = ca.Filter.Type;
@@ -446,10 +446,10 @@ namespace AutoManager_core
                         unfiltered = ca;
 
                         for (int j = 0; j < ca.Category_Count; j++)
-                        { sr.WriteLine(ca.GetCategory(j).ToStringDB()); }
+                        { sw.WriteLine(ca.GetCategory(j).ToStringDB()); }
 
                         for (int j = 0; j < ca.FillUp_CountUF; j++)
-                        { sr.WriteLine(ca.GetFillupUnfiltered(j).ToStringDB()); }
+                        { sw.WriteLine(ca.GetFillupUnfiltered(j).ToStringDB()); }
 
                         // kosten
                         for (int j = 0; j < ca.Cost_Count; j++)
@@ -459,18 +459,18 @@ namespace AutoManager_core
                             // not stored in the file.
                             if (ca.GetCost(j).MasterID == -1)
                             {
-                                sr.WriteLine(ca.GetCost(j).ToStringDB());
+                                sw.WriteLine(ca.GetCost(j).ToStringDB());
 
                                 if (ca.GetCost(j).Repetition.Mode != Repetition.RepetitionModes.Once)
                                 {
-                                    sr.WriteLine(ca.GetCost(j).Repetition.ToStringDB());
+                                    sw.WriteLine(ca.GetCost(j).Repetition.ToStringDB());
                                 }
 
                                 if (ca.GetCost(j).SkippersDT.Count > 0)
                                 {
                                     for (int k = 0; k < ca.GetCost(j).SkippersDT.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave((DateTime)ca.GetCost(j).SkippersDT[k]) + "'");
+                                        sw.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave(ca.GetCost(j).SkippersDT[k]) + "'");
                                     }
                                 }
 
@@ -478,7 +478,7 @@ namespace AutoManager_core
                                 {
                                     for (int k = 0; k < ca.GetCost(j).SkippersOD.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave((double)ca.GetCost(j).SkippersOD[k]) + "'");
+                                        sw.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave(ca.GetCost(j).SkippersOD[k]) + "'");
                                     }
                                 }
                             }
@@ -490,18 +490,18 @@ namespace AutoManager_core
                         {
                             if (ca.GetAppointment(j, true).MasterID == -1)
                             {
-                                sr.WriteLine(ca.GetAppointment(j, true).ToStringDB());
+                                sw.WriteLine(ca.GetAppointment(j, true).ToStringDB());
 
                                 if (ca.GetAppointment(j, true).Repetition.Mode != Repetition.RepetitionModes.Once)
                                 {
-                                    sr.WriteLine(ca.GetAppointment(j, true).Repetition.ToStringDB());
+                                    sw.WriteLine(ca.GetAppointment(j, true).Repetition.ToStringDB());
                                 }
 
                                 if (ca.GetAppointment(j, true).SkippersDT.Count > 0)
                                 {
                                     for (int k = 0; k < ca.GetAppointment(j, true).SkippersDT.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave((DateTime)ca.GetAppointment(j, true).SkippersDT[k]) + "'");
+                                        sw.WriteLine("'" + "SKIPPERDT" + "';'" + Core.PrepareForSave(ca.GetAppointment(j, true).SkippersDT[k]) + "'");
                                     }
                                 }
 
@@ -509,7 +509,7 @@ namespace AutoManager_core
                                 {
                                     for (int k = 0; k < ca.GetAppointment(j, true).SkippersOD.Count; k++)
                                     {
-                                        sr.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave((double)ca.GetAppointment(j, true).SkippersOD[k]) + "'");
+                                        sw.WriteLine("'" + "SKIPPEROD" + "';'" + Core.PrepareForSave(ca.GetAppointment(j, true).SkippersOD[k]) + "'");
                                     }
                                 }
                             }
@@ -518,27 +518,27 @@ namespace AutoManager_core
                         // Logbook
                         for (int j = 0; j < ca.LogBook.Count; j++)
                         {
-                            sr.WriteLine( ((LogBookEntry)ca.LogBook.Entries[j]).ToStringDB());
+                            sw.WriteLine( ca.LogBook.Entries[j].ToStringDB());
                         }
 
                         // CheckList
                         for( int j=0; j<ca.CheckListItem_Count; j++ )
                         {
-                            sr.WriteLine(ca.GetCheckListItem(j).ToStringDB());
+                            sw.WriteLine(ca.GetCheckListItem(j).ToStringDB());
                         }
 
 
                         ca.Filter.Type = bisher;
                         unfiltered = null;
                     }
-                    sr.Close();
+                    sw.Close();
                     return true;
                 }
                 catch (Exception)
                 {
-                    if (sr != null)
+                    if (sw != null)
                     {
-                        sr.Close();
+                        sw.Close();
                     }
                     if (unfiltered != null)
                     {
