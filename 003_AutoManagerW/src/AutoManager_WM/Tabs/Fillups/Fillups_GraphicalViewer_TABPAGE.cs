@@ -86,7 +86,7 @@ namespace AutoManager_WM.Tabs.Fillups
                     {
                         // X is whole days since the first fill-up, so fill-ups on the same day
                         // share one X position.
-                        int datediff = (int)(AutoManager_core.Config.ActiveCar.GetFillup(i).DateTime - StartDT).Days;
+                        int datediff = (AutoManager_core.Config.ActiveCar.GetFillup(i).DateTime - StartDT).Days;
 
                         switch (gmode)
                         {
@@ -153,7 +153,7 @@ namespace AutoManager_WM.Tabs.Fillups
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img);
                 g.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
 
-                System.Drawing.Font f = new Font(System.Drawing.FontFamily.GenericSansSerif, 8, System.Drawing.FontStyle.Bold); ;
+                System.Drawing.Font f = new Font(System.Drawing.FontFamily.GenericSansSerif, 8, System.Drawing.FontStyle.Bold);
 
                 if (AutoManager_core.Config.ActiveCar.FillUp_Count > 0)
                 {
@@ -227,8 +227,8 @@ namespace AutoManager_WM.Tabs.Fillups
                 if (endstringsize.Height > bufferBottom)
                     bufferBottom = (int)endstringsize.Height;
 
-                g.DrawString(StartDT.ToShortDateString(), f, new SolidBrush(this.ForeColor), 1, (int)(this.Height-bufferBottom-1));
-                g.DrawString(EndDT.ToShortDateString(), f, new SolidBrush(this.ForeColor), this.Width - endstringsize.Width - 4, (int)(this.Height - bufferBottom - 1));
+                g.DrawString(StartDT.ToShortDateString(), f, new SolidBrush(this.ForeColor), 1, this.Height-bufferBottom-1);
+                g.DrawString(EndDT.ToShortDateString(), f, new SolidBrush(this.ForeColor), this.Width - endstringsize.Width - 4, this.Height - bufferBottom - 1);
 
                 g.DrawLine(new Pen(this.ForeColor, 2), 0, this.Height - bufferBottom, this.Width, this.Height - bufferBottom);
 

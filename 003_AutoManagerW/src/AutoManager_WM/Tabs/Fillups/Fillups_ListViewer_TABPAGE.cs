@@ -34,9 +34,9 @@ namespace AutoManager_WM.Tabs.Fillups
                 DG.SuspendLayout();
 
                 //aktuelle Zeile
-                int CanID = DG.CurrentRowIndex;
+                int sel = DG.CurrentRowIndex;
                 // Mono's grid keeps the old table's selection, which then reaches rows that are gone.
-                if (CanID >= 0 && CanID < dt.Rows.Count) DG.UnSelect(CanID);
+                if (sel >= 0 && sel < dt.Rows.Count) DG.UnSelect(sel);
 
                 // DataTable
                 dt = new DataTable();
@@ -93,8 +93,8 @@ namespace AutoManager_WM.Tabs.Fillups
                 DG.ResumeLayout();
 
                 // aktuelle Zeile wieder einstellen
-                if (CanID >= 0 && CanID < AutoManager_core.Config.ActiveCar.FillUp_Count)
-                    DG.CurrentRowIndex = CanID;
+                if (sel >= 0 && sel < AutoManager_core.Config.ActiveCar.FillUp_Count)
+                    DG.CurrentRowIndex = sel;
 
                 Cursor.Current = Cursors.Default;
                 Cursor.Hide();
