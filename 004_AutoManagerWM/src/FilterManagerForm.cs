@@ -291,7 +291,7 @@ namespace AutoManager_WM
 		#region controlevents
 
 		/// <summary>
-		/// The year and month boxes map to one type. Both give OwnFromYear, year alone gives Year,
+		/// The year and month boxes map to one type. Both give YearMonth, year alone gives Year,
 		/// month alone gives Month, neither gives None. The following Reformat unchecks From/To.
 		/// </summary>
 		private void CB_yearfilter_CheckStateChanged(object sender, System.EventArgs e)
@@ -342,7 +342,7 @@ namespace AutoManager_WM
 		/// This is wired to CB_global. It updates the car's UseGlobalFilter at once, not only on
 		/// save; Cancel puts the old value back.
 		/// </summary>
-		private void CB_unfiltered_CheckStateChanged(object sender, System.EventArgs e)
+		private void CB_global_CheckStateChanged(object sender, System.EventArgs e)
 		{
 			if(!reformatting)
 			{
@@ -354,7 +354,7 @@ namespace AutoManager_WM
 		}
 
 		/// <summary>
-		/// Same mapping for the date boxes: both give OwnFromTo, one gives OwnFrom or OwnTo,
+		/// Same mapping for the date boxes: both give Blockfiltered, one gives Startfiltered or Endfiltered,
 		/// neither gives None.
 		/// </summary>
 		private void CB_start_CheckStateChanged(object sender, System.EventArgs e)
@@ -634,7 +634,7 @@ namespace AutoManager_WM
 			this.CB_global.Size = new System.Drawing.Size(232, 20);
 			this.CB_global.TabIndex = 4;
 			this.CB_global.Text = "Use Global Filter";
-			this.CB_global.CheckStateChanged += new System.EventHandler(this.CB_unfiltered_CheckStateChanged);
+			this.CB_global.CheckStateChanged += new System.EventHandler(this.CB_global_CheckStateChanged);
 			// 
 			// CB_monthfilter
 			// 

@@ -38,7 +38,7 @@ namespace AutoManager_WM
         private TextBox TB_name;
         private Label LBL_name;
         private MASPware.Windows.Forms.DialogHeader DH;
-        private Button button1;
+        private Button BTN_dbpath_search;
         private TabPage TP_autobackup;
         private Label LBL_autobackup_info;
         private OpenNETCF.Windows.Forms.GroupBox GRB_autobackup;
@@ -314,7 +314,7 @@ namespace AutoManager_WM
             this.RAB_usgal = new RadioButton();
             this.RAB_liter = new RadioButton();
             this.GRB_dbpath = new OpenNETCF.Windows.Forms.GroupBox();
-            this.button1 = new Button();
+            this.BTN_dbpath_search = new Button();
             this.TB_pathto = new TextBox();
             this.CHB_syssounds = new CheckBox();
             this.TP_regional = new TabPage();
@@ -459,7 +459,7 @@ namespace AutoManager_WM
             // 
             this.GRB_dbpath.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.GRB_dbpath.BackColor = Color.White;
-            this.GRB_dbpath.Controls.Add(this.button1);
+            this.GRB_dbpath.Controls.Add(this.BTN_dbpath_search);
             this.GRB_dbpath.Controls.Add(this.TB_pathto);
             this.GRB_dbpath.ForeColor = SystemColors.ControlText;
             this.GRB_dbpath.Location = new Point(3, 41);
@@ -467,18 +467,18 @@ namespace AutoManager_WM
             this.GRB_dbpath.Size = new Size(234, 46);
             this.GRB_dbpath.TabIndex = 1;
             // 
-            // button1
+            // BTN_dbpath_search
             // 
-            this.button1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.button1.BackColor = Color.FromArgb(175, 175, 175);
-            this.button1.Font = new Font("Tahoma", 12F, FontStyle.Bold);
-            this.button1.ForeColor = Color.Black;
-            this.button1.Location = new Point(208, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(21, 21);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "<";
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.BTN_dbpath_search.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.BTN_dbpath_search.BackColor = Color.FromArgb(175, 175, 175);
+            this.BTN_dbpath_search.Font = new Font("Tahoma", 12F, FontStyle.Bold);
+            this.BTN_dbpath_search.ForeColor = Color.Black;
+            this.BTN_dbpath_search.Location = new Point(208, 18);
+            this.BTN_dbpath_search.Name = "BTN_dbpath_search";
+            this.BTN_dbpath_search.Size = new Size(21, 21);
+            this.BTN_dbpath_search.TabIndex = 1;
+            this.BTN_dbpath_search.Text = "<";
+            this.BTN_dbpath_search.Click += new EventHandler(this.button1_Click);
             // 
             // TB_pathto
             // 

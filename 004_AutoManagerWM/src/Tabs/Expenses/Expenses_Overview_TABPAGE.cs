@@ -53,25 +53,25 @@ namespace AutoManager_WM.Tabs.Expenses
 
 			isFormatting = true;
 
-			Cost[] apps;
+			Cost[] costs;
 
             if(Config.ActiveCar != null)
 			{
-                apps = Config.ActiveCar.GetDateCosts(true);
+                costs = Config.ActiveCar.GetDateCosts(true);
 
 				LB_dateapps.Items.Clear();
 
-				if(apps.Length < 1)
+				if(costs.Length < 1)
 				{
 					LB_dateapps.Items.Add("- " + Config.Language.Translate("No upcoming costs") + " -");
 				}
 				else
 				{
-					for(int i = 0; i < apps.Length; i++)
+					for(int i = 0; i < costs.Length; i++)
 					{
 						// Both sides are whole dates, so time of day never shifts the count; a
 						// cost due tomorrow at any hour gives 1.
-						TimeSpan next = apps[i].DateTime.Date - System.DateTime.Today;
+						TimeSpan next = costs[i].DateTime.Date - System.DateTime.Today;
 						string appDate = "";
 
 						// Past dates give a negative Days and match none of these tests, so the
@@ -85,7 +85,7 @@ namespace AutoManager_WM.Tabs.Expenses
 						if(next.Days > 1)
 							appDate = "[" + next.Days + " " + Config.Language.Translate("Days") + "]";
 
-						LB_dateapps.Items.Add(appDate + " " + apps[i].Title + " (" + apps[i].DateTime.ToShortDateString() + ")");
+						LB_dateapps.Items.Add(appDate + " " + costs[i].Title + " (" + costs[i].DateTime.ToShortDateString() + ")");
 
 						// Stops after index 2, so at most three entries show even if more are
 						// returned.
@@ -93,24 +93,24 @@ namespace AutoManager_WM.Tabs.Expenses
 					}
 				}
 
-                apps = Config.ActiveCar.GetOdometerCosts(true);
+                costs = Config.ActiveCar.GetOdometerCosts(true);
 
 				LB_odoapps.Items.Clear();
 
-				if(apps.Length < 1)
+				if(costs.Length < 1)
 				{
                     LB_odoapps.Items.Add("- " + Config.Language.Translate("No upcoming costs") + " -");
 				}
 				else
 				{
-					for(int i = 0; i < apps.Length; i++)
+					for(int i = 0; i < costs.Length; i++)
 					{
                         // Distance still to go, e.g. due at 120000 with 118500 on the clock shows
                         // "[1500 ...]"; an overdue cost shows a negative figure.
-                        double next = apps[i].Odometer - Config.ActiveCar.CurrentOdometer;
+                        double next = costs[i].Odometer - Config.ActiveCar.CurrentOdometer;
                         string appOdo = "[" + next + " " + Car.ToShortOdometerUnitString(Config.ActiveCar.Unit) + "]";
 
-						LB_odoapps.Items.Add(appOdo + " " + apps[i].Title + " (" + Car.OdometerToString(apps[i].Odometer, Config.ActiveCar.Unit) + ")");
+						LB_odoapps.Items.Add(appOdo + " " + costs[i].Title + " (" + Car.OdometerToString(costs[i].Odometer, Config.ActiveCar.Unit) + ")");
 
 						if(i == 2) break;	// just enum three entries at max
 					}

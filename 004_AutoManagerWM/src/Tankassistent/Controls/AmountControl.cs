@@ -14,8 +14,8 @@ namespace AutoManager_WM.Tankassistent.Controls
     {
         private System.Windows.Forms.Button BTN_unit;
         private System.Windows.Forms.Button BTN_value;
-        private System.Windows.Forms.Button BTN_currency_down;
-        private System.Windows.Forms.Button BTN_currency_up;
+        private System.Windows.Forms.Button BTN_unit_down;
+        private System.Windows.Forms.Button BTN_unit_up;
         private AutoManager_WM.Controls.MyButton BTN_cancel;
         private AutoManager_WM.Controls.MyButton BTN_save;
         /// <summary> 
@@ -37,8 +37,8 @@ namespace AutoManager_WM.Tankassistent.Controls
             this.BTN_save.IconPressed = Media.GetImage("BTN_BG_icon_ok_pressed");
 			this.BTN_save.IconDisabled = Media.GetImage("BTN_BG_icon_ok_disabled");
             this.BTN_save.Text = Config.Language.Translate("Save").ToUpper();
-            this.BTN_currency_up.Text = Config.Language.Translate("Up").ToUpper();
-            this.BTN_currency_down.Text = Config.Language.Translate("Down").ToUpper();
+            this.BTN_unit_up.Text = Config.Language.Translate("Up").ToUpper();
+            this.BTN_unit_down.Text = Config.Language.Translate("Down").ToUpper();
 
             // The header is only stored here; OnPaintBackground draws it.
             this.header = Config.Language.Translate("Fuel quantity");
@@ -68,8 +68,8 @@ namespace AutoManager_WM.Tankassistent.Controls
 		{
 			this.BTN_unit = new System.Windows.Forms.Button();
 			this.BTN_value = new System.Windows.Forms.Button();
-			this.BTN_currency_down = new System.Windows.Forms.Button();
-			this.BTN_currency_up = new System.Windows.Forms.Button();
+			this.BTN_unit_down = new System.Windows.Forms.Button();
+			this.BTN_unit_up = new System.Windows.Forms.Button();
 			this.BTN_save = new AutoManager_WM.Controls.MyButton();
 			this.BTN_cancel = new AutoManager_WM.Controls.MyButton();
 			this.SuspendLayout();
@@ -96,25 +96,25 @@ namespace AutoManager_WM.Tankassistent.Controls
 			this.BTN_value.TabIndex = 29;
 			this.BTN_value.TabStop = false;
 			// 
-			// BTN_currency_down
+			// BTN_unit_down
 			// 
-			this.BTN_currency_down.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(200)), ((System.Byte)(200)));
-			this.BTN_currency_down.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-			this.BTN_currency_down.Location = new System.Drawing.Point(156, 83);
-			this.BTN_currency_down.Name = "BTN_currency_down";
-			this.BTN_currency_down.Size = new System.Drawing.Size(81, 30);
-			this.BTN_currency_down.TabIndex = 28;
-			this.BTN_currency_down.Click += new System.EventHandler(this.BTN_currency_down_Click);
+			this.BTN_unit_down.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(200)), ((System.Byte)(200)));
+			this.BTN_unit_down.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+			this.BTN_unit_down.Location = new System.Drawing.Point(156, 83);
+			this.BTN_unit_down.Name = "BTN_unit_down";
+			this.BTN_unit_down.Size = new System.Drawing.Size(81, 30);
+			this.BTN_unit_down.TabIndex = 28;
+			this.BTN_unit_down.Click += new System.EventHandler(this.BTN_currency_down_Click);
 			// 
-			// BTN_currency_up
+			// BTN_unit_up
 			// 
-			this.BTN_currency_up.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(200)), ((System.Byte)(200)));
-			this.BTN_currency_up.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-			this.BTN_currency_up.Location = new System.Drawing.Point(156, 17);
-			this.BTN_currency_up.Name = "BTN_currency_up";
-			this.BTN_currency_up.Size = new System.Drawing.Size(81, 30);
-			this.BTN_currency_up.TabIndex = 27;
-			this.BTN_currency_up.Click += new System.EventHandler(this.BTN_currency_up_Click);
+			this.BTN_unit_up.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(200)), ((System.Byte)(200)));
+			this.BTN_unit_up.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+			this.BTN_unit_up.Location = new System.Drawing.Point(156, 17);
+			this.BTN_unit_up.Name = "BTN_unit_up";
+			this.BTN_unit_up.Size = new System.Drawing.Size(81, 30);
+			this.BTN_unit_up.TabIndex = 27;
+			this.BTN_unit_up.Click += new System.EventHandler(this.BTN_currency_up_Click);
 			// 
 			// BTN_save
 			// 
@@ -144,9 +144,9 @@ namespace AutoManager_WM.Tankassistent.Controls
 			this.Controls.Add(this.BTN_save);
 			this.Controls.Add(this.BTN_cancel);
 			this.Controls.Add(this.BTN_value);
-			this.Controls.Add(this.BTN_currency_down);
+			this.Controls.Add(this.BTN_unit_down);
 			this.Controls.Add(this.BTN_unit);
-			this.Controls.Add(this.BTN_currency_up);
+			this.Controls.Add(this.BTN_unit_up);
 			this.Name = "AmountControl";
 			this.Size = new System.Drawing.Size(240, 219);
 			this.ResumeLayout(false);
@@ -201,13 +201,13 @@ namespace AutoManager_WM.Tankassistent.Controls
             // Units step CubicMeter, Liter, Gallon: Down is enabled only for Liter or Gallon, Up
             // only for CubicMeter or Liter; any other unit disables both.
             if (this.myunit != AutoManager_core.FillUp.VolumeUnits.Litre && this.myunit != AutoManager_core.FillUp.VolumeUnits.USGallon)
-                this.BTN_currency_down.Enabled = false;
+                this.BTN_unit_down.Enabled = false;
             else
-                this.BTN_currency_down.Enabled = true;
+                this.BTN_unit_down.Enabled = true;
             if (this.myunit != AutoManager_core.FillUp.VolumeUnits.CubicMeter && this.myunit != AutoManager_core.FillUp.VolumeUnits.Litre)
-                this.BTN_currency_up.Enabled = false;
+                this.BTN_unit_up.Enabled = false;
             else
-                this.BTN_currency_up.Enabled = true;
+                this.BTN_unit_up.Enabled = true;
             // Save stays disabled while the text is empty or whitespace.
             if (this.myvalue.Trim().Length == 0)
                 this.BTN_save.Enabled = false;
