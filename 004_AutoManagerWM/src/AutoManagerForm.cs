@@ -251,7 +251,7 @@ namespace AutoManager_WM
         
         public static void ShowAbout()
         {
-            MASPware.Windows.Forms.AboutForm af = new MASPware.Windows.Forms.AboutForm("AutoManager", Config.VersionLong, Media.GetImage("icon"), "", "21743", Config.LangID);
+            MASPware.Windows.Forms.AboutForm af = new MASPware.Windows.Forms.AboutForm("AutoManager", Config.VersionLong, Media.GetImage("icon"), "", Config.prodid_PL, Config.LangID);
             af.ShowDialog();
             af.Dispose();
 

@@ -456,7 +456,6 @@ namespace AutoManager_WM {
 
         private void CMI_delete_Click(object sender, EventArgs e) {
             if (LV_categorys.SelectedIndices.Count > 0 && SelectedCategoryID >= 0) {
-                int ret_value = SelectedCategoryID;
                 // Button2 makes No the default answer.
                 DialogResult dr = MessageBox.Show(Language.Translate("Do you really want to delete this entry?"), Language.Translate("Question:"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes) {

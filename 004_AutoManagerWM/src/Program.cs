@@ -72,7 +72,7 @@ namespace AutoManager_WM
                 try
                 {
                     UpdateManager.DoUpdateCheck("YOUR_PRODUCT_ID", "", 
-                        int.Parse("6"), int.Parse("4"), int.Parse("0"), 
+                        int.Parse(AutoManager_core.Config.version_major), int.Parse(AutoManager_core.Config.version_minor), int.Parse(AutoManager_core.Config.version_patch), 
                         AutoManager_core.Config.LangID, 
                         AutoManager_core.Config.EffectSoundsEnabled, true);
                 }

@@ -128,7 +128,6 @@ namespace AutoManager_WM.Tabs.Appointments
                 // addressed with the same Translate calls. Both must use identical strings, or the
                 // cell lookup fails.
                 System.Data.DataTable DT = new System.Data.DataTable();
-                System.Data.DataColumn DC = new System.Data.DataColumn();
                 if (myMode == ViewerMode.DateAppointments)
                     DT.Columns.Add(Config.Language.Translate("Date"));
                 else

@@ -401,7 +401,7 @@ namespace AutoManager_WM.Tabs.Fillups
                                         // first divider, and is drawn only if it fits in that gap.
                                         if (X >= size.Width) // If there is enough room to display it.
                                             gra.DrawString(month, font, new SolidBrush(Color.LightGray),
-                                                (int)(X / 2 - (int)(size.Width / 2f)), 0);
+                                                X / 2 - (int)(size.Width / 2f), 0);
                                     }
                                     else
                                     {
@@ -409,7 +409,7 @@ namespace AutoManager_WM.Tabs.Fillups
                                         // skipped when the gap is narrower than the text.
                                         if ((X - prevXcoordinate) >= size.Width) // If there is enough room to display it.
                                             gra.DrawString(month, font, new SolidBrush(Color.LightGray),
-                                                (int)(prevXcoordinate + (X - prevXcoordinate) / 2 - (int)(size.Width / 2f)), 0);
+                                                prevXcoordinate + (X - prevXcoordinate) / 2 - (int)(size.Width / 2f), 0);
                                     }
 
                                     prevXcoordinate = X;
@@ -430,13 +430,13 @@ namespace AutoManager_WM.Tabs.Fillups
                             {
                                 if ((this.Width - prevXcoordinate) >= sizef.Width) // If there is enough room to display it.
                                     gra.DrawString(this.ToShortMonth(this.EndDT.Month), font, new SolidBrush(Color.LightGray),
-                                        (int)(this.Width - (this.Width - prevXcoordinate) / 2 - (int)(sizef.Width / 2f)), 0);
+                                        this.Width - (this.Width - prevXcoordinate) / 2 - (int)(sizef.Width / 2f), 0);
                             }
                             else
                             {
                                 if (this.Width >= sizef.Width) // If there is enough room to display it.
                                     gra.DrawString(this.ToShortMonth(this.EndDT.Month), font, new SolidBrush(Color.LightGray),
-                                        (int)(this.Width / 2 - (int)(sizef.Width / 2f)), 0);
+                                        this.Width / 2 - (int)(sizef.Width / 2f), 0);
                             }
 
                             this.Invalidate(); // Force a redraw of the control

@@ -29,7 +29,7 @@ namespace AutoManager_WM.Tabs.Fillups
             this.LBL_header.Text = AutoManager_core.Config.Language.Translate("More calculations");
 
             // Averages
-            this.GRB_averages.Text = AutoManager_core.Config.Language.Translate("Averages"); ;
+            this.GRB_averages.Text = AutoManager_core.Config.Language.Translate("Averages");
 
             // Interpolations
             this.GRB_interpolations.Text = AutoManager_core.Config.Language.Translate("Interpolations");

@@ -49,18 +49,18 @@ namespace AutoManager_WM.Tabs.Fillups
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Edit mode: fuip is the id of the fill-up to edit, and the same id is passed to
+        /// Edit mode: id is the id of the fill-up to edit, and the same id is passed to
         /// ReplaceFillup on save.
         /// </summary>
-        public Fillups_AddEdit_Form(int fuip)
+        public Fillups_AddEdit_Form(int id)
         {
             InitializeComponent();
             
-            fillupid = fuip;
+            fillupid = id;
 
             // Loaded only to fill the controls. Save builds a new FillUp instead of changing this
             // one.
-            myfillup = Config.ActiveCar.GetFillup(fuip);
+            myfillup = Config.ActiveCar.GetFillup(id);
 
             TBC.CarString = Config.ActiveCar.ToString();
             TBC.Header = Config.Language.Translate("Edit fill-up");
@@ -181,7 +181,7 @@ namespace AutoManager_WM.Tabs.Fillups
         /// </summary>
         private void inputPanel1_EnabledChanged(object sender, EventArgs e)
         {
-            FillUps_AddEdit_Form_Resize((object)sender, (EventArgs)e);
+            FillUps_AddEdit_Form_Resize(sender, e);
         }
 
         private void FillUps_AddEdit_Form_Resize(object sender, EventArgs e)

@@ -331,7 +331,6 @@ namespace AutoManager_WM.Tabs.Logbook
 
                 DG.SuspendLayout();
                 DataTable TABLE = new DataTable();
-                DataColumn COLUMN = new DataColumn();                
 
                 // Rows below are indexed by these same translated strings. A column name and its
                 // row key must translate identically, or the assignment fails.

@@ -46,7 +46,7 @@ namespace AutoManager_WM.Tankassistent.Controls
         #region Windows Form Designer
         private MyButton BTN_cancel;
         private MyButton BTN_save;
-        private Button button22;
+        private Button BTN_today;
         private Button BTN_date;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
@@ -67,7 +67,7 @@ namespace AutoManager_WM.Tankassistent.Controls
             BTN_save.IconPressed = Media.GetImage("BTN_BG_icon_ok_pressed");
             BTN_save.IconDisabled = Media.GetImage("BTN_BG_icon_ok_disabled");
             BTN_save.Text = Config.Language.Translate("Save").ToUpper();
-            button22.Text = Config.Language.Translate("Today").ToUpper();
+            BTN_today.Text = Config.Language.Translate("Today").ToUpper();
         }
         protected override void Dispose(bool disposing)
         {
@@ -84,26 +84,26 @@ namespace AutoManager_WM.Tankassistent.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.button22 = new System.Windows.Forms.Button();
+            this.BTN_today = new System.Windows.Forms.Button();
             this.BTN_date = new System.Windows.Forms.Button();
             this.BTN_cancel = new AutoManager_WM.Controls.MyButton();
             this.BTN_save = new AutoManager_WM.Controls.MyButton();
             this.SuspendLayout();
             // 
-            // button22
+            // BTN_today
             // 
-            this.button22.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))),
+            this.BTN_today.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))),
                 ((int)(((byte)(200)))), ((int)(((byte)(200)))));
-            this.button22.Font = new System.Drawing.Font("Tahoma", 8F, 
+            this.BTN_today.Font = new System.Drawing.Font("Tahoma", 8F, 
                 System.Drawing.FontStyle.Bold);
-            this.button22.ForeColor = 
+            this.BTN_today.ForeColor = 
                 System.Drawing.Color.FromArgb(((int)(((byte)(0)))), 
                 ((int)(((byte)(25)))), ((int)(((byte)(25)))));
-            this.button22.Location = new System.Drawing.Point(6, 103);
-            this.button22.Name = "button22";
-            this.button22.Size = new System.Drawing.Size(228, 30);
-            this.button22.TabIndex = 28;
-            this.button22.Click += new System.EventHandler(this.button22_Click);
+            this.BTN_today.Location = new System.Drawing.Point(6, 103);
+            this.BTN_today.Name = "BTN_today";
+            this.BTN_today.Size = new System.Drawing.Size(228, 30);
+            this.BTN_today.TabIndex = 28;
+            this.BTN_today.Click += new System.EventHandler(this.button22_Click);
             // 
             // BTN_date
             // 
@@ -150,7 +150,7 @@ namespace AutoManager_WM.Tankassistent.Controls
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))),
                 ((int)(((byte)(222)))), ((int)(((byte)(222)))));
             this.Controls.Add(this.BTN_date);
-            this.Controls.Add(this.button22);
+            this.Controls.Add(this.BTN_today);
             this.Controls.Add(this.BTN_cancel);
             this.Controls.Add(this.BTN_save);
             this.Name = "DateControl";
@@ -334,7 +334,7 @@ namespace AutoManager_WM.Tankassistent.Controls
                         string mytest = myvalue;
                         for (int i = myvalue.Length; i < (mystamp.Length); i++) 
                             mytest += mystamp[i];
-                        DateTime test = DateTime.Parse(mytest);
+                        DateTime.Parse(mytest);
                         Refresh();
                     }
                     catch (Exception) { myvalue = myold; }

@@ -12,17 +12,17 @@ namespace AutoManager_WM.Tankassistent.Controls
 	{
 		#region Events + Delegates
 		public delegate void DoneEventHandler();
-		private DoneEventHandler d;
+		private DoneEventHandler DoneEvent;
 		
 		public event DoneEventHandler Done
 		{
 			add
 			{
-				this.d += value;
+				this.DoneEvent += value;
 			}
 			remove
 			{
-				this.d -= value;
+				this.DoneEvent -= value;
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace AutoManager_WM.Tankassistent.Controls
 			// Value is -1 when nothing parses, so the added amount replaces the input instead of
 			// being summed with it. Reading Value here also clears the new-value flag.
 			if (this.Value >= 0)
-				myvalue = ((double)this.Value + val).ToString();
+				myvalue = (this.Value + val).ToString();
 			else
 				myvalue = val.ToString();
 			Refresh();
@@ -264,13 +264,13 @@ namespace AutoManager_WM.Tankassistent.Controls
 			}
 			set
 			{
-				// ppuMode keeps 2 decimals and any other mode 3, e.g. 1.23456 becomes "1.23" or
+				// CostsPerUnit keeps 2 decimals and any other mode 3, e.g. 1.23456 becomes "1.23" or
 				// "1.235". ToString uses the current culture, so the separator must match what
 				// Core.parseDoubleValue expects.
 				if (mymode == MoneyModes.CostsPerUnit)
-					myvalue = System.Math.Round((double)(value), 2).ToString();
+					myvalue = System.Math.Round(value, 2).ToString();
 				else
-					myvalue = System.Math.Round((double)(value), 3).ToString();
+					myvalue = System.Math.Round(value, 3).ToString();
 
 				Refresh();
 			}
@@ -349,9 +349,9 @@ namespace AutoManager_WM.Tankassistent.Controls
 		private void BTN_cancel_Click(object sender, EventArgs e)
 		{
 			newval = false;
-			if (this.d != null) 
+			if (this.DoneEvent != null) 
 			{
-				this.d();
+				this.DoneEvent();
 			}
 		}
 
@@ -361,9 +361,9 @@ namespace AutoManager_WM.Tankassistent.Controls
 		private void BTN_save_Click(object sender, EventArgs e)
 		{
 			newval = true;
-			if (this.d != null)
+			if (this.DoneEvent != null)
 			{
-				this.d();
+				this.DoneEvent();
 			}
 		}
 
